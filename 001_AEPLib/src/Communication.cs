@@ -51,6 +51,7 @@ namespace AEPLib
             if (args.Name.StartsWith("Ralnevan.Communication.Network"))
             {
                 var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("AEPLib.Ralnevan.Communication.Network.dll");
+                if (stream == null) return null;
                 var buffer = new byte[stream.Length];
                 stream.Read(buffer, 0, buffer.Length);
 
@@ -59,6 +60,7 @@ namespace AEPLib
             else if (args.Name.StartsWith("Ralnevan.Communication"))
             {
                 var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("AEPLib.Ralnevan.Communication.dll");
+                if (stream == null) return null;
                 var buffer = new byte[stream.Length];
                 stream.Read(buffer, 0, buffer.Length);
 
@@ -67,6 +69,7 @@ namespace AEPLib
             else if (args.Name.StartsWith("Ralnevan.Utils"))
             {
                 var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("AEPLib.Ralnevan.Utils.dll");
+                if (stream == null) return null;
                 var buffer = new byte[stream.Length];
                 stream.Read(buffer, 0, buffer.Length);
 
@@ -190,7 +193,7 @@ namespace AEPLib
                     sb.AppendLine("system.sound(500,0)");
                     sb.AppendLine("system.reboot(1)");
 
-                    comm.PortObject.Send(Message.CommandLuaExecute(sb.ToString()));
+                    comm.PortObject.Send((byte[])Message.CommandLuaExecute(sb.ToString()));
 
                     comm.PortObject.Close();
                 }

@@ -1656,7 +1656,7 @@ namespace obviBex
                 do
                 {
                     sockobj = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                    if (MyClassExtensions.EXsocket.Connect(sockobj, printer.IpAddr, port, 500))  
+                    if (Utils.MyClassExtensions.EXsocket.Connect(sockobj, printer.IpAddr, port, 500))  
                         break;
 
                     Thread.Sleep(12);
@@ -1697,7 +1697,7 @@ namespace obviBex
 
                 do
                 {
-                    rt = MyClassExtensions.EXsocket.Receive(sockobj, Byte512, total, trunk, SocketFlags.None, timeout);    // Timeout measured internally to EXsocket
+                    rt = Utils.MyClassExtensions.EXsocket.Receive(sockobj, Byte512, total, trunk, SocketFlags.None, timeout);    // Timeout measured internally to EXsocket
 
                     total += rt;
                     Thread.Sleep(3);
@@ -1706,12 +1706,12 @@ namespace obviBex
                 while (total + trunk <= Byte512.Length && rt == trunk);
 
                 List<byte> datavalue = new List<byte>();
-                MyClassExtensions.EXList.AddRange(datavalue, Byte512, total);
+                Utils.MyClassExtensions.EXList.AddRange(datavalue, Byte512, total);
 
                 byte[] datavalue2 = datavalue.ToArray();
 
                 // The return value is not used.
-                MyClassExtensions.EXbyte.GetBinaryString(datavalue2);
+                Utils.MyClassExtensions.EXbyte.GetBinaryString(datavalue2);
 
                 result = ByteAHexStringA(datavalue2);
 

@@ -677,7 +677,7 @@ namespace obviBex
                     // as a printer.
                     if (!treeView.SelectedNode.Tag.GetType().Name.Equals("String"))
                     {
-                        SBPLCommandDlgFull sbplDialog = new SBPLCommandDlgFull(this, (ObviBexer)treeView.SelectedNode.Tag);
+                        SBPLCommandDlgNew sbplDialog = new SBPLCommandDlgNew(this, (ObviBexer)treeView.SelectedNode.Tag);
                         sbplDialog.ShowDialog();
 
                         // give the focus back to the tree view

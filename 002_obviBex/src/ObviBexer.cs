@@ -125,6 +125,25 @@ namespace obviBex
 
         public ObviBexer() { }
 
+        /// <summary>
+        /// Tree image of a printer model; each value is its index in Main's treeImageList.
+        /// </summary>
+        public enum PrinterType
+        {
+            Printer = 0, TH2Any = 1, CL = 2, CT = 3, GT = 4, MB = 5, GL = 6, Folder = 7, LM = 8, S84 = 9,
+            TH2DR = 10, TH2CT = 11, TH2M10E = 12, TH2M84SE = 13, TH2M84PRO = 14, TH2CG2 = 15,
+            TH2CZ4 = 19, TH2HR2 = 20, TH2CW4 = 21, TH2CL4NX = 22, TH2S84EX = 23, TH2S86EX = 24
+        }
+
+        /// <summary>
+        /// Connection image; each value is its index in Main's treeConnectionImageList
+        /// (Main.TREENODE_LAN/PARALLEL/SERIAL/USB_ICON). UNAVAILABLE shows a blank image.
+        /// </summary>
+        public enum ConnectionTypes
+        {
+            LAN = 0, Parallel = 1, Serial = 2, USB = 3, UNAVAILABLE = 4
+        }
+
         public static Dictionary<string, string> ModelByVersion;
         /// <summary>
         /// Builds the public list of supported printers: sorted alphabetically with Unknown kept

@@ -256,11 +256,11 @@ namespace obviBex.Utils
             }
             else if (printer.InterfaceType == "LAN INTERFACE")
             {
-                obviBex.Utils.CommonUtilities.sendSBPL(printer, (byte[])command.ToArray(typeof(byte)), false);
+                obviBex.CommonUtilities.sendSBPL(printer, (byte[])command.ToArray(typeof(byte)), false);
             }
             else if (printer.InterfaceType == "SERIAL INTERFACE")
             {
-                obviBex.Utils.CommonUtilities.sendSerialSBPLCommand(printer, (byte[])command.ToArray(typeof(byte)), false);
+                obviBex.CommonUtilities.sendSerialSBPLCommand(printer, (byte[])command.ToArray(typeof(byte)), false);
             }
             else if (printer.InterfaceType == "PARALLEL INTERFACE")
             {
@@ -268,7 +268,7 @@ namespace obviBex.Utils
             }
             else if (printer.InterfaceType == "USB INTERFACE")
             {
-                obviBex.Utils.CommonUtilities.sendUSBSBPL(printer, (byte[])command.ToArray(typeof(byte)), false);
+                obviBex.CommonUtilities.sendUSBSBPL(printer, (byte[])command.ToArray(typeof(byte)), false);
             }
 
             return true;
@@ -307,11 +307,11 @@ namespace obviBex.Utils
 
             if (printer.InterfaceType == "LAN INTERFACE")
             {
-                obviBex.Utils.CommonUtilities.sendSBPL(printer, (byte[])command.ToArray(typeof(byte)), false);
+                obviBex.CommonUtilities.sendSBPL(printer, (byte[])command.ToArray(typeof(byte)), false);
             }
             else if (printer.InterfaceType == "SERIAL INTERFACE")
             {
-                obviBex.Utils.CommonUtilities.sendSerialSBPLCommand(printer, (byte[])command.ToArray(typeof(byte)), false);
+                obviBex.CommonUtilities.sendSerialSBPLCommand(printer, (byte[])command.ToArray(typeof(byte)), false);
             }
             else if (printer.InterfaceType == "PARALLEL INTERFACE")
             {
@@ -319,7 +319,7 @@ namespace obviBex.Utils
             }
             else if (printer.InterfaceType == "USB INTERFACE")
             {
-                obviBex.Utils.CommonUtilities.sendUSBSBPL(printer, (byte[])command.ToArray(typeof(byte)), false);
+                obviBex.CommonUtilities.sendUSBSBPL(printer, (byte[])command.ToArray(typeof(byte)), false);
             }
             
             return true;
@@ -374,11 +374,11 @@ namespace obviBex.Utils
             }
             else if (printer.InterfaceType == "LAN INTERFACE")
             {
-                obviBex.Utils.CommonUtilities.sendSBPL(printer, (byte[])command.ToArray(typeof(byte)), false);
+                obviBex.CommonUtilities.sendSBPL(printer, (byte[])command.ToArray(typeof(byte)), false);
             }
             else if (printer.InterfaceType == "SERIAL INTERFACE")
             {
-                obviBex.Utils.CommonUtilities.sendSerialSBPLCommand(printer, (byte[])command.ToArray(typeof(byte)), false);
+                obviBex.CommonUtilities.sendSerialSBPLCommand(printer, (byte[])command.ToArray(typeof(byte)), false);
             }
             else if (printer.InterfaceType == "PARALLEL INTERFACE")
             {
@@ -386,7 +386,7 @@ namespace obviBex.Utils
             }
             else if (printer.InterfaceType == "USB INTERFACE")
             {
-                obviBex.Utils.CommonUtilities.sendUSBSBPL(printer, (byte[])command.ToArray(typeof(byte)), false);
+                obviBex.CommonUtilities.sendUSBSBPL(printer, (byte[])command.ToArray(typeof(byte)), false);
             }
             
             return true;

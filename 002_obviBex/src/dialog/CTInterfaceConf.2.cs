@@ -21,6 +21,8 @@ namespace obviBex.dialog
     {
         #region Member
 
+        private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+
         private bool[] read = new bool[4];
 
         private bool[] WEPKeyModified = new bool[4];

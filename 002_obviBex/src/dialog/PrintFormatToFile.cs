@@ -35,7 +35,7 @@ namespace obviBex.dialog
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrintGToFile));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrintFormatToFile));
             this.label1 = new System.Windows.Forms.Label();
             this.txtOutputFile = new System.Windows.Forms.TextBox();
             this.butBrowse = new System.Windows.Forms.Button();
@@ -89,7 +89,7 @@ namespace obviBex.dialog
             base.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             base.MaximizeBox = false;
             base.MinimizeBox = false;
-            base.Name = "PrintGToFile";
+            base.Name = "PrintFormatToFile";
             base.ShowIcon = false;
             base.ShowInTaskbar = false;
             base.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;

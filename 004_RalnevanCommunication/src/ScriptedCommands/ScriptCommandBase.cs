@@ -20,7 +20,7 @@ namespace Ralnevan.Communication.ScriptedCommands
         /// </summary>
         /// <param name="scriptName"></param>
         /// <param name="args"></param>
-        public ScriptCommandBase(string scriptName, object[] args)
+        public ScriptCommandBase(string scriptName, params object[] args)
         {
             // If no embedded resource matches scriptName, _script stays null and ToString returns
             // null.

@@ -1,0 +1,12 @@
+using System;
+using System.Windows.Forms;
+
+namespace obviBex
+{
+    public class FAQ : Form
+    {
+        public FAQ()
+        {
+        }
+    }
+}

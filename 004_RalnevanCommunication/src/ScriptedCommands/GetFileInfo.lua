@@ -1,0 +1,6 @@
+-- GetFileInfo(path): prints the file's date, time and size as "MM/DD/YYYY hh:mm:ss SIZE".
+function GetFileInfo(path)
+  local st = fs.stat(path)
+  if st == nil then return end
+  print(os.date('%m/%d/%Y %H:%M:%S', st.time) .. ' ' .. st.size)
+end
