@@ -6,7 +6,7 @@ using System.Text.RegularExpressions;
 
 namespace obviBex
 {
-    class CL4NXConfigDict:ConfigDict
+    partial class CL4NXConfigDict:ConfigDict
     {
         string model = "";
         protected Dictionary<string, string> buorate = new Dictionary<string, string>();
@@ -142,11 +142,11 @@ namespace obviBex
 			cutterMotionDict.Add("2", "Motion 2 (Cutter position)");
 			cutterMotionDict.Add("3", "Motion 4 (Cut while printing)");
 
-            dispensingMotionDict.Remove("00");
-            dispensingMotionDict.Remove("01");
-            dispensingMotionDict.Add("0", "Motion 3(No backfeed)");
-			dispensingMotionDict.Add("1", "Motion 1 (Thermal head  position)");
-			dispensingMotionDict.Add("2", "Motion 2 (Dispenser position)");
+            dispenserMotionDict.Remove("00");
+            dispenserMotionDict.Remove("01");
+            dispenserMotionDict.Add("0", "Motion 3(No backfeed)");
+			dispenserMotionDict.Add("1", "Motion 1 (Thermal head  position)");
+			dispenserMotionDict.Add("2", "Motion 2 (Dispenser position)");
 
             // Only codes "0" and "2" exist for linerless. Code "1" has no entry.
             linerLessDict.Remove("00");
@@ -215,10 +215,10 @@ namespace obviBex
 			initialFeedDict.Add("0", "Disabled");
 			initialFeedDict.Add("1", "Enabled");
 
-            proportionPitchDict.Remove("00");
-            proportionPitchDict.Remove("01");
-			proportionPitchDict.Add("0", "Fixed pitch");
-			proportionPitchDict.Add("1", "Proportional pitch");
+            propitionalPitchDict.Remove("00");
+            propitionalPitchDict.Remove("01");
+			propitionalPitchDict.Add("0", "Fixed pitch");
+			propitionalPitchDict.Add("1", "Proportional pitch");
 
 			// These dictionaries are filled without a prior Remove. Calling init twice on one
 			// instance would throw on the first duplicate Add.

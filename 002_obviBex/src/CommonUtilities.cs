@@ -9,7 +9,6 @@ using log4net;
 using System.Windows.Forms;
 using obviBex.Utils;
 using DataConversion;
-using USBConnectLib;
 using System.Threading;
 using System.Net.NetworkInformation;
 using System.Drawing;

@@ -36,6 +36,11 @@ namespace obviBex
         protected Dictionary<string, string> labelGapDict = null;
         protected Dictionary<string, string> gapSizeDict = null;
         protected Dictionary<string, string> buzzerSoundDict = null;
+        protected Dictionary<string, string> printMovementDict = null;
+        protected Dictionary<string, string> labelSpecDict = null;
+        protected Dictionary<string, string> controlCodeDict = null;
+        protected Dictionary<string, string> backFeedDict = null;
+        protected Dictionary<string, string> interfacePriorityDict = null;
 
         /// <summary>
         /// The number taken from the first two characters of the head dot density text;
@@ -87,7 +92,162 @@ namespace obviBex
             labelGapDict = new Dictionary<string, string>();
             gapSizeDict = new Dictionary<string, string>();
             buzzerSoundDict = new Dictionary<string, string>();
+            printMovementDict = new Dictionary<string, string>();
+            labelSpecDict = new Dictionary<string, string>();
+            controlCodeDict = new Dictionary<string, string>();
+            backFeedDict = new Dictionary<string, string>();
+            interfacePriorityDict = new Dictionary<string, string>();
         }
+
+        /// <summary>
+        /// Fills the code tables with the two-digit hex codes of the PG reply layout, the same
+        /// codes the PG command sends back. Run after base_init by the decoders that use this
+        /// layout (CW4, GY, HR2); speeds depend on the model and are added by each of them.
+        /// </summary>
+        protected void initPGCodes()
+        {
+            printMethodDict.Add("00", "Thermal transfer");
+            printMethodDict.Add("01", "Direct thermal");
+            headDotDensityDict.Add("00", "8 dots/mm (203 dpi)");
+            headDotDensityDict.Add("01", "12 dots/mm (305 dpi)");
+            headDotDensityDict.Add("02", "24 dots/mm (609 dpi)");
+            printingModeDict.Add("00", "Continuous");
+            printingModeDict.Add("01", "Tear off");
+            printingModeDict.Add("02", "Cutter");
+            printingModeDict.Add("03", "Dispenser");
+            printingModeDict.Add("04", "Linerless");
+            cutterMotionDict.Add("00", "Motion 1 (Thermal head position)");
+            cutterMotionDict.Add("01", "Motion 2 (Cutter position)");
+            cutterMotionDict.Add("02", "Motion 3 (No backfeed)");
+            dispenserMotionDict.Add("00", "Motion 1 (Thermal head position)");
+            dispenserMotionDict.Add("01", "Motion 2 (Dispenser position)");
+            dispenserMotionDict.Add("02", "Motion 3 (No backfeed)");
+            linerLessDict.Add("00", "Motion 1 (Thermal head position)");
+            linerLessDict.Add("01", "Motion 2 (Dispenser position)");
+            printDarknessDict.Add("41", "A");
+            printDarknessDict.Add("42", "B");
+            printDarknessDict.Add("43", "C");
+            printDarknessDict.Add("44", "D");
+            printDarknessDict.Add("45", "E");
+            printDarknessDict.Add("46", "F");
+            for (int i = 1; i <= 5; i++)
+            {
+                printDarknessLvlDict.Add(i.ToString("X2"), "Level " + i);
+            }
+            sensorTypeDict.Add("00", "Reflective sensor");
+            sensorTypeDict.Add("01", "Transmissive sensor");
+            sensorTypeDict.Add("02", "Ignore sensor");
+            zeroSlashDict.Add("00", "Disabled");
+            zeroSlashDict.Add("01", "Enabled");
+            kanjiCodeDict.Add("00", "JIS code");
+            kanjiCodeDict.Add("01", "Shift JIS code");
+            initialFeedDict.Add("00", "Disabled");
+            initialFeedDict.Add("01", "Enabled");
+            propitionalPitchDict.Add("00", "Fixed pitch");
+            propitionalPitchDict.Add("01", "Proportional pitch");
+            buzzerSoundDict.Add("00", "None");
+            buzzerSoundDict.Add("01", "Low");
+            buzzerSoundDict.Add("02", "Medium");
+            buzzerSoundDict.Add("03", "High");
+            printMovementDict.Add("00", "Motion 1 (Thermal head position)");
+            printMovementDict.Add("01", "Motion 2 (Dispenser position)");
+            printMovementDict.Add("02", "Motion 3 (No backfeed)");
+        }
+
+        /// <summary>
+        /// Speed codes of the PG layout: code n is 2 + n/2 inch/sec, as in the S84 tables
+        /// ("04" is 4(inch/sec) 100(mm/sec)).
+        /// </summary>
+        protected void addPGSpeeds(int lastCode)
+        {
+            for (int n = 0; n <= lastCode; n++)
+            {
+                double ips = 2 + n / 2.0;
+                printSpeedDict.Add(n.ToString("X2"), ips + "(inch/sec) " + Math.Round(ips * 25) + "(mm/sec)");
+            }
+        }
+
+        /// <summary>
+        /// Sets densityFactor (dots per mm) from the head density code of the PG layout.
+        /// </summary>
+        protected void setPGDensity(string code)
+        {
+            HeadDotDensity = getHeadDotDensity(code);
+            if ("01".Equals(code)) densityFactor = 12;
+            else if ("02".Equals(code)) densityFactor = 24;
+            else densityFactor = 8;
+        }
+
+        /// <summary>
+        /// A dot count sent as hex, in the units the dialogs show (dots / densityFactor). A bad
+        /// token gives "".
+        /// </summary>
+        protected string getPGSize(string hex)
+        {
+            try
+            {
+                return (DataConversion.Conversion.HexToInt(hex) / densityFactor).ToString();
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("Exception : getPGSize : " + e);
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// The allowed-value texts for the PG layout decoders, with the S84 limits: height 20000,
+        /// 18000 or 9600 dots and width 832, 1248 or 2496 dots for 8, 12 or 24 dots/mm, and 99 mm
+        /// for the start offsets. LabelHeight must be set first.
+        /// </summary>
+        protected void setPGRanges()
+        {
+            double height = densityFactor == 8 ? 20000 : (densityFactor == 12 ? 18000 : 9600);
+            double width = densityFactor == 8 ? 832 : (densityFactor == 12 ? 1248 : 2496);
+            LabelHeight_Range = getLabelHeight_Range(height);
+            LabelWidth_Range = getLabelWidth_Range(width);
+            VerticalOffset_Range = getVerticalOffset_Range(99 * densityFactor);
+            HorizontalOffset_Range = getHorizontalOffset_Range(99 * densityFactor);
+            PitchOffset_Range = getPitchOffset_Range(-1);
+            TearOffset_Range = getTearOffset_Range(-1);
+            CutterOffset_Range = getCutterOffset_Range(-1);
+            DispenserOffset_Range = getDispenserOffset_Range(-1);
+            GapSize_range = getGapSize_range(8 * densityFactor);
+        }
+
+        // Public views of the code tables (code -> display text). The PG command classes look a
+        // display text up in them to get back the code they send.
+        public Dictionary<string, string> PrintMethodDict { get { return printMethodDict; } }
+        public Dictionary<string, string> PrintSpeedDict { get { return printSpeedDict; } }
+        public Dictionary<string, string> PrintingModeDict { get { return printingModeDict; } }
+        public Dictionary<string, string> CutterMotionDict { get { return cutterMotionDict; } }
+        public Dictionary<string, string> DispensingMotionDict { get { return dispenserMotionDict; } }
+        public Dictionary<string, string> LinerLessDict { get { return linerLessDict; } }
+        public Dictionary<string, string> PrintDarknessDict { get { return printDarknessDict; } }
+        public Dictionary<string, string> PrintDarknessLvldict { get { return printDarknessLvlDict; } }
+        public Dictionary<string, string> SensorTypeDict { get { return sensorTypeDict; } }
+        public Dictionary<string, string> ZeroSlashDict { get { return zeroSlashDict; } }
+        public Dictionary<string, string> KanjiCodeDict { get { return kanjiCodeDict; } }
+        public Dictionary<string, string> InitialFeedDict { get { return initialFeedDict; } }
+        public Dictionary<string, string> ProportionPitchDict { get { return propitionalPitchDict; } }
+        public Dictionary<string, string> BuzzerSoundDict { get { return buzzerSoundDict; } }
+        public Dictionary<string, string> PrintMovementDict { get { return printMovementDict; } }
+        public Dictionary<string, string> LabelSpecDict { get { return labelSpecDict; } }
+        public Dictionary<string, string> ControlCodeDict { get { return controlCodeDict; } }
+        public Dictionary<string, string> BackFeedDict { get { return backFeedDict; } }
+        public Dictionary<string, string> InterfacePriorityDict { get { return interfacePriorityDict; } }
+
+        // Settings shared by several models. They hold the value as the dialogs show it.
+        public string PrintResolution { get; set; }
+        public string LabelPitchOffset { get; set; }
+        public string TearOffset { get; set; }
+        public string CutterOffset { get; set; }
+        public string DispenserOffset { get; set; }
+        public string OptionStandBy { get; set; }
+        public string PowerSaving { get; set; }
+        public string InterfacePriority { get; set; }
+        public string LabelSpec { get; set; }
+        public string LanguageSetting { get; set; }
 
         public float DensityFactor
         {

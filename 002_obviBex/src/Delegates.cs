@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using obviBex.dialog;
-using obviBex.print;
 using obviBex.APICommand.FontCommands;
 using obviBex.com.brireren.dev;
 

@@ -14,8 +14,9 @@ namespace obviBex
         public string Info = "";
         public string Status = "";
         public string IF = "";
-        /// <summary>Subnet mask and gateway as the interface reported them ("" when unknown).</summary>
+        /// <summary>Subnet mask, gateway and DHCP use as the interface reported them ("" when unknown).</summary>
         public string Mask = "";
         public string Gateway = "";
+        public bool DHCP;
     }
 }

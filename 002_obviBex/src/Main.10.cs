@@ -7,10 +7,7 @@ using System.Diagnostics;
 using Salamander.Windows.Forms;
 using obviBex.Utils;
 using obviBex.Resources;
-using obviBex.Resources.Icons;
 using obviBex.Resources.MultiLanguage;
-using obviBex.Resources.Help;
-using SnmpSharpNet;
 using log4net;
 
 namespace obviBex

@@ -1,5 +1,4 @@
 using log4net;
-using obviBex.Printers;
 using obviBex.Utils;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -9,7 +9,6 @@ using obviBex.Resources.MultiLanguage;
 using System.Diagnostics;
 using obviBex.Utils;
 using obviBex.dialog;
-using obviBex.Utils.firmwareDownload;
 
 namespace obviBex
 {

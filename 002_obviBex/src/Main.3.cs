@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.ServiceProcess;
 using log4net;
-using obviBex.commands;
 using SolraTia;
 
 namespace obviBex

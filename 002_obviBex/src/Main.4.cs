@@ -10,14 +10,10 @@ namespace	obviBex
 	using	DataConversion;
 
 	using	obviBex.Utils;
-	using	obviBex.PoolOfAddresses;
 	using	obviBex.Resources.MultiLanguage;
-	using	SnmpSharpNet;
-	using	USBClass;
 	using	Microsoft.Win32;
 	using	System.Xml.Serialization;
 
-	using	obviBex.Interface;
 
 	public partial class Main : System.Windows.Forms.Form {
 

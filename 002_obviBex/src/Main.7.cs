@@ -9,11 +9,8 @@ using obviBex.Utils;
 using obviBex.dialog;
 using Salamander.Windows.Forms;
 using obviBex.Resources.MultiLanguage;
-using obviBex.ga;
-using Satoenabled;
 using log4net;
 using log4net.Config;
-using TelriviaLibrary;
 using System.IO.Ports;
 
 namespace obviBex

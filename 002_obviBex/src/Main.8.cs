@@ -10,15 +10,10 @@ using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using log4net;
-using USBConnectLib;
 using obviBex.APICommand;
 using obviBex.dialog;
-using obviBex.Graphic.Discovery;
 using obviBex.Properties;
 using obviBex.Resources.MultiLanguage;
-using obviBex.Toolbox;
-using obviBex.Toolbox.Barcode;
-using obviBex.User_control;
 using obviBex.Utils;
 
 namespace obviBex

@@ -5,7 +5,6 @@ namespace obviBex
     using obviBex.dialog;
     using obviBex.dialog.FirmwareDownload;
     using obviBex.Resources.MultiLanguage;
-    using obviBex.threads;
     using obviBex.Utils;
     using System;
     using System.Collections.Generic;
@@ -238,7 +237,7 @@ namespace obviBex
         /// Name", where the mode code comes from getPrinterAppMode with a NOT_CONNECTED status.
         /// Node.Name mirrors PsName.
         /// </summary>
-        private TreeNode addNewPrinterNode(ObviBexer printer)
+        internal TreeNode addNewPrinterNode(ObviBexer printer)
         {
             // New printer nodes always start at folder level "0".
             printer.FolderLevel = "0";

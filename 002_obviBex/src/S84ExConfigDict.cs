@@ -127,10 +127,10 @@ namespace obviBex
             printingModeDict.Add("03", "Dispense");
             printingModeDict.Add("04", "NONSEPA");
 
-            dispensingMotionDict.Clear();
-            dispensingMotionDict.Add("00", "Motion 1 (at head place)");
-            dispensingMotionDict.Add("01", "Motion 2 (at dispense place)");
-            dispensingMotionDict.Add("02", "No backfeed");
+            dispenserMotionDict.Clear();
+            dispenserMotionDict.Add("00", "Motion 1 (at head place)");
+            dispenserMotionDict.Add("01", "Motion 2 (at dispense place)");
+            dispenserMotionDict.Add("02", "No backfeed");
 
             printDarknessDict.Add("44", "D");
             printDarknessDict.Add("45", "E");

@@ -49,15 +49,7 @@ namespace FTPLib
             request.UsePassive = PassiveMode;
             request.UseBinary = true;
             request.ContentLength = FileSize;
-            try
-            {
-                remoteStream = request.GetRequestStream();
-            }
-            catch
-            {
-                localStream.Close();
-                throw;
-            }
+            remoteStream = request.GetRequestStream();
         }
 
         // Sends the next block and returns its size; returns 0 once the whole file is sent and the

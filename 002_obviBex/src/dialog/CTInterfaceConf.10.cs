@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using System.Resources;
 using obviBex.Resources;
 using obviBex.Resources.MultiLanguage;
-using obviBex.datactrl;
-using obviBex.SOAPCommand;
-using obviBex.auxilliary;
 using obviBex.APICommand;
 
 namespace obviBex.dialog {

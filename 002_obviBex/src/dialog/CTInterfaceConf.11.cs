@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using USBConnectLib;
 using log4net;
-using obviBex.util;
 
 namespace obviBex.dialog
 {

@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using log4net;
 using System.Collections.Generic;
-using SATOAPI.Network.SNMP;
 using SolraTia;
-using obviBex.util;
 
 namespace obviBex.dialog
 {

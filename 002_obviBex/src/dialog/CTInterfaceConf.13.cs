@@ -4,11 +4,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using obviBex.utility;
-using obviBex.honeywell;
-using obviBex.communicator;
-using GLOBE.Communicate;
-using obviBex.honeywell.status5;
 
 #endregion
 

@@ -6,10 +6,7 @@ using System.Windows.Forms;
 
 using log4net;
 
-using Obvibex;
 
-using obviBex.device;
-using obviBex.logic.printer;
 using obviBex.Resources.MultiLanguage;
 
 namespace obviBex.dialog

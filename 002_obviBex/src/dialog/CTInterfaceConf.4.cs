@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Threading;
 using log4net;
 using obviBex.Resources.MultiLanguage;
-using SnmpSharpNet;
 
 namespace obviBex.dialog
 {

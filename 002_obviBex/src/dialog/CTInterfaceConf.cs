@@ -1,13 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using obviBexer.SGP;
-using obviBexer.ct;
-using obviBexer.ctif;
-using obviBex.route;
-using obviBexer.ce.conf;
 using log4net;
-using obviBex.logging;
 
 
 namespace obviBex.dialog

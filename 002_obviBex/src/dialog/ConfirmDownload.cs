@@ -1,5 +1,4 @@
 using obviBex.Resources.MultiLanguage;
-using obviBex.Utils.FontDownloadCommand;
 
 using System;
 using System.Drawing;

@@ -2,14 +2,12 @@ using System;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using obviBex.CL4NX;
 using System.Net.NetworkInformation;
 
 
 using obviBex.Resources.MultiLanguage;
 using obviBex;
 using System.Net;
-using obviBex.allprinter;
 
 namespace obviBex.dialog
 {

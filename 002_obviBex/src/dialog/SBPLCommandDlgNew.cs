@@ -8,7 +8,6 @@ using System.Text;
 using System.Threading;
 using AEPLib;
 using DataConversion;
-using USBConnectLib;
 
 namespace obviBex.dialog
 {

@@ -1,7 +1,6 @@
 using DataConversion;
 using System.Reflection;
 using System.Windows.Forms;
-using obviBex.APICommands;
 using obviBex.Resources.MultiLanguage;
 using System.Diagnostics;
 namespace obviBex.APICommand.PGCommands

@@ -1,6 +1,5 @@
 #region Using Directives
 
-using CxImageX;
 using obviBex.Resources.MultiLanguage;
 using obviBex.Utils;
 using obviBex.Utils.ListViewEmbeddedControls;
@@ -30,12 +29,6 @@ namespace obviBex.dialog.FirmwareDownload
         public string downFirmware = "";
         private OpenFileDialog dialog = new OpenFileDialog();
 
-        public DelegateIntInt fSetProgressBar;
-        public DelegateIntColor fSetProgressColor;
-        public DelegateVoid fClearListView;
-        public DelegateIntString fSetProgressRemark;
-        public DelegateString fOnFinishAll;
-
         #region Constructors
 
         public FWDownload(Main parent, ObviBexer selPrinter)
@@ -51,23 +44,11 @@ namespace obviBex.dialog.FirmwareDownload
             //
 
 
-            fSetProgressBar = new DelegateIntInt(SetProgressBar);
-            fSetProgressColor = new DelegateIntColor(SetProgressColor);
-            fClearListView = new DelegateVoid(ClearListView);
-            fSetProgressRemark = new DelegateIntString(SetProgressRemark);
-            fOnFinishAll = new DelegateString(OnFinishAll);
-
-            
-            
             //
             // Init ListView for View more information
             //
 
-            lvExProgress.View = System.Windows.Forms.View.Details;
-            lvExProgress.Columns.Add(LanguageStrings.ConfigurationInfo_Name, 180);
-            lvExProgress.Columns.Add(LanguageStrings.FWDownload_LM_Progress, 120);
-            lvExProgress.Columns.Add(" %", 40);
-            lvExProgress.Columns.Add(LanguageStrings.FWDownload_Status,500);
+            InitProgressList();
 
 
             this.btnStartDownload.Enabled = false;
@@ -250,95 +231,9 @@ namespace obviBex.dialog.FirmwareDownload
         }
         #endregion
 
-        public void OnFinishAll(string message)
+        public override void OnFinishAll(string message)
         {
             MessageBox.Show(message, LanguageStrings.Main_firmwareDownloadToolStripMenuItem, MessageBoxButtons.OK, MessageBoxIcon.Information);
-        }
-
-        /// <summary>
-        /// Embedded progress bars are removed from the last row to the first before the items are
-        /// cleared. This way no control is left tied to a row index that no longer exists.
-        /// </summary>
-        public void ClearListView()
-        {
-            if (lvExProgress.Items.Count > 0)
-            {
-                for (int i = (lvExProgress.Items.Count - 1); i >= 0; i--)
-                {
-                    // Column 1 is where AddProgressBar puts each bar.
-                    ProgressBar pbar1 = lvExProgress.GetEmbeddedControl(1, i) as ProgressBar;
-                    lvExProgress.RemoveEmbeddedControl(pbar1);
-                }
-
-            }
-        
-            lvExProgress.Items.Clear();
-
-        }
-        //
-        // Add 3 column in ListView, "Printer name", "progessbar control" and "progress %"
-        //
-        private void AddProgressBar(string name)
-        {
-            //
-            // First column
-            //
-
-            lvExProgress.Items.Add(name);
-
-            //
-            // Second column(progess bar )
-            //
-
-            lvExProgress.Items[lvExProgress.Items.Count - 1].SubItems.Add("");
-            // Row i of lvExProgress must line up with printer index i. The setters below look rows
-            // up by that index.
-            ProgressBar pbar = new ProgressBar();
-            pbar.Value = 0;
-            lvExProgress.AddEmbeddedControl(pbar, 1, lvExProgress.Items.Count - 1);
-
-
-            //
-            // Third column, show progress %
-            //
-
-            lvExProgress.Items[lvExProgress.Items.Count - 1].SubItems.Add("0%");
-
-            //
-            // Fourth column, show remark , ex: "Downloading..","Done!"....
-            //
-
-            lvExProgress.Items[lvExProgress.Items.Count - 1].SubItems.Add("");
-        }
-
-        /// <summary>
-        /// Called with the printer's row index. The value must lie within the ProgressBar range,
-        /// which defaults to 0 to 100, or setting Value throws.
-        /// </summary>
-        public void SetProgressBar(int idx, int value)
-        {
-            // The bar sits in column 1 and the percentage text in column 2.
-            ProgressBar pBar = lvExProgress.GetEmbeddedControl(1, idx) as ProgressBar;
-            pBar.Value = value;
-
-            //
-            // Set the value of progress percentage
-            //
-            lvExProgress.Items[idx].SubItems[2].Text = value.ToString() + "%";
-        }
-
-        public void SetProgressColor(int idx , Color value)
-        {
-            lvExProgress.Items[idx].ForeColor = value;
-        }
-
-        public void SetProgressRemark(int idx, string value)
-        {
-            
-            // Column 3 holds the remark. The tooltip repeats it, because a long status can be cut
-            // off in the column.
-            lvExProgress.Items[idx].SubItems[3].Text = value;
-            lvExProgress.Items[idx].ToolTipText = value;
         }
 
         /// <summary>
@@ -1251,7 +1146,6 @@ namespace obviBex.dialog.FirmwareDownload
         private GroupBox grpInstruction;
         private TextBox textBox1;
         private GroupBox grpboxProgress;
-        private ListViewEx lvExProgress;
         private Button btnDown;
         private Button btnRemove;
         private Button btnUp;

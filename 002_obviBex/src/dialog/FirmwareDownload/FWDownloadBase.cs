@@ -48,6 +48,15 @@ namespace obviBex.dialog.FirmwareDownload
         public DelegateBool fShowStatusProgressBar;
         public DelegateBool fEnableStartDownloadBtn;
 
+        // Per-printer progress rows, for the forms that list the printers being downloaded to
+        // in lvExProgress (name, bar, percent, remark). Workers call these through BeginInvoke.
+        public DelegateIntInt fSetProgressBar;
+        public DelegateIntColor fSetProgressColor;
+        public DelegateVoid fClearListView;
+        public DelegateIntString fSetProgressRemark;
+        public DelegateString fOnFinishAll;
+        protected obviBex.Utils.ListViewEmbeddedControls.ListViewEx lvExProgress;
+
         private System.ComponentModel.IContainer components;
 
         protected Button btnStartDownload;
@@ -198,6 +207,101 @@ namespace obviBex.dialog.FirmwareDownload
 
             return selPrinterList;
         }
+
+        #region Progress list (lvExProgress)
+
+        /// <summary>
+        /// Sets up the progress delegates and the four columns of lvExProgress, which the
+        /// subclass has created.
+        /// </summary>
+        protected void InitProgressList()
+        {
+            fSetProgressBar = new DelegateIntInt(SetProgressBar);
+            fSetProgressColor = new DelegateIntColor(SetProgressColor);
+            fClearListView = new DelegateVoid(ClearListView);
+            fSetProgressRemark = new DelegateIntString(SetProgressRemark);
+            fOnFinishAll = new DelegateString(OnFinishAll);
+
+            lvExProgress.View = System.Windows.Forms.View.Details;
+            lvExProgress.Columns.Add(LanguageStrings.ConfigurationInfo_Name, 180);
+            lvExProgress.Columns.Add(LanguageStrings.FWDownload_LM_Progress, 120);
+            lvExProgress.Columns.Add(" %", 40);
+            lvExProgress.Columns.Add(LanguageStrings.FWDownload_Status, 500);
+        }
+
+        public virtual void OnFinishAll(String message)
+        {
+            MessageBox.Show(message, LanguageStrings.FWDownload_LM_FWDWNENd,
+                MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// Detaches the progress bar of every row, last row first, then clears the rows.
+        /// </summary>
+        public void ClearListView()
+        {
+            for (int i = this.lvExProgress.Items.Count - 1; i >= 0; i--)
+            {
+                ProgressBar bar = lvExProgress.GetEmbeddedControl(1, i) as ProgressBar;
+                lvExProgress.RemoveEmbeddedControl(bar);
+            }
+            this.lvExProgress.Items.Clear();
+        }
+
+        /// <summary>
+        /// Adds a row: name, an embedded progress bar in column 1, "0%" and an empty remark. Row i
+        /// is the one the worker with index i reports to.
+        /// </summary>
+        protected void AddProgressBar(string name)
+        {
+            lvExProgress.Items.Add(name);
+            lvExProgress.Items[lvExProgress.Items.Count - 1].SubItems.Add("");
+            ProgressBar bar = new ProgressBar();
+            bar.Value = 0;
+            lvExProgress.AddEmbeddedControl(bar, 1, lvExProgress.Items.Count - 1);
+
+            lvExProgress.Items[lvExProgress.Items.Count - 1].SubItems.Add("0%");
+            lvExProgress.Items[lvExProgress.Items.Count - 1].SubItems.Add("");
+        }
+
+        /// <summary>
+        /// Row text of a printer: its name and its address on its interface.
+        /// </summary>
+        protected static string ProgressRowName(ObviBexer printer)
+        {
+            if (printer.InterfaceType.Equals("LAN INTERFACE"))
+                return printer.PsName + " ( IP: " + printer.IpAddr + ")";
+            else if (printer.InterfaceType.Equals("SERIAL INTERFACE"))
+                return printer.PsName + " ( Port: " + printer.SerialCommSetting.PortName + ")";
+            else if (printer.InterfaceType.Equals("PARALLEL INTERFACE"))
+                return printer.PsName + " ( Port: LPT" + printer.Port + ")";
+            else if (printer.InterfaceType.Equals("USB INTERFACE"))
+                return printer.PsName + " ( USB Port: " + obviBex.Utils.USBHelper.GetPortDisplay(printer.Port) + ")";
+            return printer.PsName;
+        }
+
+        public void SetProgressBar(int idx, int value)
+        {
+            ProgressBar bar = lvExProgress.GetEmbeddedControl(1, idx) as ProgressBar;
+            bar.Value = value;
+            lvExProgress.Items[idx].SubItems[2].Text = value.ToString() + "%";
+        }
+
+        public void SetProgressColor(int idx, Color value)
+        {
+            lvExProgress.Items[idx].ForeColor = value;
+        }
+
+        /// <summary>
+        /// The remark also goes into the row's tooltip, since long texts are cut at the column.
+        /// </summary>
+        public void SetProgressRemark(int idx, string value)
+        {
+            lvExProgress.Items[idx].SubItems[3].Text = value;
+            lvExProgress.Items[idx].ToolTipText = value;
+        }
+
+        #endregion
 
         #region printer list util method
         /// <summary>

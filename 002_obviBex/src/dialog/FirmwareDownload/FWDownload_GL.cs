@@ -13,11 +13,6 @@ namespace obviBex.dialog.FirmwareDownload
 {
     public class FWDownload_GL : FWDownloadBase
     {
-        public DelegateIntInt fSetProgressBar;
-        public DelegateIntColor fSetProgressColor;
-        public DelegateVoid fClearListView;
-        public DelegateIntString fSetProgressRemark;
-        public DelegateString fOnFinishAll;
         private ThreadPoolThread ThreadPoolList;
         private string fwFileName = "";
         private string fwRemoteFileName = "";
@@ -25,12 +20,8 @@ namespace obviBex.dialog.FirmwareDownload
         public FWDownload_GL(Main parent, ObviBexer selPrinter) : base(parent, selPrinter)
         {
             InitializeComponent();
-            // Set the delegate
-            fSetProgressBar = new DelegateIntInt(SetProgressBar);
-            fSetProgressColor = new DelegateIntColor(SetProgressColor);
-            fClearListView = new DelegateVoid(ClearListView);
-            fSetProgressRemark = new DelegateIntString(SetProgressRemark);
-            fOnFinishAll = new DelegateString(OnFinishAll);
+            // Set the delegates and the progress list columns
+            InitProgressList();
 
             //	Textbox color
             textBox1.BackColor = Color.White;
@@ -55,77 +46,7 @@ namespace obviBex.dialog.FirmwareDownload
 
             this.Text = LanguageStrings.Main_firmwareDownloadToolStripMenuItem + " (GL)";
 
-            lvExProgress.View = System.Windows.Forms.View.Details;
-            lvExProgress.Columns.Add(LanguageStrings.ConfigurationInfo_Name, 180);
-            lvExProgress.Columns.Add(LanguageStrings.FWDownload_LM_Progress, 120);
-            lvExProgress.Columns.Add(" %", 40);
-            lvExProgress.Columns.Add(LanguageStrings.FWDownload_Status, 500);
-
             ChangeUILangauge();
-        }
-
-        public void OnFinishAll(String message)
-        {
-            MessageBox.Show(message, LanguageStrings.FWDownload_LM_FWDWNENd,
-                MessageBoxButtons.OK, MessageBoxIcon.Information);
-        }
-
-        public void ClearListView()
-        {
-            if (this.lvExProgress.Items.Count > 0)
-            {
-                // Walks from the last row down, taking the progress bar embedded in column 1 of
-                // each row, so every embedded control is detached before the items themselves are
-                // cleared.
-                for (int i = this.lvExProgress.Items.Count - 1; i >= 0; i--)
-                {
-                    ProgressBar bar = lvExProgress.GetEmbeddedControl(1, i) as ProgressBar;
-                    lvExProgress.RemoveEmbeddedControl(bar);
-                }
-            }
-            // Runs even when the list is already empty, so calling this on an empty list is
-            // harmless.
-            this.lvExProgress.Items.Clear();
-        }
-
-        private void AddProgressBar(string name)
-        {
-            lvExProgress.Items.Add(name);
-            // Adds an empty subitem so the row has a column 1 for the embedded bar. The row ends
-            // up with four columns: name, bar, percent text and status, matching the headers built
-            // in the constructor.
-            lvExProgress.Items[lvExProgress.Items.Count - 1].SubItems.Add("");
-            ProgressBar bar = new ProgressBar();
-            bar.Value = 0;
-            lvExProgress.AddEmbeddedControl(bar, 1, lvExProgress.Items.Count - 1);
-
-            lvExProgress.Items[lvExProgress.Items.Count - 1].SubItems.Add("0%");
-            lvExProgress.Items[lvExProgress.Items.Count - 1].SubItems.Add("");
-        }
-
-        public void SetProgressBar(int idx, int value)
-        {
-            // Column 1 holds the embedded bar for row idx, as placed by AddProgressBar. idx has to
-            // be a row that exists, and value has to fall within the bar's Minimum..Maximum, which
-            // are not changed here.
-            ProgressBar bar = lvExProgress.GetEmbeddedControl(1, idx) as ProgressBar;
-            bar.Value = value;
-            // Column 2 mirrors the bar as text, so a value of 45 shows "45%".
-            lvExProgress.Items[idx].SubItems[2].Text = value.ToString() + "%";
-        }
-
-        public void SetProgressColor(int idx, Color value)
-        {
-            lvExProgress.Items[idx].ForeColor = value;
-        }
-
-        public void SetProgressRemark(int idx, string value)
-        {
-            // Column 3 is the status column. The same text goes into the tooltip because the item
-            // tooltips on this list are switched on and long messages can be cut off at the column
-            // width.
-            lvExProgress.Items[idx].SubItems[3].Text = value;
-            lvExProgress.Items[idx].ToolTipText = value;
         }
 
         private void btnBrowse_Click(object sender, EventArgs e)
@@ -325,7 +246,6 @@ namespace obviBex.dialog.FirmwareDownload
         private System.Windows.Forms.Label lbScreen;
         private System.Windows.Forms.TextBox textBox1;
         private System.Windows.Forms.GroupBox grpboxProgress;
-        private obviBex.Utils.ListViewEmbeddedControls.ListViewEx lvExProgress;
 
         /// <summary>
         /// Clean up any resources being used.

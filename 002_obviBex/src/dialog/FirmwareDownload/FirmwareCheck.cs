@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using obviBex.SATOSNMP;
 
 namespace obviBex.dialog.FirmwareDownload
 {

@@ -56,6 +56,27 @@ namespace obviBex.dialog.FirmwareDownload
 			}
 			
 		}
+		/// <summary>
+		/// Next chunk of the data file for the helpers that write whole byte arrays (COM, LPT,
+		/// USB), sized as SendFileHelper_LAN does: the last 1.4 chunks go in one read. Returns
+		/// null at the end of the file, which is then closed.
+		/// </summary>
+		protected byte[] ReadChunkForSending(){
+			if((this.file_size - this.bytes_total) < (int)(this.chunkSize*1.4)){
+				this.chunkSize = (int)(this.chunkSize*1.5);
+			}
+			byte[] chunk = new byte[this.chunkSize];
+			int byteread = this.ReadFileStream.Read(chunk, 0, chunk.Length);
+			if(byteread <= 0){
+				this.CloseDataFile();
+				return null;
+			}
+			this.bytes_total += byteread;
+			if(byteread < chunk.Length)
+				Array.Resize(ref chunk, byteread);
+			return chunk;
+		}
+
 		protected void CloseDataFile(){
 			if(ReadFileStream!= null){
 				ReadFileStream.Close();

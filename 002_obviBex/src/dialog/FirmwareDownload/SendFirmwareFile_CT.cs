@@ -5,7 +5,6 @@ using System.Net.Sockets;
 using System.Resources;
 using System.Windows.Forms;
 
-using AEPLib.Print;
 
 using log4net;
 using log4net.Config;

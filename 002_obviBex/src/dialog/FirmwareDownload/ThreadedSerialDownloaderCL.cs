@@ -7,7 +7,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
-using AEPLib.Print;
 
 using obviBex;
 using obviBex.Resources.MultiLanguage;

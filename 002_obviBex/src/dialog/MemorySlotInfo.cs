@@ -1,0 +1,12 @@
+using System;
+using System.Windows.Forms;
+
+namespace obviBex.dialog
+{
+    public class MemorySlotInfo : Form
+    {
+        public MemorySlotInfo(ObviBexer printer)
+        {
+        }
+    }
+}
