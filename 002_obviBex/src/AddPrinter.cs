@@ -60,6 +60,7 @@ namespace obviBex
         private Panel pnlLAN, pnlSerial, pnlParallel, pnlUSB;
         private TextBox txtName, txtIP, txtPort;
         private ComboBox cbCOM, cbBps, cbDataBits, cbParity, cbStopBits, cbLPT, cbUSB;
+        private CheckBox chkTH2;
         private Button btnAdd, btnCancel;
 
         /// <summary>Called back on the UI thread when a detection ends.</summary>
@@ -162,7 +163,7 @@ namespace obviBex
                 string ipText = txtIP.Text.Trim();
                 if (!IPAddress.TryParse(ipText, out ip) || ip.AddressFamily != AddressFamily.InterNetwork || ipText.Split('.').Length != 4)
                 {
-                    MessageBox.Show(LanguageStrings.AddPrinter_ProvidePrnNameIP, LanguageStrings.AddPrinter_Alert, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(ipText.Length == 0 ? LanguageStrings.AddPrinter_ProvidePrnNameIP : LanguageStrings.AddPrinter_DetectIPFail, LanguageStrings.AddPrinter_Alert, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 if (!int.TryParse(txtPort.Text.Trim(), out port) || port <= 0 || port > 65535)
@@ -191,6 +192,18 @@ namespace obviBex
                 printer.InterfaceType = SERIAL;
                 printer.SerialCommSetting = scomm;
                 printer.Port = com;
+                if (chkTH2.Checked)
+                {
+                    // A TH2 on a COM port does not answer SBPL queries; it is added the way auto
+                    // discovery adds one (CommonUtilities.getDiscoverUSBPrinters).
+                    printer.Model = ObviBexer.TH2Series;
+                    printer.PsType = ObviBexer.TH2Series;
+                    printer.FirmwareVersion = "40.00.01.00A";
+                    detected = printer;
+                    failText = null;
+                    OnDetectDone(true);
+                    return;
+                }
             }
             else if (rbParallel.Checked)
             {
@@ -266,7 +279,12 @@ namespace obviBex
             {
                 log.Error("AddPrinter(DetectPrinter): " + ex.Message);
                 version = "";
-                failText = LanguageStrings.AddPrinter_Exception + ": " + ex.Message;
+                if (printer.InterfaceType == LAN)
+                    failText = LanguageStrings.AddPrinter_FailtoConnect;
+                else if (printer.InterfaceType == USB)
+                    failText = LanguageStrings.AddPrinter_GetDataFail;
+                else
+                    failText = printer.InterfaceType == PARALLEL ? LanguageStrings.AddPrinter_GetLPTDataFail : LanguageStrings.AddPrinter_FailtoRead;
             }
 
             // The replies' parsers may rename the printer; the user's name stays.
@@ -372,7 +390,7 @@ namespace obviBex
         {
             Panel p = new Panel();
             p.Location = new System.Drawing.Point(12, 120);
-            p.Size = new System.Drawing.Size(320, 150);
+            p.Size = new System.Drawing.Size(320, 172);
             p.Visible = false;
             Controls.Add(p);
             return p;
@@ -420,6 +438,11 @@ namespace obviBex
             cbDataBits = AddCombo(pnlSerial, LanguageStrings.SetSerialComm_DataBits, 2, new string[] { "7", "8" }, 1);
             cbParity = AddCombo(pnlSerial, LanguageStrings.CTInterfaceConf_Parity, 3, new string[] { "None", "Odd", "Even" }, 0);
             cbStopBits = AddCombo(pnlSerial, LanguageStrings.SetSerialComm_StopBits, 4, new string[] { "1", "2" }, 0);
+            chkTH2 = new CheckBox();
+            chkTH2.Location = new System.Drawing.Point(8, 5 + 5 * 28);
+            chkTH2.Size = new System.Drawing.Size(296, 20);
+            chkTH2.Text = LanguageStrings.ADDPrTH2WithComDZ;
+            pnlSerial.Controls.Add(chkTH2);
 
             pnlParallel = NewPanel();
             cbLPT = AddCombo(pnlParallel, LanguageStrings.AddPrinter_SelLPTPort, 0, new string[] { "LPT1", "LPT2", "LPT3" }, 0);
@@ -436,12 +459,12 @@ namespace obviBex
             cbUSB.Top = 28;
 
             btnAdd = new Button();
-            btnAdd.Location = new System.Drawing.Point(176, 280);
+            btnAdd.Location = new System.Drawing.Point(176, 300);
             btnAdd.Size = new System.Drawing.Size(75, 23);
             btnAdd.Text = LanguageStrings.Main_AddPrinter;
             btnAdd.Click += new EventHandler(btnAdd_Click);
             btnCancel = new Button();
-            btnCancel.Location = new System.Drawing.Point(257, 280);
+            btnCancel.Location = new System.Drawing.Point(257, 300);
             btnCancel.Size = new System.Drawing.Size(75, 23);
             btnCancel.Text = LanguageStrings._Cancel;
             btnCancel.DialogResult = DialogResult.Cancel;
@@ -450,7 +473,7 @@ namespace obviBex
 
             AcceptButton = btnAdd;
             CancelButton = btnCancel;
-            ClientSize = new System.Drawing.Size(344, 315);
+            ClientSize = new System.Drawing.Size(344, 335);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;

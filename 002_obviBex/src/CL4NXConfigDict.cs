@@ -56,7 +56,7 @@ namespace obviBex
 			data = data.Replace('\0', '.');
 			// CRLF pairs are collapsed to '\n' so that the split on '\n' leaves no trailing '\r'
 			// on values. A lone '\r' is kept.
-			data = data.Replace(Environment.NewLine, "\n");
+			data = data.Replace("\r\n", "\n");
 			getKeyValue(data,'\n');
 			LabelHeight_Range = "1~20000 (dots)";
 			LabelWidth_Range = "1~832 (dots)";

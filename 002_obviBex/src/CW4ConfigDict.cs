@@ -32,7 +32,7 @@ namespace obviBex
             CutterMotion = getCutterMotion(input[count + 5]);
             DispensingMotion = getDispensingMotion(input[count + 6]);
             PrintDarkness = getPrintDarkness(input[count + 8]);
-            PrintDarknessLvl = getPrintDarknessLvl(input[count + 9]);
+            PrintDarknessLvl = printDarknessLvlDict.ContainsKey(input[count + 9]) ? printDarknessLvlDict[input[count + 9]] : "";
             SensorType = getSensorType(input[count + 10]);
             ZeroSlash = getZeroSlash(input[count + 11]);
             KanjiCode = getKanjiCode(input[count + 12]);
@@ -63,8 +63,6 @@ namespace obviBex
             backFeedDict.Add("01", "Disabled");
             controlCodeDict.Add("00", "Standard code");
             controlCodeDict.Add("01", "Non-standard code");
-            labelSpecDict.Add("00", "Label (gap)");
-            labelSpecDict.Add("01", "Label (I-mark)");
             labelSpecDict.Add("02", "Continuous paper");
             interfacePriorityDict.Add("00", "Auto");
             interfacePriorityDict.Add("01", "Serial");

@@ -936,12 +936,12 @@ namespace obviBex
             return datastr;
         }
 
-        public static string[] sendUSBSBPL(ObviBexer printer, string sbpl, bool flag)
+        public static string[] sendUSBSBPL(ObviBexer printer, string sbpl, bool isDirect)
         {
             string[] datastr = null;
             try
             {
-                datastr = USBHelper.SendUSBCmd(printer.Port, sbpl, flag);
+                datastr = USBHelper.SendUSBCmd(printer.Port, sbpl, isDirect);
             }
             catch (Exception ex)
             {
@@ -1617,9 +1617,9 @@ namespace obviBex
         }
 
         /* Sends an SBPL command to the printer and returns reply */
-        public static string[] sendSBPL(ObviBexer printer, string sbpl, bool hasReply)
+        public static string[] sendSBPL(ObviBexer printer, string sbpl, bool isDirect)
         {
-            return sendSBPL(printer, sbpl, hasReply, 2500);
+            return sendSBPL(printer, sbpl, isDirect, 2500);
         }
 
         public static string[] sendSBPL(ObviBexer printer, byte[] sbpl, bool hasReply)
@@ -4435,6 +4435,22 @@ namespace obviBex
         }
 
         public static bool VelrotroDataVersion
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public static bool RalmeVexVersion
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public static bool OkiDataVersion
         {
             get
             {

@@ -62,8 +62,8 @@ namespace obviBex
         protected double gapSizeRange;
 
         /// <summary>
-        /// Must run before any get method. It replaces every table with an empty one, so anything a
-        /// subclass added earlier is lost.
+        /// Must run before any get method. It replaces every table with a new one holding the
+        /// common two-digit codes (base_codes), so anything a subclass added earlier is lost.
         /// </summary>
         public void base_init()
         {
@@ -97,20 +97,30 @@ namespace obviBex
             controlCodeDict = new Dictionary<string, string>();
             backFeedDict = new Dictionary<string, string>();
             interfacePriorityDict = new Dictionary<string, string>();
+            base_codes();
         }
 
         /// <summary>
-        /// Fills the code tables with the two-digit hex codes of the PG reply layout, the same
-        /// codes the PG command sends back. Run after base_init by the decoders that use this
-        /// layout (CW4, GY, HR2); speeds depend on the model and are added by each of them.
+        /// The codes common to the models: exactly the keys the subclasses remove or extend
+        /// (CL4NXConfigDict.init removes them to use one-digit codes; S84 and S84ex add to or
+        /// replace some tables in post_init).
         /// </summary>
-        protected void initPGCodes()
+        private void base_codes()
         {
             printMethodDict.Add("00", "Thermal transfer");
             printMethodDict.Add("01", "Direct thermal");
             headDotDensityDict.Add("00", "8 dots/mm (203 dpi)");
             headDotDensityDict.Add("01", "12 dots/mm (305 dpi)");
             headDotDensityDict.Add("02", "24 dots/mm (609 dpi)");
+            printSpeedDict.Add("00", "2(inch/sec) 50(mm/sec)");
+            printSpeedDict.Add("01", "2.5(inch/sec) 63(mm/sec)");
+            printSpeedDict.Add("02", "3(inch/sec) 75(mm/sec)");
+            printSpeedDict.Add("03", "3.5(inch/sec) 88(mm/sec)");
+            printSpeedDict.Add("04", "4(inch/sec) 100(mm/sec)");
+            printSpeedDict.Add("05", "4.5(inch/sec) 113(mm/sec)");
+            printSpeedDict.Add("06", "5(inch/sec) 125(mm/sec)");
+            printSpeedDict.Add("0A", "7(inch/sec) 175(mm/sec)");
+            printSpeedDict.Add("10", "10(inch/sec) 250(mm/sec)");
             printingModeDict.Add("00", "Continuous");
             printingModeDict.Add("01", "Tear off");
             printingModeDict.Add("02", "Cutter");
@@ -121,15 +131,11 @@ namespace obviBex
             cutterMotionDict.Add("02", "Motion 3 (No backfeed)");
             dispenserMotionDict.Add("00", "Motion 1 (Thermal head position)");
             dispenserMotionDict.Add("01", "Motion 2 (Dispenser position)");
-            dispenserMotionDict.Add("02", "Motion 3 (No backfeed)");
             linerLessDict.Add("00", "Motion 1 (Thermal head position)");
             linerLessDict.Add("01", "Motion 2 (Dispenser position)");
             printDarknessDict.Add("41", "A");
             printDarknessDict.Add("42", "B");
             printDarknessDict.Add("43", "C");
-            printDarknessDict.Add("44", "D");
-            printDarknessDict.Add("45", "E");
-            printDarknessDict.Add("46", "F");
             for (int i = 1; i <= 5; i++)
             {
                 printDarknessLvlDict.Add(i.ToString("X2"), "Level " + i);
@@ -141,10 +147,28 @@ namespace obviBex
             zeroSlashDict.Add("01", "Enabled");
             kanjiCodeDict.Add("00", "JIS code");
             kanjiCodeDict.Add("01", "Shift JIS code");
+            labelSpecDict.Add("00", "Label (gap)");
+            labelSpecDict.Add("01", "Label (I-mark)");
             initialFeedDict.Add("00", "Disabled");
             initialFeedDict.Add("01", "Enabled");
             propitionalPitchDict.Add("00", "Fixed pitch");
             propitionalPitchDict.Add("01", "Proportional pitch");
+            buzzerSoundDict.Add("00", "None");
+            buzzerSoundDict.Add("01", "On");
+        }
+
+        /// <summary>
+        /// Adds the codes beyond base_codes used by the PG layout decoders (CW4, GY, HR2). Run
+        /// after base_init; the speed table is emptied because each of them adds its own.
+        /// </summary>
+        protected void initPGCodes()
+        {
+            printSpeedDict.Clear();
+            dispenserMotionDict.Add("02", "Motion 3 (No backfeed)");
+            printDarknessDict.Add("44", "D");
+            printDarknessDict.Add("45", "E");
+            printDarknessDict.Add("46", "F");
+            buzzerSoundDict.Clear();
             buzzerSoundDict.Add("00", "None");
             buzzerSoundDict.Add("01", "Low");
             buzzerSoundDict.Add("02", "Medium");

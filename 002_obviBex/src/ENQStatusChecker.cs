@@ -9,7 +9,8 @@ namespace obviBex
 {
     /// <summary>
     /// Body of a printer's status monitoring thread (ObviBexer.startThread). Every POLL_INTERVAL
-    /// it asks the printer for its ENQ status through CommonUtilities.getENQStatus, posts a
+    /// it asks the printer for its status through CommonUtilities.getENQStatusNewMethod (ENQ, or
+    /// SNMP/UDP for print servers that answer those), posts a
     /// changed status to the tree (Main.m_DelegateUpdateTreeNode), and when the change is one the
     /// alert settings (AlertConfig) ask for, shows the alert popup (Main.m_ShowAlertPopup) and
     /// hands the alert to AlertDispatcher for the log file and e-mail.
@@ -65,7 +66,7 @@ namespace obviBex
             StatusRequestDict status = null;
             try
             {
-                status = CommonUtilities.getENQStatus(printer);
+                status = CommonUtilities.getENQStatusNewMethod(printer);
             }
             catch (Exception ex)
             {

@@ -29,7 +29,7 @@ namespace obviBex
             CutterMotion = getCutterMotion(input[count + 5]);
             DispensingMotion = getDispensingMotion(input[count + 6]);
             PrintDarkness = getPrintDarkness(input[count + 7]);
-            PrintDarknessLvl = getPrintDarknessLvl(input[count + 8]);
+            PrintDarknessLvl = printDarknessLvlDict.ContainsKey(input[count + 8]) ? printDarknessLvlDict[input[count + 8]] : "";
             SensorType = getSensorType(input[count + 9]);
             ZeroSlash = getZeroSlash(input[count + 10]);
             KanjiCode = getKanjiCode(input[count + 11]);

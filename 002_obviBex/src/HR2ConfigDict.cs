@@ -28,7 +28,7 @@ namespace obviBex
             PrintingMode = getPrintingMode(input[count + 4]);
             DispensingMotion = getDispensingMotion(input[count + 6]);
             PrintDarkness = getPrintDarkness(input[count + 8]);
-            PrintDarknessLvl = getPrintDarknessLvl(input[count + 9]);
+            PrintDarknessLvl = printDarknessLvlDict.ContainsKey(input[count + 9]) ? printDarknessLvlDict[input[count + 9]] : "";
             SensorType = getSensorType(input[count + 10]);
             ZeroSlash = getZeroSlash(input[count + 11]);
             KanjiCode = getKanjiCode(input[count + 12]);

@@ -26,6 +26,7 @@ namespace obviBex
         private bool saveTreeView = true;
         private bool splashScreen = true;
         private bool logApplication = true;
+        private string logFile = "";
         private string webTiming = "5";
         private string webServiceIP = "";
         private bool addUnknownPrinters = false;
@@ -122,6 +123,13 @@ namespace obviBex
             set { logApplication = value; }
         }
 
+        /// <summary>Log file of the application; empty keeps the one of the .config file.</summary>
+        public string LogFile
+        {
+            get { return logFile; }
+            set { logFile = value == null ? "" : value; }
+        }
+
         /// <summary>Remote status monitor period in minutes.</summary>
         public string WebTiming
         {
@@ -140,6 +148,42 @@ namespace obviBex
         {
             get { return addUnknownPrinters; }
             set { addUnknownPrinters = value; }
+        }
+
+        /// <summary>
+        /// Applies LogApplication (logging on or off) and LogFile to the configured log4net
+        /// file appenders.
+        /// </summary>
+        public void applyLogSettings()
+        {
+            log4net.Repository.ILoggerRepository repository = LogManager.GetRepository();
+            repository.Threshold = logApplication ? log4net.Core.Level.All : log4net.Core.Level.Off;
+            if (String.IsNullOrEmpty(logFile))
+                return;
+            foreach (log4net.Appender.IAppender appender in repository.GetAppenders())
+            {
+                log4net.Appender.FileAppender fileAppender = appender as log4net.Appender.FileAppender;
+                if (fileAppender != null && fileAppender.File != logFile)
+                {
+                    fileAppender.File = logFile;
+                    fileAppender.ActivateOptions();
+                }
+            }
+        }
+
+        /// <summary>The file the log is written to, empty when logging goes to no file.</summary>
+        public static string CurrentLogFile
+        {
+            get
+            {
+                foreach (log4net.Appender.IAppender appender in LogManager.GetRepository().GetAppenders())
+                {
+                    log4net.Appender.FileAppender fileAppender = appender as log4net.Appender.FileAppender;
+                    if (fileAppender != null)
+                        return fileAppender.File;
+                }
+                return "";
+            }
         }
 
         /// <summary>

@@ -8,8 +8,8 @@ namespace obviBex
 {
     /// <summary>
     /// Edits the user preferences: language, profile loading and saving, splash screen, logging
-    /// and the remote status monitor with its timing and web service address. Change and Close
-    /// write them and hand them to Main.updatePreferences; Cancel leaves them unchanged.
+    /// and its file, and the remote status monitor with its web service address and timing.
+    /// Close writes them and hands them to Main.updatePreferences; Cancel leaves them unchanged.
     /// </summary>
     public class PreferencesDialog : Form
     {
@@ -21,6 +21,9 @@ namespace obviBex
         private Label label1;
         private Label label2;
         private Label label3;
+        private Label label4;
+        private Label label5;
+        private TextBox txtLogFile;
         private ComboBox cmbLanguage;
         private CheckBox isLoadTreeView;
         private CheckBox isSaveProfile;
@@ -61,10 +64,12 @@ namespace obviBex
             isSaveProfile.Checked = preferences.SaveTreeView;
             isSplashScreen.Checked = preferences.SplashScreen;
             chkLogApplication.Checked = preferences.LogApplication;
+            txtLogFile.Text = String.IsNullOrEmpty(preferences.LogFile) ? Preferences.CurrentLogFile : preferences.LogFile;
             chkRemoteStatusMonitor.Checked = preferences.RemoteStatusMonitor;
             txtWebTiming.Text = preferences.WebTiming;
             txtWebServiceIP.Text = preferences.WebServiceIP;
             UpdateRemoteControls();
+            UpdateLogControls();
         }
 
         private void ChangeUILanguage()
@@ -75,11 +80,13 @@ namespace obviBex
             label1.Text = LanguageStrings.PreferencesDialog_label1;
             label2.Text = LanguageStrings.PreferencesDialog_label2;
             label3.Text = LanguageStrings.PreferencesDialog_label3;
+            label4.Text = LanguageStrings.PreferencesDialog_label4;
+            label5.Text = LanguageStrings.PreferencesDialog_label5;
             isLoadTreeView.Text = LanguageStrings.PreferencesDialog_isLoadTreeView;
             isSaveProfile.Text = LanguageStrings.PreferencesDialog_isSaveProfile;
             isSplashScreen.Text = LanguageStrings.PreferencesDialog_isSplashScreen;
             chkLogApplication.Text = LanguageStrings.PreferencesDialog_chkLogApplication;
-            chkRemoteStatusMonitor.Text = LanguageStrings.DZRemoteStatusMonitor;
+            chkRemoteStatusMonitor.Text = LanguageStrings.DZEnableRemoteStatusMonitor;
             changeBtn.Text = LanguageStrings.PreferencesDialog_changeBtn;
             btnClose.Text = LanguageStrings.PreferencesDialog_btnClose;
             btnCancel.Text = LanguageStrings.PreferencesDialog_btnCancel;
@@ -91,6 +98,12 @@ namespace obviBex
             txtWebServiceIP.Enabled = chkRemoteStatusMonitor.Checked;
         }
 
+        private void UpdateLogControls()
+        {
+            txtLogFile.Enabled = chkLogApplication.Checked;
+            changeBtn.Enabled = chkLogApplication.Checked;
+        }
+
         /// <summary>Copies the dialog into the preferences, writes them and hands them to Main.</summary>
         private void ApplyPreferences()
         {
@@ -99,11 +112,13 @@ namespace obviBex
             preferences.SaveTreeView = isSaveProfile.Checked;
             preferences.SplashScreen = isSplashScreen.Checked;
             preferences.LogApplication = chkLogApplication.Checked;
+            if (txtLogFile.Text != Preferences.CurrentLogFile)
+                preferences.LogFile = txtLogFile.Text;
             preferences.RemoteStatusMonitor = chkRemoteStatusMonitor.Checked;
             preferences.WebTiming = txtWebTiming.Text.Trim();
             preferences.WebServiceIP = txtWebServiceIP.Text.Trim();
 
-            log4net.LogManager.GetRepository().Threshold = preferences.LogApplication ? log4net.Core.Level.All : log4net.Core.Level.Off;
+            preferences.applyLogSettings();
 
             Preferences.writePreferences(preferences);
             main.updatePreferences(preferences);
@@ -112,11 +127,27 @@ namespace obviBex
         private void chkRemoteStatusMonitor_CheckedChanged(object sender, EventArgs e)
         {
             UpdateRemoteControls();
+            UpdateLogControls();
         }
 
+        private void chkLogApplication_CheckedChanged(object sender, EventArgs e)
+        {
+            UpdateLogControls();
+        }
+
+        /// <summary>Chooses another log file.</summary>
         private void changeBtn_Click(object sender, EventArgs e)
         {
-            ApplyPreferences();
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Title = LanguageStrings.PreferencesDialog_label5;
+                dialog.Filter = "Log Files (*.log)|*.log|All Files|*.*";
+                dialog.OverwritePrompt = false;
+                if (!String.IsNullOrEmpty(txtLogFile.Text))
+                    dialog.FileName = txtLogFile.Text;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    txtLogFile.Text = dialog.FileName;
+            }
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -141,41 +172,68 @@ namespace obviBex
             return chk;
         }
 
+        private static Label NewLabel(string name, int x, int y)
+        {
+            Label label = new Label();
+            label.AutoSize = true;
+            label.Location = new Point(x, y);
+            label.Name = name;
+            return label;
+        }
+
+        private static TextBox NewTextBox(string name, int x, int y, int width)
+        {
+            TextBox text = new TextBox();
+            text.Location = new Point(x, y);
+            text.Name = name;
+            text.Size = new Size(width, 20);
+            return text;
+        }
+
+        private static Button NewButton(string name, int x, int y, EventHandler handler)
+        {
+            Button button = new Button();
+            button.Location = new Point(x, y);
+            button.Name = name;
+            button.Size = new Size(82, 26);
+            button.Click += handler;
+            return button;
+        }
+
         private void InitializeComponent()
         {
             this.groupBox1 = new GroupBox();
             this.groupBox2 = new GroupBox();
-            this.label1 = new Label();
-            this.label2 = new Label();
-            this.label3 = new Label();
+            this.label1 = NewLabel("label1", 16, 27);
             this.cmbLanguage = new ComboBox();
             this.isLoadTreeView = NewCheckBox("isLoadTreeView", 56);
             this.isSaveProfile = NewCheckBox("isSaveProfile", 80);
             this.isSplashScreen = NewCheckBox("isSplashScreen", 104);
             this.chkLogApplication = NewCheckBox("chkLogApplication", 128);
+            this.label5 = NewLabel("label5", 32, 157);
+            this.txtLogFile = NewTextBox("txtLogFile", 32, 176, 232);
+            this.changeBtn = NewButton("changeBtn", 272, 173, new EventHandler(this.changeBtn_Click));
             this.chkRemoteStatusMonitor = NewCheckBox("chkRemoteStatusMonitor", 24);
-            this.txtWebTiming = new TextBox();
-            this.txtWebServiceIP = new TextBox();
-            this.changeBtn = new Button();
-            this.btnClose = new Button();
-            this.btnCancel = new Button();
+            this.label2 = NewLabel("label2", 32, 53);
+            this.txtWebServiceIP = NewTextBox("txtWebServiceIP", 32, 72, 322);
+            this.label3 = NewLabel("label3", 32, 103);
+            this.txtWebTiming = NewTextBox("txtWebTiming", 180, 100, 50);
+            this.label4 = NewLabel("label4", 236, 103);
+            this.btnClose = NewButton("btnClose", 210, 362, new EventHandler(this.btnClose_Click));
+            this.btnCancel = NewButton("btnCancel", 300, 362, new EventHandler(this.btnCancel_Click));
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.SuspendLayout();
             // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(16, 27);
-            this.label1.Name = "label1";
-            // 
             // cmbLanguage
             // 
             this.cmbLanguage.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cmbLanguage.Location = new Point(150, 24);
+            this.cmbLanguage.Location = new Point(154, 24);
             this.cmbLanguage.Name = "cmbLanguage";
             this.cmbLanguage.Size = new Size(200, 21);
             this.cmbLanguage.TabIndex = 0;
+            this.chkLogApplication.CheckedChanged += new EventHandler(this.chkLogApplication_CheckedChanged);
+            this.txtLogFile.ReadOnly = true;
             // 
             // groupBox1
             // 
@@ -185,85 +243,37 @@ namespace obviBex
             this.groupBox1.Controls.Add(this.isSaveProfile);
             this.groupBox1.Controls.Add(this.isSplashScreen);
             this.groupBox1.Controls.Add(this.chkLogApplication);
+            this.groupBox1.Controls.Add(this.label5);
+            this.groupBox1.Controls.Add(this.txtLogFile);
+            this.groupBox1.Controls.Add(this.changeBtn);
             this.groupBox1.Location = new Point(12, 12);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new Size(370, 160);
+            this.groupBox1.Size = new Size(370, 212);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
             // 
-            // chkRemoteStatusMonitor
-            // 
-            this.chkRemoteStatusMonitor.CheckedChanged += new EventHandler(this.chkRemoteStatusMonitor_CheckedChanged);
-            // 
-            // label2
-            // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new Point(16, 55);
-            this.label2.Name = "label2";
-            // 
-            // txtWebTiming
-            // 
-            this.txtWebTiming.Location = new Point(150, 52);
-            this.txtWebTiming.Name = "txtWebTiming";
-            this.txtWebTiming.Size = new Size(60, 20);
-            // 
-            // label3
-            // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new Point(16, 83);
-            this.label3.Name = "label3";
-            // 
-            // txtWebServiceIP
-            // 
-            this.txtWebServiceIP.Location = new Point(150, 80);
-            this.txtWebServiceIP.Name = "txtWebServiceIP";
-            this.txtWebServiceIP.Size = new Size(200, 20);
-            // 
             // groupBox2
             // 
+            this.chkRemoteStatusMonitor.CheckedChanged += new EventHandler(this.chkRemoteStatusMonitor_CheckedChanged);
             this.groupBox2.Controls.Add(this.chkRemoteStatusMonitor);
             this.groupBox2.Controls.Add(this.label2);
-            this.groupBox2.Controls.Add(this.txtWebTiming);
-            this.groupBox2.Controls.Add(this.label3);
             this.groupBox2.Controls.Add(this.txtWebServiceIP);
-            this.groupBox2.Location = new Point(12, 180);
+            this.groupBox2.Controls.Add(this.label3);
+            this.groupBox2.Controls.Add(this.txtWebTiming);
+            this.groupBox2.Controls.Add(this.label4);
+            this.groupBox2.Location = new Point(12, 230);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new Size(370, 114);
+            this.groupBox2.Size = new Size(370, 124);
             this.groupBox2.TabIndex = 1;
             this.groupBox2.TabStop = false;
-            // 
-            // changeBtn
-            // 
-            this.changeBtn.Location = new Point(120, 304);
-            this.changeBtn.Name = "changeBtn";
-            this.changeBtn.Size = new Size(82, 26);
-            this.changeBtn.TabIndex = 2;
-            this.changeBtn.Click += new EventHandler(this.changeBtn_Click);
-            // 
-            // btnClose
-            // 
-            this.btnClose.Location = new Point(210, 304);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new Size(82, 26);
-            this.btnClose.TabIndex = 3;
-            this.btnClose.Click += new EventHandler(this.btnClose_Click);
-            // 
-            // btnCancel
-            // 
-            this.btnCancel.Location = new Point(300, 304);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new Size(82, 26);
-            this.btnCancel.TabIndex = 4;
-            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
             // 
             // PreferencesDialog
             // 
             this.AcceptButton = this.btnClose;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(394, 342);
+            this.ClientSize = new Size(394, 400);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox2);
-            this.Controls.Add(this.changeBtn);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnCancel);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;

@@ -26,11 +26,9 @@ namespace obviBex
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
             Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
 
+            log4net.Config.XmlConfigurator.Configure();
             Preferences preferences = Preferences.loadPreferences();
-            if (!preferences.LogApplication)
-            {
-                LogManager.GetRepository().Threshold = log4net.Core.Level.Off;
-            }
+            preferences.applyLogSettings();
             // Messages shown before the main window already use the chosen language.
             if (preferences.LanguageIndex >= 0 && preferences.LanguageIndex < obviBex.Main.LangStrings.Length)
             {
@@ -61,7 +59,10 @@ namespace obviBex
                             splash.ShowDialog();
                         }
                     }
-                    Application.Run(new obviBex.Main(preferences));
+                    obviBex.Main main = new obviBex.Main(preferences);
+                    // Main configures log4net again from the .config file.
+                    preferences.applyLogSettings();
+                    Application.Run(main);
                 }
                 catch (Exception ex)
                 {

@@ -50,6 +50,7 @@ namespace obviBex
                 this.ShowInTaskbar = false;
                 this.TopMost = true;
                 btnOK.Visible = false;
+                this.ClientSize = new Size(420, 150);
                 closeTimer.Interval = SPLASH_TIME;
                 closeTimer.Tick += new EventHandler(closeTimer_Tick);
                 closeTimer.Start();

@@ -132,9 +132,11 @@ namespace obviBex.Utils.ListViewEmbeddedControls
             PositionControls();
         }
 
-        protected override void OnResize(EventArgs e)
+        // Mono's list paints on an inner control, so the list itself sees few WM_PAINTs; adding,
+        // removing and resizing rows and columns all lay it out.
+        protected override void OnLayout(LayoutEventArgs levent)
         {
-            base.OnResize(e);
+            base.OnLayout(levent);
             PositionControls();
         }
     }

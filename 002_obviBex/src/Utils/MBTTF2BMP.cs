@@ -93,9 +93,21 @@ namespace obviBex.Utils
                 {
                     style = FontStyle.Regular;
                 }
-                using (Font font = new Font(family, pixelSize, style, GraphicsUnit.Pixel))
+                Font font = new Font(family, pixelSize, style, GraphicsUnit.Pixel);
+                try
                 {
                     cellHeight = (int)Math.Ceiling(font.GetHeight());
+                }
+                catch (ArgumentException)
+                {
+                    // libgdiplus (Mono) cannot measure fonts loaded from a file; the same font
+                    // installed on the system is used by its family name instead.
+                    font.Dispose();
+                    font = new Font(family.Name, pixelSize, style, GraphicsUnit.Pixel);
+                    cellHeight = (int)Math.Ceiling(font.GetHeight());
+                }
+                using (font)
+                {
                     foreach (int code in codes)
                     {
                         blocks.Add(RenderCharacter(font, code, cellHeight));

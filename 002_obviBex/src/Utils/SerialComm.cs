@@ -123,5 +123,19 @@ namespace obviBex.Utils
 
             port.Write(data, 0, data.Length);
         }
+
+        /// <summary>
+        /// Sends a command to a serial printer and returns its reply; the same exchange as
+        /// CommonUtilities.sendSerialSBPLCommand, which does the work.
+        /// </summary>
+        public static string[] sendSerialCmd(ObviBexer printer, string cmd, bool hasReply)
+        {
+            return CommonUtilities.sendSerialSBPLCommand(printer, cmd, hasReply);
+        }
+
+        public static string[] sendSerialCmd(ObviBexer printer, byte[] cmd, bool hasReply)
+        {
+            return CommonUtilities.sendSerialSBPLCommand(printer, cmd, hasReply);
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO.Ports;
 using System.Reflection;
 using System.Windows.Forms;
@@ -24,14 +25,40 @@ namespace obviBex.Utils
             XmlDocument doc = new XmlDocument();
             doc.Load(file);
             TreeNode root = treeView.Nodes[0];
+            List<ObviBexer> printers = new List<ObviBexer>();
             treeView.BeginUpdate();
             try
             {
-                importNodes(doc.DocumentElement, root, root, main);
+                importNodes(doc.DocumentElement, root, root, main, printers);
             }
             finally
             {
                 treeView.EndUpdate();
+            }
+
+            // The status threads report to the main window through BeginInvoke, so at start-up
+            // they are started once the window has its handle.
+            if (main.IsHandleCreated)
+            {
+                startThreads(printers, main);
+            }
+            else
+            {
+                EventHandler handler = null;
+                handler = delegate(object sender, EventArgs e)
+                {
+                    main.HandleCreated -= handler;
+                    startThreads(printers, main);
+                };
+                main.HandleCreated += handler;
+            }
+        }
+
+        private static void startThreads(List<ObviBexer> printers, Main main)
+        {
+            foreach (ObviBexer printer in printers)
+            {
+                printer.startThread(main);
             }
         }
 
@@ -55,7 +82,7 @@ namespace obviBex.Utils
             return false;
         }
 
-        private static void importNodes(XmlElement element, TreeNode parent, TreeNode root, Main main)
+        private static void importNodes(XmlElement element, TreeNode parent, TreeNode root, Main main, List<ObviBexer> printers)
         {
             foreach (XmlNode child in element.ChildNodes)
             {
@@ -81,7 +108,7 @@ namespace obviBex.Utils
                         folder.SelectedImageIndex = Main.TREENODE_FOLDER_ICON;
                         parent.Nodes.Add(folder);
                     }
-                    importNodes(e, folder, root, main);
+                    importNodes(e, folder, root, main, printers);
                 }
                 else if (e.Name == TreeViewExport.PRINTER_ELEMENT)
                 {
@@ -97,7 +124,7 @@ namespace obviBex.Utils
                     printer.TreeFolder = e.HasAttribute("TreeFolder") ? e.GetAttribute("TreeFolder") : parent.Text;
                     printer.FolderLevel = e.HasAttribute("FolderLevel") ? e.GetAttribute("FolderLevel") : "" + parent.Level;
                     parent.Nodes.Add(node);
-                    printer.startThread(main);
+                    printers.Add(printer);
                 }
             }
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 
-using obviBex.devicecommon;
 using DataConversion;
 using obviBex.APICommand;
 using obviBex.Resources.MultiLanguage;

@@ -1,4 +1,5 @@
 using obviBex.Resources.MultiLanguage;
+using static obviBex.Utils.FontDownloadCommand;
 
 using System;
 using System.Drawing;

@@ -86,9 +86,9 @@ namespace obviBex.APICommand.FontCommands
             while (pos != -1 && list.Count < fontCount && pos + HEADER_LENGTH < reply.Length)
             {
                 FontConfig config = new FontConfig();
-                config.FontType = FontConfig.getInput(reply, pos + 1, 2, 1);
-                config.Type = FontConfig.getInput(reply, pos + 3, 2, 1);
-                config.FontID = FontConfig.getInput(reply, pos + 5, 32, 1).TrimEnd('\0', ' ');
+                config.FontType = APICommand.FontCommands.FontConfig.getInput(reply, pos + 1, 2, 1);
+                config.Type = APICommand.FontCommands.FontConfig.getInput(reply, pos + 3, 2, 1);
+                config.FontID = APICommand.FontCommands.FontConfig.getInput(reply, pos + 5, 32, 1).TrimEnd('\0', ' ');
                 long size = 0;
                 for (int i = 0; i < 4; i++)
                 {

@@ -88,10 +88,11 @@ namespace obviBex.APICommand.PGCommands
         }
 
         /// <summary>
-        /// The value as width raw bytes, high byte first. Hex text (the codes and the setters'
-        /// IntToHex output) is read as hex; text that is not hex (a decimal with a fraction) is
-        /// read as a number of dots. Null or empty gives zero bytes of the width. For example
-        /// ("0A", 1) gives (char)0x0A and ("00C8", 2) gives (char)0x00 (char)0xC8.
+        /// The value as width raw bytes, high byte first. Text of exactly 2 * width hex digits
+        /// (the codes, and the setters' IntToHex output) is read as hex; any other text (the
+        /// constructors' decimal dot counts such as "400" or "82.4", single digits) is read as a
+        /// decimal number, truncated. Null or empty gives zero bytes. For example ("0A", 1) gives
+        /// (char)0x0A, ("00C8", 2) gives (char)0x00 (char)0xC8 and ("400", 2) gives 0x01 0x90.
         /// </summary>
         protected string getByteValue(string value, int width)
         {
@@ -99,13 +100,11 @@ namespace obviBex.APICommand.PGCommands
             if (!string.IsNullOrEmpty(value))
             {
                 value = value.Trim();
-                if (!long.TryParse(value, NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out number))
+                if (value.Length != 2 * width
+                    || !long.TryParse(value, NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out number))
                 {
                     double d;
-                    if (double.TryParse(value, NumberStyles.Float, CultureInfo.CurrentCulture, out d))
-                    {
-                        number = (long)d;
-                    }
+                    number = double.TryParse(value, NumberStyles.Float, CultureInfo.CurrentCulture, out d) ? (long)d : 0;
                 }
             }
 

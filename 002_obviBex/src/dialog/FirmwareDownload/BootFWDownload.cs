@@ -402,11 +402,14 @@ namespace obviBex.dialog.FirmwareDownload
             this.txtProgress.ScrollBars = ScrollBars.Vertical;
             this.txtProgress.Size = new Size(381, 106);
             // BootFWDownload
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.ClientSize = new Size(616, 506);
             this.Controls.Add(this.grpInstruction);
             this.Controls.Add(this.grpFiles);
             this.Controls.Add(this.grpProgress);
             this.Name = "BootFWDownload";
+            this.Controls.SetChildIndex(this.btnExit, 0);
+            this.Controls.SetChildIndex(this.btnStartDownload, 0);
             this.grpInstruction.ResumeLayout(false);
             this.grpInstruction.PerformLayout();
             this.grpFiles.ResumeLayout(false);

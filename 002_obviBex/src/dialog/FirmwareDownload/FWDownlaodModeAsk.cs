@@ -106,6 +106,8 @@ namespace obviBex.dialog.FirmwareDownload
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
             this.BackColor = Color.White;
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(330, 164);
             this.Controls.Add(this.rbFlash);
             this.Controls.Add(this.rbBoot);

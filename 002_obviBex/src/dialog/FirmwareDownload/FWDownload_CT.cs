@@ -328,11 +328,14 @@ namespace obviBex.dialog.FirmwareDownload
             this.lvExProgress.Size = new Size(379, 123);
             this.lvExProgress.UseCompatibleStateImageBehavior = false;
             // FWDownload_CT
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.ClientSize = new Size(616, 506);
             this.Controls.Add(this.grpboxProgress);
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.grpInstruction);
             this.Name = "FWDownload_CT";
+            this.Controls.SetChildIndex(this.btnExit, 0);
+            this.Controls.SetChildIndex(this.btnStartDownload, 0);
             this.groupBox3.ResumeLayout(false);
             this.groupBox3.PerformLayout();
             this.grpInstruction.ResumeLayout(false);

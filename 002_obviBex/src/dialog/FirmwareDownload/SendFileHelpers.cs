@@ -192,14 +192,15 @@ namespace obviBex.dialog.FirmwareDownload
             if (ForceExitFlag)
                 return null;
             if (timeout_ms <= 0) timeout_ms = 1000 * 60 * 30; // 30min
+            // The port was written just before, so a failure here means no reply came: null,
+            // as SendFileHelper_LAN gives.
             try
             {
                 return LPTAccess.WriteLPT(printer.Port, new byte[0], true, timeout_ms);
             }
-            catch (Exception ex)
+            catch (IOException)
             {
-                this.Close();
-                throw new Exception(LanguageStrings.SendFileHelper_FailToAccessLPT + " " + ex.Message);
+                return null;
             }
         }
 
@@ -304,14 +305,15 @@ namespace obviBex.dialog.FirmwareDownload
             if (ForceExitFlag)
                 return null;
             if (timeout_ms <= 0) timeout_ms = 1000 * 60 * 30; // 30min
+            // The port was written just before, so a failure here means no reply came: null,
+            // as SendFileHelper_LAN gives.
             try
             {
                 return USBHelper.SendUSBCmd(printer.Port, new byte[0], true, timeout_ms);
             }
-            catch (Exception)
+            catch (IOException)
             {
-                this.Close();
-                throw;
+                return null;
             }
         }
 

@@ -1,0 +1,130 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Windows.Forms;
+using obviBex.Resources.MultiLanguage;
+
+namespace obviBex.dialog
+{
+    /// <summary>
+    /// Certificate download for the LAN/WLAN (EAP) settings. A certificate (CA or client) is
+    /// checked by loading it as an X.509 certificate; a private key is sent as it is. The file is
+    /// sent through CommonUtilities.GenericSendSBPL as
+    /// ESC A ESC CE + type ("0" CA certificate, "1" client certificate, "2" private key) +
+    /// length in 6 digits + the file bytes + ESC Z.
+    /// </summary>
+    public class LanCertDownload : Form
+    {
+        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+
+        private ObviBexer printer;
+        private ComboBox cbType;
+        private TextBox txtFile;
+        private Button butBrowse;
+        private Button butDownload;
+        private Button butClose;
+
+        public LanCertDownload(ObviBexer printer)
+        {
+            this.printer = printer;
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            SuspendLayout();
+            Controls.Add(new Label { Text = LanguageStrings.CDCertificateDZ, Location = new Point(10, 14), Size = new Size(110, 20) });
+            cbType = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(124, 10), Size = new Size(250, 20) };
+            cbType.Items.AddRange(new object[] { "CA certificate", "Client certificate", "Private key" });
+            cbType.SelectedIndex = 0;
+            Controls.Add(cbType);
+            txtFile = new TextBox { Location = new Point(10, 42), Size = new Size(328, 20) };
+            Controls.Add(txtFile);
+            butBrowse = new Button { Text = "...", Location = new Point(344, 40), Size = new Size(30, 23) };
+            butBrowse.Click += new EventHandler(butBrowse_Click);
+            Controls.Add(butBrowse);
+            butDownload = new Button { Text = LanguageStrings.CTCICertDownldDZ, Location = new Point(188, 76), Size = new Size(105, 25) };
+            butDownload.Click += new EventHandler(butDownload_Click);
+            butClose = new Button { Text = LanguageStrings.CTInterfaceConf_Close, Location = new Point(299, 76), Size = new Size(75, 25) };
+            butClose.Click += delegate { Close(); };
+            Controls.Add(butDownload);
+            Controls.Add(butClose);
+            Text = LanguageStrings.CDNetwCertDownlDZ + " - " + printer.PsName;
+            ClientSize = new Size(386, 112);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            StartPosition = FormStartPosition.CenterParent;
+            ResumeLayout(false);
+        }
+
+        private void butBrowse_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "Certificate files (*.cer;*.crt;*.pem;*.der;*.key;*.pfx)|*.cer;*.crt;*.pem;*.der;*.key;*.pfx|All files (*.*)|*.*";
+            dialog.RestoreDirectory = true;
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+            {
+                txtFile.Text = dialog.FileName;
+            }
+        }
+
+        private void butDownload_Click(object sender, EventArgs e)
+        {
+            string file = txtFile.Text.Trim();
+            if (!File.Exists(file))
+            {
+                MessageBox.Show(LanguageStrings.LCDselPrTDownlDZ, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (MessageBox.Show(LanguageStrings.LCDConfCertDownlDZ, LanguageStrings.Main_Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                MessageBox.Show(LanguageStrings.LCDcerdAborByUsrDZ, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            byte[] data;
+            try
+            {
+                data = File.ReadAllBytes(file);
+                if (cbType.SelectedIndex < 2)
+                {
+                    new X509Certificate2(data);
+                }
+            }
+            catch (Exception ex)
+            {
+                log.Debug("LanCertDownload - validation failed : " + ex);
+                MessageBox.Show(LanguageStrings.LCDCertValFailedDZ, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (data.Length > 999999)
+            {
+                MessageBox.Show(LanguageStrings.LCDValidationFailedDZ, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            byte[] head = Encoding.ASCII.GetBytes("" + (char)27 + "A" + (char)27 + "CE" + cbType.SelectedIndex + data.Length.ToString("D6"));
+            byte[] tail = Encoding.ASCII.GetBytes("" + (char)27 + "Z");
+            byte[] cmd = new byte[head.Length + data.Length + tail.Length];
+            head.CopyTo(cmd, 0);
+            data.CopyTo(cmd, head.Length);
+            tail.CopyTo(cmd, head.Length + data.Length);
+            try
+            {
+                Cursor = Cursors.WaitCursor;
+                CommonUtilities.GenericSendSBPL(printer, cmd, false);
+                Cursor = Cursors.Default;
+                MessageBox.Show(LanguageStrings.LCDCertdownlSuccDZ, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                Cursor = Cursors.Default;
+                log.Debug("LanCertDownload - Exception : " + ex);
+                MessageBox.Show(LanguageStrings.LCDFailtoSendCertCommDZ + " : " + ex.Message, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+    }
+}

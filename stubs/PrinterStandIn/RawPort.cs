@@ -1,0 +1,294 @@
+// Stand-in for the printer's raw SBPL port (TCP 9100, ObviBexer's default port): what
+// CommonUtilities.sendSBPL / GenericSendSBPL / getFirmwareVersion / getENQStatus and the download
+// commands send, one TCP connection at a time or several at once. The byte stream is cut into
+// requests by their leading control code:
+//   ESC A ... ESC Z      an SBPL job: stored in jobs/, its commands applied (Sbpl.RunJob)
+//   ENQ [SOH xx | STX .. ETX | ENQ]   status (Status3/4/5 forms) or version (ENQ SOH "SB"/"SY")
+//   SOH xx               reads: "PG" configuration, "H1" "H2" "H3" "H6" "LA" CT interfaces,
+//                        "EB" free memory, "FG" memory entry count, "HC" head and counters
+//   DC2 "PC" / "PB" / "PA,n,..." / "DF,.."   CL4NX information, interface sections, settings, files
+//   EOT '1' / '7'        start of a firmware file in download mode (answered STX digit ETX);
+//                        the file that follows is taken as ended after a second without data
+//                        and answered with ACK
+//   STX .. ETX           memory and format-download requests (Sbpl.Framed)
+// Replies are built by Sbpl (Sbpl.cs) from the printer's state.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace PrinterStandIn
+{
+    class RawPort : IService
+    {
+        const byte SOH = 1, STX = 2, ETX = 3, EOT = 4, ENQ = 5, DC2 = 0x12, ESC = 0x1B;
+        const int QUIET_MS = 500;
+        const int FILE_END_MS = 1000;
+
+        readonly Printer printer;
+        readonly int port;
+        readonly Sbpl sbpl;
+        TcpListener listener;
+
+        // Firmware file being received in download mode (any connection may carry it).
+        static readonly object fileLock = new object();
+        MemoryStream fileData;
+        DateTime fileLast;
+
+        public RawPort(Printer printer, int port)
+        {
+            this.printer = printer;
+            this.port = port;
+            sbpl = new Sbpl(printer);
+        }
+
+        public void Start()
+        {
+            listener = new TcpListener(printer.Address, port);
+            listener.Start();
+            new Thread(Accept) { IsBackground = true, Name = "raw " + printer.Address }.Start();
+        }
+
+        public void Stop()
+        {
+            if (listener != null) listener.Stop();
+        }
+
+        void Accept()
+        {
+            try
+            {
+                while (true)
+                {
+                    TcpClient c = listener.AcceptTcpClient();
+                    new Thread(() => Session(c)) { IsBackground = true }.Start();
+                }
+            }
+            catch (Exception) { }
+        }
+
+        void Session(TcpClient client)
+        {
+            using (client)
+            {
+                Socket s = client.Client;
+                List<byte> buf = new List<byte>();
+                byte[] chunk = new byte[65536];
+                DateTime last = DateTime.Now;
+                bool closed = false;
+                try
+                {
+                    while (!closed)
+                    {
+                        if (s.Poll(100 * 1000, SelectMode.SelectRead))
+                        {
+                            int n = s.Receive(chunk);
+                            if (n <= 0) closed = true;
+                            else
+                            {
+                                last = DateTime.Now;
+                                for (int i = 0; i < n; i++) buf.Add(chunk[i]);
+                            }
+                        }
+                        bool quiet = closed || (DateTime.Now - last).TotalMilliseconds > QUIET_MS;
+                        if (buf.Count > 0) Process(buf, quiet, s);
+                        EndFileIfQuiet(s, closed);
+                    }
+                }
+                catch (Exception e)
+                {
+                    if (!(e is SocketException || e is IOException || e is ObjectDisposedException))
+                        printer.Log("raw port: " + e);
+                }
+            }
+        }
+
+        void Send(Socket s, byte[] reply)
+        {
+            if (reply == null || reply.Length == 0) return;
+            try { s.Send(reply); }
+            catch (Exception) { }
+        }
+
+        // Cuts complete requests off the front of buf and answers them. quiet: no more data is
+        // coming for now, so a request that looks unfinished is taken as it is.
+        void Process(List<byte> buf, bool quiet, Socket s)
+        {
+            while (buf.Count > 0)
+            {
+                if (TakeFile(buf)) return;
+                int used = Request(buf, quiet, s);
+                if (used == 0) return;
+                buf.RemoveRange(0, used);
+            }
+        }
+
+        // In download mode, once the start command was answered, the bytes are the firmware file.
+        bool TakeFile(List<byte> buf)
+        {
+            lock (fileLock)
+            {
+                if (printer.Get("download") != "2") return false;
+                if (fileData == null) fileData = new MemoryStream();
+                fileData.Write(buf.ToArray(), 0, buf.Count);
+                fileLast = DateTime.Now;
+                buf.Clear();
+                return true;
+            }
+        }
+
+        void EndFileIfQuiet(Socket s, bool closed)
+        {
+            byte[] data = null;
+            lock (fileLock)
+            {
+                if (fileData != null && fileData.Length > 0 && (closed || (DateTime.Now - fileLast).TotalMilliseconds > FILE_END_MS))
+                {
+                    data = fileData.ToArray();
+                    fileData = null;
+                }
+            }
+            if (data == null) return;
+            sbpl.FirmwareFileReceived(data);
+            Send(s, new byte[] { 0x06 });
+        }
+
+        int Request(List<byte> b, bool quiet, Socket s)
+        {
+            byte c = b[0];
+            switch (c)
+            {
+                case ENQ:
+                    {
+                        if (b.Count < 2) return quiet ? Reply(s, 1, sbpl.Status(false)) : 0;
+                        if (b[1] == SOH)
+                        {
+                            if (b.Count < 4) return quiet ? b.Count : 0;
+                            string cmd = Text(b, 2, 2);
+                            Send(s, sbpl.Version(cmd));
+                            return 4;
+                        }
+                        if (b[1] == STX)
+                        {
+                            int etx = b.IndexOf(ETX, 2);
+                            if (etx < 0) return quiet ? Reply(s, b.Count, sbpl.Status(true)) : 0;
+                            return Reply(s, etx + 1, sbpl.Status(true));
+                        }
+                        if (b[1] == ENQ) return Reply(s, 2, sbpl.Status(true));
+                        return Reply(s, 1, sbpl.Status(false));
+                    }
+                case SOH:
+                    {
+                        if (b.Count < 3) return quiet ? b.Count : 0;
+                        Reply(s, 0, sbpl.Read(Text(b, 1, 2)));
+                        return 3;
+                    }
+                case DC2:
+                    return Dc2(b, quiet, s);
+                case EOT:
+                    {
+                        if (b.Count < 2) return quiet ? 1 : 0;
+                        Send(s, sbpl.StartFile((char)b[1]));
+                        return 2;
+                    }
+                case ESC:
+                    {
+                        if (b.Count < 2) return quiet ? 1 : 0;
+                        if (b[1] != 'A') return 1;
+                        int end = JobEnd(b, quiet);
+                        if (end == 0) return 0;
+                        byte[] job = b.GetRange(0, end).ToArray();
+                        Send(s, sbpl.RunJob(job, s));
+                        return end;
+                    }
+                case STX:
+                    {
+                        int etx = b.IndexOf(ETX, 1);
+                        if (etx < 0) return quiet ? b.Count : 0;
+                        Send(s, sbpl.Framed(b.GetRange(1, etx - 1).ToArray()));
+                        return etx + 1;
+                    }
+                default:
+                    return 1;   // CR, LF, NUL, CAN between requests
+            }
+        }
+
+        int Reply(Socket s, int used, byte[] reply)
+        {
+            if (reply != null && reply.Length > 0 && printer.Model.Layout == VersionLayout.Mb && reply.Length > 3)
+            {
+                // The MB printers answer in two parts (getENQStatus and getObviBexerByLAN read a
+                // second packet): the first three bytes, then the rest.
+                Send(s, new byte[] { reply[0], reply[1], reply[2] });
+                Thread.Sleep(30);
+                byte[] rest = new byte[reply.Length - 3];
+                Array.Copy(reply, 3, rest, 0, rest.Length);
+                Send(s, rest);
+            }
+            else Send(s, reply);
+            return used;
+        }
+
+        // DC2 requests of the CL4NX.
+        int Dc2(List<byte> b, bool quiet, Socket s)
+        {
+            if (b.Count < 3) return quiet ? b.Count : 0;
+            string cmd = Text(b, 1, 2);
+            if (cmd == "PC" || cmd == "PB")
+            {
+                Send(s, cmd == "PC" ? sbpl.NxInfo() : sbpl.NxInterfaces());
+                return 3;
+            }
+            if (cmd == "PA")
+            {
+                // DC2 "PA,<n>," and n bytes (CommonUtilities.BuildCommands).
+                int comma = b.IndexOf((byte)',', 4);
+                if (comma < 0) return quiet ? b.Count : 0;
+                int n;
+                if (!int.TryParse(Text(b, 4, comma - 4), out n)) return comma + 1;
+                int end = comma + 1 + n;
+                if (b.Count < end)
+                {
+                    if (!quiet) return 0;
+                    end = b.Count;
+                }
+                sbpl.NxSettings(Text(b, comma + 1, end - comma - 1));
+                return end;
+            }
+            if (cmd == "DF")
+            {
+                // DC2 "DF,<mode>,<kind>": mode is two letters, kind one digit.
+                if (b.Count < 8) return quiet ? b.Count : 0;
+                Send(s, sbpl.NxFiles(Text(b, 7, 1)));
+                return 8;
+            }
+            return 3;
+        }
+
+        // End of the ESC A job at the front of b (one past its ESC Z), or 0 when it is not complete.
+        // An ESC Z ends the job when nothing follows it yet, or when what follows starts a request.
+        static int JobEnd(List<byte> b, bool quiet)
+        {
+            for (int i = 2; i + 1 < b.Count; i++)
+            {
+                if (b[i] != ESC || b[i + 1] != 'Z') continue;
+                int next = i + 2;
+                if (next == b.Count) return next;
+                byte f = b[next];
+                if (f == ENQ || f == SOH || f == STX || f == EOT || f == DC2 || f == '\r' || f == '\n' || f == 0
+                    || (f == ESC && next + 1 < b.Count && b[next + 1] == 'A'))
+                    return next;
+            }
+            return quiet ? b.Count : 0;
+        }
+
+        static string Text(List<byte> b, int start, int count)
+        {
+            char[] c = new char[Math.Max(0, Math.Min(count, b.Count - start))];
+            for (int i = 0; i < c.Length; i++) c[i] = (char)b[start + i];
+            return new string(c);
+        }
+    }
+}
