@@ -1668,6 +1668,9 @@ namespace obviBex
                 }
 
                 sockobj.SendTimeout = 500;
+                // As on the serial port, a timeout of zero or less means 30 minutes.
+                if (timeout <= 0)
+                    timeout = 1800000;
                 sockobj.ReceiveTimeout = timeout;
 
                 retry = 3;

@@ -24,10 +24,13 @@ namespace obviBex
         private Label[] counterNames = new Label[6];
         private Label[] counterValues = new Label[6];
         private Button butOk;
+        private Main main;
 
         public PrinterHeadInfo()
         {
             InitializeComponent();
+            // Main disables its button while the report is asked for; closing the report gives it back.
+            this.FormClosed += delegate { if (main != null) main.m_DelegateControlButton(Main.PRINT_HEAD_BUTTON); };
         }
 
         private void InitializeComponent()
@@ -95,6 +98,7 @@ namespace obviBex
         /// </summary>
         public bool init(ObviBexer printer, Main main)
         {
+            this.main = main;
             ChangeUILangauge();
             if (printer == null)
             {

@@ -11,8 +11,9 @@
 //   memory/         graphics, fonts and formats stored in the printer's memory slots
 //   ftp/            files received by FTP; firmware/ firmware files received on the raw port
 //
-// The UDP listeners that must see broadcasts (UDP 19541 and SNMP on 161) also bind to all addresses
-// with SO_REUSEADDR; run the stand-in only inside a private network namespace
+// The UDP listeners that must see broadcasts (UDP 19541 and SNMP on 161) also bind to the broadcast
+// address 255.255.255.255 of their port (SO_REUSEADDR, shared by all stand-ins); run the stand-in
+// only inside a private network namespace
 // (unshare -n sh -c 'ip link set lo up; ip route add broadcast 255.255.255.255 dev lo; ...').
 using System;
 using System.Collections.Generic;
@@ -31,6 +32,7 @@ namespace PrinterStandIn
         readonly string stateFile;
         readonly Dictionary<string, string> values = new Dictionary<string, string>();
         DateTime loadedAt;
+        bool batch;     // while true, Set does not write the state file (Save once at the end)
         readonly List<IService> services = new List<IService>();
         public IPAddress Address { get; private set; }
 
@@ -55,9 +57,11 @@ namespace PrinterStandIn
                     values.Clear();
                     Set("model", Model.Name);
                 }
+                batch = true;
                 if (firmware != null) Set("firmware", firmware);
                 Defaults();
                 Set("ip", Address.ToString());
+                batch = false;
                 Save();
             }
         }
@@ -118,7 +122,7 @@ namespace PrinterStandIn
             {
                 Reload();
                 values[key] = value ?? "";
-                Save();
+                if (!batch) Save();
             }
         }
 
@@ -141,7 +145,7 @@ namespace PrinterStandIn
 
         void Reload()
         {
-            if (File.Exists(stateFile) && File.GetLastWriteTimeUtc(stateFile) != loadedAt) Load();
+            if (!batch && File.Exists(stateFile) && File.GetLastWriteTimeUtc(stateFile) != loadedAt) Load();
         }
 
         void Load()

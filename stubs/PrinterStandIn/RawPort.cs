@@ -1,6 +1,6 @@
 // Stand-in for the printer's raw SBPL port (TCP 9100, ObviBexer's default port): what
 // CommonUtilities.sendSBPL / GenericSendSBPL / getFirmwareVersion / getENQStatus and the download
-// commands send, one TCP connection at a time or several at once. The byte stream is cut into
+// commands send; connections are served one at a time, in order. The byte stream is cut into
 // requests by their leading control code:
 //   ESC A ... ESC Z      an SBPL job: stored in jobs/, its commands applied (Sbpl.RunJob)
 //   ENQ [SOH xx | STX .. ETX | ENQ]   status (Status3/4/5 forms) or version (ENQ SOH "SB"/"SY")
@@ -26,6 +26,7 @@ namespace PrinterStandIn
         const byte SOH = 1, STX = 2, ETX = 3, EOT = 4, ENQ = 5, DC2 = 0x12, ESC = 0x1B;
         const int QUIET_MS = 500;
         const int FILE_END_MS = 1000;
+        const int IDLE_MS = 10000;
 
         readonly Printer printer;
         readonly int port;
@@ -33,7 +34,7 @@ namespace PrinterStandIn
         TcpListener listener;
 
         // Firmware file being received in download mode (any connection may carry it).
-        static readonly object fileLock = new object();
+        readonly object fileLock = new object();
         MemoryStream fileData;
         DateTime fileLast;
 
@@ -56,6 +57,9 @@ namespace PrinterStandIn
             if (listener != null) listener.Stop();
         }
 
+        // One connection at a time, in the order they came, like the printer's single raw port: a
+        // setting written on one connection is in place before the next connection reads it. A
+        // connection that sends nothing for IDLE_MS is closed.
         void Accept()
         {
             try
@@ -63,7 +67,7 @@ namespace PrinterStandIn
                 while (true)
                 {
                     TcpClient c = listener.AcceptTcpClient();
-                    new Thread(() => Session(c)) { IsBackground = true }.Start();
+                    Session(c);
                 }
             }
             catch (Exception) { }
@@ -89,10 +93,12 @@ namespace PrinterStandIn
                             else
                             {
                                 last = DateTime.Now;
-                                for (int i = 0; i < n; i++) buf.Add(chunk[i]);
+                                byte[] map = printer.Get("download") == "2" ? null : sbpl.Substitutes();
+                                for (int i = 0; i < n; i++) buf.Add(map == null ? chunk[i] : map[chunk[i]]);
                             }
                         }
                         bool quiet = closed || (DateTime.Now - last).TotalMilliseconds > QUIET_MS;
+                        if (buf.Count == 0 && (DateTime.Now - last).TotalMilliseconds > IDLE_MS) closed = true;
                         if (buf.Count > 0) Process(buf, quiet, s);
                         EndFileIfQuiet(s, closed);
                     }
@@ -119,7 +125,8 @@ namespace PrinterStandIn
             while (buf.Count > 0)
             {
                 if (TakeFile(buf)) return;
-                int used = Request(buf, quiet, s);
+                int used;
+                used = Request(buf, quiet, s);
                 if (used == 0) return;
                 buf.RemoveRange(0, used);
             }
@@ -182,7 +189,7 @@ namespace PrinterStandIn
                 case SOH:
                     {
                         if (b.Count < 3) return quiet ? b.Count : 0;
-                        Reply(s, 0, sbpl.Read(Text(b, 1, 2)));
+                        Send(s, sbpl.Read(Text(b, 1, 2)));
                         return 3;
                     }
                 case DC2:
@@ -200,11 +207,20 @@ namespace PrinterStandIn
                         int end = JobEnd(b, quiet);
                         if (end == 0) return 0;
                         byte[] job = b.GetRange(0, end).ToArray();
-                        Send(s, sbpl.RunJob(job, s));
+                        Send(s, sbpl.RunJob(job));
                         return end;
                     }
                 case STX:
                     {
+                        int body = sbpl.BodyLength;
+                        if (body >= 0)
+                        {
+                            // The body of an ESC FD header: its length is in the header.
+                            if (b.Count < body + 2) return quiet ? TakeBody(b, s) : 0;
+                            Send(s, sbpl.Framed(b.GetRange(1, body).ToArray()));
+                            return body + 2;
+                        }
+                        if (b.Count > 1 && b[1] == ESC) return 1;   // STX ESC A ... ESC Z ETX: the job follows
                         int etx = b.IndexOf(ETX, 1);
                         if (etx < 0) return quiet ? b.Count : 0;
                         Send(s, sbpl.Framed(b.GetRange(1, etx - 1).ToArray()));
@@ -213,6 +229,15 @@ namespace PrinterStandIn
                 default:
                     return 1;   // CR, LF, NUL, CAN between requests
             }
+        }
+
+        // A body shorter than its header said: taken up to its last ETX.
+        int TakeBody(List<byte> b, Socket s)
+        {
+            int etx = b.LastIndexOf(ETX);
+            if (etx < 1) return b.Count;
+            Send(s, sbpl.Framed(b.GetRange(1, etx - 1).ToArray()));
+            return etx + 1;
         }
 
         int Reply(Socket s, int used, byte[] reply)
@@ -257,12 +282,53 @@ namespace PrinterStandIn
                 sbpl.NxSettings(Text(b, comma + 1, end - comma - 1));
                 return end;
             }
-            if (cmd == "DF")
+            if (cmd == "DF" || cmd == "DH" || cmd == "DE")
             {
-                // DC2 "DF,<mode>,<kind>": mode is two letters, kind one digit.
-                if (b.Count < 8) return quiet ? b.Count : 0;
-                Send(s, sbpl.NxFiles(Text(b, 7, 1)));
-                return 8;
+                // DC2 "DF,<mode>,<kind>"; DC2 "DH,<mode>,<kind>,<all>[,<length>,<name>]";
+                // DC2 "DE,<mode>,<kind>,<name>,<size>," and the data.
+                List<string> f = new List<string>();
+                int pos = 4;
+                int fields = cmd == "DF" ? 2 : (cmd == "DH" ? 3 : 4);
+                while (f.Count < fields)
+                {
+                    int comma = b.IndexOf((byte)',', pos);
+                    if (f.Count == fields - 1 && cmd != "DE")
+                    {
+                        // The last field is one digit.
+                        if (b.Count <= pos) return quiet ? b.Count : 0;
+                        f.Add(Text(b, pos, 1));
+                        pos += 1;
+                        break;
+                    }
+                    if (comma < 0) return quiet ? b.Count : 0;
+                    f.Add(Text(b, pos, comma - pos));
+                    pos = comma + 1;
+                }
+                if (cmd == "DF")
+                {
+                    Send(s, sbpl.NxFiles(f[1]));
+                    return pos;
+                }
+                if (cmd == "DH")
+                {
+                    string name = null;
+                    if (f[2] == "0")
+                    {
+                        int comma = b.IndexOf((byte)',', pos + 1);
+                        int len;
+                        if (comma < 0 || !int.TryParse(Text(b, pos + 1, comma - pos - 1), out len)) return quiet ? b.Count : 0;
+                        if (b.Count < comma + 1 + len) return quiet ? b.Count : 0;
+                        name = Text(b, comma + 1, len);
+                        pos = comma + 1 + len;
+                    }
+                    Send(s, sbpl.NxDelete(f[1], name));
+                    return pos;
+                }
+                int size;
+                if (!int.TryParse(f[3], out size)) return pos;
+                if (b.Count < pos + size) return quiet ? b.Count : 0;
+                Send(s, sbpl.NxStore(f[1], f[2], b.GetRange(pos, size).ToArray()));
+                return pos + size;
             }
             return 3;
         }
@@ -277,7 +343,7 @@ namespace PrinterStandIn
                 int next = i + 2;
                 if (next == b.Count) return next;
                 byte f = b[next];
-                if (f == ENQ || f == SOH || f == STX || f == EOT || f == DC2 || f == '\r' || f == '\n' || f == 0
+                if (f == ENQ || f == SOH || f == STX || f == ETX || f == EOT || f == DC2 || f == '\r' || f == '\n' || f == 0
                     || (f == ESC && next + 1 < b.Count && b[next + 1] == 'A'))
                     return next;
             }

@@ -32,7 +32,10 @@ namespace RalnevanDevice
 
         public void Serve()
         {
-            UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Any, 19541));
+            // Other stand-in printers may answer discovery on the same port: share it.
+            UdpClient udp = new UdpClient();
+            udp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            udp.Client.Bind(new IPEndPoint(IPAddress.Any, 19541));
             Console.WriteLine("Discovery answers on UDP 19541 for {0} ({1})", ip, name);
             while (true)
             {

@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace obviBex.Tests
+{
+    // Shared by StatusTests and ToolTests: stand-in printers on 127.0.0.23 - .27 (started once,
+    // each with its state folder), printers put in the tree as the add-printer dialog hands them
+    // over, their right-click menu, message boxes and file dialogs. Removes the printers it adds.
+    public abstract class T2Test : IDisposable
+    {
+        protected readonly App app;
+        protected readonly TreeView tree;
+        readonly TreeNode[] before;
+        readonly int messages;
+        protected static readonly string Dir = Path.Combine(Path.GetTempPath(), "t2-" + Environment.UserName);
+        static readonly Dictionary<string, PrinterStandIn.Printer> standIns = new Dictionary<string, PrinterStandIn.Printer>();
+
+        protected T2Test(App app)
+        {
+            this.app = app;
+            tree = App.Get<TreeView>(app.Main, "treeView");
+            before = app.Do(() => tree.Nodes[0].Nodes.Cast<TreeNode>().ToArray());
+            lock (app.Messages) messages = app.Messages.Count;
+            Directory.CreateDirectory(Dir);
+        }
+
+        public virtual void Dispose()
+        {
+            app.Answer = DialogResult.Yes;
+            app.Do(() =>
+            {
+                foreach (TreeNode n in tree.Nodes[0].Nodes.Cast<TreeNode>().Except(before).ToList())
+                {
+                    if (n.Tag is ObviBexer) ((ObviBexer)n.Tag).stopThread();
+                    n.Remove();
+                }
+                tree.SelectedNode = tree.Nodes[0];
+            });
+        }
+
+        /// <summary>The stand-in printer of this model on ip, its jobs and condition reset.</summary>
+        protected static PrinterStandIn.Printer StandIn(string model, string ip)
+        {
+            lock (standIns)
+            {
+                PrinterStandIn.Printer p;
+                if (!standIns.TryGetValue(ip, out p))
+                {
+                    string state = Path.Combine(Dir, "printer-" + ip);
+                    if (Directory.Exists(state)) Directory.Delete(state, true);
+                    p = new PrinterStandIn.Printer(model, ip, state);
+                    p.Start();
+                    standIns[ip] = p;
+                }
+                foreach (string job in p.Jobs) File.Delete(job);
+                p.Set("status.error", "none");
+                return p;
+            }
+        }
+
+        /// <summary>The jobs the printer received, as text.</summary>
+        protected static string[] Jobs(PrinterStandIn.Printer p)
+        {
+            return p.Jobs.Select(f => Encoding.ASCII.GetString(File.ReadAllBytes(f))).ToArray();
+        }
+
+        protected static string[] WaitJobs(PrinterStandIn.Printer p, int count)
+        {
+            for (int i = 0; i < 100 && p.Jobs.Length < count; i++) Thread.Sleep(100);
+            return Jobs(p);
+        }
+
+        /// <summary>A printer put in the tree as the add-printer dialog hands it over.</summary>
+        protected ObviBexer Add(string model, string name, string ip, string iface = "LAN INTERFACE")
+        {
+            ObviBexer p = new ObviBexer { PsName = name, Model = model, PsType = model, InterfaceType = iface, IpAddr = ip, Port = iface == "PARALLEL INTERFACE" ? "1" : "9100" };
+            app.Do(() => app.Main.addNewPrinter(p));
+            return p;
+        }
+
+        protected TreeNode Node(ObviBexer p)
+        {
+            return app.Do(() => tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Tag == p));
+        }
+
+        /// <summary>Right-clicks the printer and returns the menu item at path (item texts).</summary>
+        protected ToolStripMenuItem Menu(ObviBexer p, params string[] path)
+        {
+            TreeNode node = Node(p);
+            return app.Do(() =>
+            {
+                App.Invoke(app.Main, "treeView_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Right, 1, 0, 0));
+                ToolStripItemCollection items = node.ContextMenuStrip.Items;
+                ToolStripMenuItem item = null;
+                foreach (string text in path)
+                {
+                    item = items.OfType<ToolStripMenuItem>().First(i => i.Text == text);
+                    items = item.DropDownItems;
+                }
+                return item;
+            });
+        }
+
+        /// <summary>Clicks a menu item from a helper thread (its handler may open a modal window).</summary>
+        protected Task Click(ToolStripItem item)
+        {
+            return Task.Run(() => app.Do(() => item.PerformClick()));
+        }
+
+        protected Task Run(object target, string method, params object[] args)
+        {
+            return Task.Run(() => app.Call(target, method, args));
+        }
+
+        protected void Press(Form f, string button)
+        {
+            app.Do(() => App.Get<Button>(f, button).PerformClick());
+        }
+
+        /// <summary>The first message box shown since the test began whose text holds text.</summary>
+        protected string Message(string text, int ms = 20000)
+        {
+            string found = null;
+            for (int i = 0; i < ms / 100 && found == null; i++)
+            {
+                lock (app.Messages) found = app.Messages.Skip(messages).FirstOrDefault(m => m.Contains(text));
+                if (found == null) Thread.Sleep(100);
+            }
+            Assert.True(found != null, "no message \"" + text + "\" among: " + string.Join(" | ", app.Messages.Skip(messages)));
+            return found;
+        }
+
+        protected string[] Messages()
+        {
+            lock (app.Messages) return app.Messages.Skip(messages).ToArray();
+        }
+
+        /// <summary>Answers the open or save file dialog with path.</summary>
+        protected void ChooseFile(string path)
+        {
+            Form f = null;
+            app.WaitFor(() => (f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible)) != null);
+            app.Do(() =>
+            {
+                object d = Field(f, "owner");
+                ((ComboBox)Field(d, "fileNameComboBox")).Text = path;
+                ((Button)Field(d, "openSaveButton")).PerformClick();
+            });
+        }
+
+        protected static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        protected static void Until(Func<bool> done, int ms = 20000)
+        {
+            for (int i = 0; i < ms / 100 && !done(); i++) Thread.Sleep(100);
+            Assert.True(done(), "condition not met");
+        }
+
+        /// <summary>A reply as the code receives it: hex byte strings.</summary>
+        protected static string[] Hex(string reply)
+        {
+            return reply.Select(c => ((int)c).ToString("X2")).ToArray();
+        }
+    }
+
+    /// <summary>
+    /// A small loopback server: one line-based conversation per connection (SMTP), or one HTTP
+    /// request answered by a function of the request (also as an HTTP proxy: the request line then
+    /// carries the whole URL). What it received is kept in Received.
+    /// </summary>
+    public sealed class Listener : IDisposable
+    {
+        readonly TcpListener listener;
+        public readonly List<string> Received = new List<string>();
+
+        Listener(string ip, int port, Action<Listener, NetworkStream> serve)
+        {
+            listener = new TcpListener(IPAddress.Parse(ip), port);
+            listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        TcpClient c = listener.AcceptTcpClient();
+                        new Thread(() => { using (c) try { serve(this, c.GetStream()); } catch (Exception) { } }) { IsBackground = true }.Start();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose() { listener.Stop(); }
+
+        void Keep(string s) { lock (Received) Received.Add(s); }
+
+        public string[] All { get { lock (Received) return Received.ToArray(); } }
+
+        /// <summary>An SMTP server taking every message; Received holds each message's DATA.</summary>
+        public static Listener Smtp(string ip, int port)
+        {
+            return new Listener(ip, port, (l, s) =>
+            {
+                StreamReader r = new StreamReader(s, Encoding.ASCII);
+                Action<string> say = t => { byte[] b = Encoding.ASCII.GetBytes(t + "\r\n"); s.Write(b, 0, b.Length); };
+                say("220 t2 SMTP");
+                string line;
+                while ((line = r.ReadLine()) != null)
+                {
+                    string cmd = line.Length >= 4 ? line.Substring(0, 4).ToUpperInvariant() : line.ToUpperInvariant();
+                    if (cmd == "EHLO" || cmd == "HELO") say("250 t2");
+                    else if (cmd == "DATA")
+                    {
+                        say("354 go on");
+                        StringBuilder data = new StringBuilder();
+                        while ((line = r.ReadLine()) != null && line != ".") data.Append(line).Append("\n");
+                        l.Keep(data.ToString());
+                        say("250 queued");
+                    }
+                    else if (cmd == "QUIT") { say("221 bye"); return; }
+                    else say("250 ok");
+                }
+            });
+        }
+
+        /// <summary>A raw TCP port answering each request with answer(request).</summary>
+        public static Listener Raw(string ip, int port, Func<byte[], byte[]> answer)
+        {
+            return new Listener(ip, port, (l, s) =>
+            {
+                byte[] b = new byte[4096];
+                int n;
+                while ((n = s.Read(b, 0, b.Length)) > 0)
+                {
+                    byte[] reply = answer(b.Take(n).ToArray());
+                    s.Write(reply, 0, reply.Length);
+                }
+            });
+        }
+
+        /// <summary>An HTTP server: answer(request line, body) gives the content type and the body.</summary>
+        public static Listener Http(string ip, int port, Func<string, string, Tuple<string, string>> answer)
+        {
+            return new Listener(ip, port, (l, s) =>
+            {
+                StreamReader r = new StreamReader(s, Encoding.UTF8);
+                string request = r.ReadLine(), line;
+                int length = 0;
+                while (!string.IsNullOrEmpty(line = r.ReadLine()))
+                    if (line.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)) length = int.Parse(line.Substring(15).Trim());
+                char[] body = new char[length];
+                for (int n = 0; n < length;) n += r.Read(body, n, length - n);
+                l.Keep(request + "\n" + new string(body));
+                Tuple<string, string> a = answer(request, new string(body));
+                byte[] content = Encoding.UTF8.GetBytes(a.Item2);
+                byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: " + a.Item1 + "\r\nContent-Length: " + content.Length + "\r\nConnection: close\r\n\r\n");
+                s.Write(head, 0, head.Length);
+                s.Write(content, 0, content.Length);
+            });
+        }
+    }
+}

@@ -1,0 +1,733 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using obviBex.Resources.MultiLanguage;
+using obviBex.Utils;
+using Xunit;
+
+namespace obviBex.Tests
+{
+    // The printer tree's jobs (add, remove, folders, edit, search, discovery, IP assignment),
+    // preferences, profiles and tray, run from Main's handlers. Addresses 127.0.0.10 - 127.0.0.19.
+    [Collection("app")]
+    public class TreeTests : IDisposable
+    {
+        readonly App app;
+        readonly TreeView tree;
+        TreeNode[] before;
+        readonly int messages;
+        static readonly string Dir = Path.Combine(Path.GetTempPath(), "t1-tree");
+
+        public TreeTests(App app)
+        {
+            this.app = app;
+            tree = App.Get<TreeView>(app.Main, "treeView");
+            before = app.Do(() => tree.Nodes[0].Nodes.Cast<TreeNode>().ToArray());
+            lock (app.Messages) messages = app.Messages.Count;
+            Directory.CreateDirectory(Dir);
+            app.Do(() => tree.SelectedNode = tree.Nodes[0]);
+        }
+
+        public void Dispose()
+        {
+            app.Answer = DialogResult.Yes;
+            app.Do(() =>
+            {
+                foreach (TreeNode n in tree.Nodes[0].Nodes.Cast<TreeNode>().Except(before).ToList())
+                {
+                    foreach (ObviBexer p in Printers(n)) p.stopThread();
+                    n.Remove();
+                }
+                tree.SelectedNode = tree.Nodes[0];
+            });
+        }
+
+        // ---- jobs ------------------------------------------------------------------------------
+
+        [Fact]
+        public void AddPrinterFindsTheLanPrintersModelAndTheTreeShowsItsStatus()
+        {
+            PrinterStandIn.Printer sp = StandIn("CT Series", "127.0.0.10", "t1-ct");
+            Task t = Run("addNewPrinterToolStripMenuItem_Click");
+            AddPrinter dlg = app.WaitForm<AddPrinter>();
+            app.Answer = DialogResult.No;   // no further printer
+            app.Do(() =>
+            {
+                App.Get<TextBox>(dlg, "txtName").Text = "t1-lan";
+                App.Get<TextBox>(dlg, "txtIP").Text = "127.0.0.10";
+                App.Get<Button>(dlg, "btnAdd").PerformClick();
+            });
+            Assert.True(t.Wait(30000));
+            TreeNode n = Node("t1-lan");
+            ObviBexer p = (ObviBexer)n.Tag;
+            Assert.Equal(new object[] { "CT Series", sp.Firmware, "127.0.0.10", Main.TREENODE_LAN_ICON },
+                new object[] { p.Model, p.FirmwareVersion, p.IpAddr, app.Do(() => n.StateImageIndex) });
+            Assert.StartsWith("(CT Series - ", app.Do(() => n.Text));
+
+            // status monitoring (the printer's menu) shows the printer's state on its node
+            app.Do(() => tree.SelectedNode = n);
+            app.Call(app.Main, "enableStatusMonitoringToolStripMenuItem_Click", null, EventArgs.Empty);
+            app.WaitFor(() => n.Text.EndsWith(" t1-lan (" + LanguageStrings.STATUS_ONLINE + ")"));
+        }
+
+        [Fact]
+        public void SerialParallelAndUsbPrintersAreTriedUpToTheirPort()
+        {
+            Task t = Run("addPrinterTS_Click");
+            AddPrinter dlg = app.WaitForm<AddPrinter>();
+            // no answer through COM or LPT here: each is added as Unknown once the user agrees
+            foreach (string[] c in new[] { new[] { "rbSerial", "t1-com" }, new[] { "rbParallel", "t1-lpt" } })
+            {
+                app.Do(() =>
+                {
+                    App.Get<RadioButton>(dlg, c[0]).Checked = true;
+                    App.Get<TextBox>(dlg, "txtName").Text = c[1];
+                    App.Get<Button>(dlg, "btnAdd").PerformClick();
+                });
+                app.WaitFor(() => Node(c[1]) != null && App.Get<Button>(dlg, "btnAdd").Enabled, 30000);
+            }
+            ObviBexer com = (ObviBexer)app.Do(() => Node("t1-com").Tag), lpt = (ObviBexer)app.Do(() => Node("t1-lpt").Tag);
+            Assert.Equal(new object[] { ObviBexer.UNKNOWN, "SERIAL INTERFACE", com.SerialCommSetting.PortName, false },
+                new object[] { com.Model, com.InterfaceType, com.Port, com.StatusMonitoring });
+            Assert.Equal(new object[] { ObviBexer.UNKNOWN, "PARALLEL INTERFACE", "1" }, new object[] { lpt.Model, lpt.InterfaceType, lpt.Port });
+            Assert.Equal(Main.TREENODE_SERIAL_ICON, app.Do(() => Node("t1-com").StateImageIndex));
+
+            // no USB printer on this machine: the dialog asks to select one and adds nothing
+            int boxes = Boxes();
+            app.Do(() =>
+            {
+                App.Get<RadioButton>(dlg, "rbUSB").Checked = true;
+                App.Get<TextBox>(dlg, "txtName").Text = "t1-usb";
+                App.Get<Button>(dlg, "btnAdd").PerformClick();
+            });
+            Assert.Equal(boxes + 1, Boxes());
+            Assert.Null(Node("t1-usb"));
+            app.Do(() => dlg.Close());
+            Assert.True(t.Wait(10000));
+        }
+
+        [Fact]
+        public void SearchByIpRangeAddsThePrintersThatAnswer()
+        {
+            StandIn("CT Series", "127.0.0.10", "t1-ct");
+            StandIn("LM Series", "127.0.0.11", "t1-lm");
+            Task t = Run("toolStripButton2_Click");
+            dialog.SearchByIPRange dlg = app.WaitForm<dialog.SearchByIPRange>();
+            app.Do(() =>
+            {
+                App.Get<TextBox>(dlg, "txtFrom").Text = "127.0.0.9";
+                App.Get<TextBox>(dlg, "txtTo").Text = "127.0.0.11";
+                App.Get<Button>(dlg, "btnSearch").PerformClick();
+            });
+            app.WaitFor(() => Node("CT Series 127.0.0.10") != null && Node("LM Series 127.0.0.11") != null, 30000);
+            app.Do(() => dlg.Close());
+            Assert.True(t.Wait(10000));
+            Assert.Null(Node("CL Series 127.0.0.9"));
+            Assert.Equal("LM Series", ((ObviBexer)app.Do(() => Node("LM Series 127.0.0.11").Tag)).Model);
+        }
+
+        [Fact]
+        public void AutoDiscoveryAddsThePrintersTheThreeFindersFind()
+        {
+            StandIn("CT Series", "127.0.0.10", "t1-ct");
+            StandIn("LM Series", "127.0.0.11", "t1-lm");
+            StandIn("GL Series", "127.0.0.12", "t1-gl");
+            app.Call(app.Main, "searchPrinter_Click", null, EventArgs.Empty);
+            app.WaitFor(() => app.Main.Cursor == Cursors.Default, 60000);
+            Dictionary<string, string> found = app.Do(() => tree.Nodes[0].Nodes.Cast<TreeNode>().Except(before).SelectMany(Printers)
+                .Where(p => p.IpAddr.StartsWith("127.0.0.1") && p.IpAddr.Length == 11).ToDictionary(p => p.IpAddr, p => p.Model + "/" + p.PsName));
+            Assert.True(found.ContainsKey("127.0.0.10"), string.Join(",", found) + " | " + string.Join(",", app.Do(() => tree.Nodes[0].Nodes.Cast<TreeNode>().Select(x => x.Text).ToArray())));
+            Assert.Equal("CT Series/t1-ct", found["127.0.0.10"]);
+            Assert.Equal("LM Series/t1-lm", found["127.0.0.11"]);
+            Assert.Equal("GL Series/t1-gl", found["127.0.0.12"]);
+        }
+
+        [Fact]
+        public void AutoDiscoverySetupSavesTheBroadcastAddressTheFindersUse()
+        {
+            string file = Path.Combine(Preferences.DataFolder.Replace('\\', '/'), "AutoDiscovery.txt");
+            try
+            {
+                SetupDiscovery("127.0.0.19");
+                Assert.Equal(new[] { "LocalIP=0.0.0.0", "BroadcastIP=127.0.0.19" }, File.ReadAllLines(file));
+                // the query now goes to that address only: the responder there answers alone
+                using (new Responder("127.0.0.19", q => new[] { Telrivia("02-00-00-00-01-19", "127.0.0.19", "t1-fake") }))
+                {
+                    Assert.Equal(1, obviBex.Utils.TELRIVIALanFinder.Discover(500));
+                    Assert.Equal("t1-fake", obviBex.Utils.TELRIVIALanFinder.Results[0].Name);
+                }
+            }
+            finally
+            {
+                SetupDiscovery("255.255.255.255");
+            }
+        }
+
+        [Fact]
+        public void IpAssignmentSetsTheAddressAndWaitsForTheRebootedCard()
+        {
+            PrinterStandIn.Printer sp = StandIn("LM Series", "127.0.0.13", "t1-assign");
+            try
+            {
+                AssignIP(sp.Mac, (tool, cfg) =>
+                {
+                    app.Do(() => App.Get<TextBox>(cfg, "txtIP").Text = "127.0.0.14");
+                    Click(cfg, LanguageStrings.ADApplyDZ);      // reboot now: Yes, then waits for the card
+                });
+                Assert.Equal("127.0.0.14", sp.Address.ToString());
+            }
+            finally
+            {
+                Move(sp, "127.0.0.13");
+            }
+        }
+
+        [Fact]
+        public void IpAssignedForLaterTakesEffectWithRebootLanAndRestartReachesThePrinter()
+        {
+            PrinterStandIn.Printer sp = StandIn("LM Series", "127.0.0.13", "t1-assign");
+            try
+            {
+                sp.Set("download", "1");
+                AssignIP(sp.Mac, (tool, cfg) =>
+                {
+                    app.Answer = DialogResult.No;              // reboot later
+                    app.Do(() => App.Get<TextBox>(cfg, "txtIP").Text = "127.0.0.14");
+                    Click(cfg, LanguageStrings.ADApplyDZ);
+                    Assert.Equal("127.0.0.13", sp.Address.ToString());
+                    app.Answer = DialogResult.Yes;
+                    app.Do(() => App.Get<Button>(tool, "btnRestartPRN").PerformClick());
+                    Assert.Equal("0", sp.Get("download"));
+                    app.WaitFor(() => sp.Address.ToString() == "127.0.0.14");
+                });
+            }
+            finally
+            {
+                Move(sp, "127.0.0.13");
+            }
+        }
+
+        [Fact]
+        public void WirelessSettingsAreReadFromGlAndSilexCardsOverTelnet()
+        {
+            PrinterStandIn.Printer gl = StandIn("GL Series", "127.0.0.12", "t1-gl");
+            PrinterStandIn.Printer lm = StandIn("LM Series", "127.0.0.11", "t1-lm");
+            gl.Set("gl.ssid", "t1-gl-net");
+            lm.Set("sx.ssid", "t1-lm-net");
+            AssignIP(gl.Mac, (tool, cfg) =>
+            {
+                Task w = Task.Run(() => Click(cfg, LanguageStrings.UDPAssignIPCfg_WirelessSetting));
+                dialog.AssignIP.GLWirelessSetting set = app.WaitForm<dialog.AssignIP.GLWirelessSetting>();
+                app.WaitFor(() => App.Get<TextBox>(set, "txtEssid").Text == "t1-gl-net");
+                app.Do(() => set.Close());
+                Assert.True(w.Wait(10000));
+                app.Do(() => cfg.Close());
+            });
+            AssignIP(lm.Mac, (tool, cfg) =>
+            {
+                Click(cfg, LanguageStrings.UDPAssignIPCfg_WirelessSetting);
+                Assert.Equal("t1-lm-net", App.Get<dialog.AssignIP.SilexConfig>(cfg, "silexCfg").SSID);
+                app.Do(() => cfg.Close());
+            });
+        }
+
+        [Fact]
+        public void FoldersAreCreatedRenamedFilledByDragDropAndDeleted()
+        {
+            app.Call(app.Main, "OnCreateFolderLinkClick");
+            TreeNode folder = app.Do(() => tree.Nodes[0].Nodes.Cast<TreeNode>().Except(before).Single());
+            Assert.StartsWith("new folder", app.Do(() => folder.Text));
+
+            // rename as the user does: the label is edited in place and committed
+            app.Do(() => tree.SelectedNode = folder);
+            app.Call(app.Main, "OnRenameFolderLinkClick");
+            app.Do(() => { tree.Controls.OfType<TextBox>().Single(t => t.Visible).Text = "t1-line"; folder.EndEdit(false); });
+            Assert.Equal("t1-line", app.Do(() => folder.Text));
+
+            ObviBexer p = AddLan("t1-moved", "127.0.0.18");
+            TreeNode pn = Node("t1-moved");
+            app.Do(() =>
+            {
+                Rectangle b = folder.Bounds;
+                Point at = tree.PointToScreen(new Point(b.X + 4, b.Y + b.Height / 2));
+                App.Invoke(app.Main, "treeView_DragDrop", tree,
+                    new DragEventArgs(new DataObject(pn), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
+            });
+            Assert.Same(folder, app.Do(() => Node("t1-moved").Parent));
+            Assert.Equal("t1-line", p.TreeFolder);
+            Assert.Equal("1", p.FolderLevel);
+
+            app.Do(() => tree.SelectedNode = folder);
+            app.Call(app.Main, "OnDeleteFolderLinkClick");
+            Assert.Equal(1, Boxes());
+            Assert.Null(app.Do(() => folder.TreeView));
+            Assert.Null(Node("t1-moved"));
+        }
+
+        [Fact]
+        public void RemovePrinterAsksAndRemovesTheSelectedPrinterOnly()
+        {
+            AddLan("t1-gone", "127.0.0.17");
+            app.Do(() => tree.SelectedNode = tree.Nodes[0]);
+            app.Call(app.Main, "removePrinterToolStripMenuItem_Click", null, EventArgs.Empty);   // the root: nothing
+            app.Do(() => tree.SelectedNode = Node("t1-gone"));
+            app.Answer = DialogResult.No;
+            app.Call(app.Main, "removePrinterToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.NotNull(Node("t1-gone"));
+            app.Answer = DialogResult.Yes;
+            app.Call(app.Main, "removePrinterToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal(2, Boxes());
+            Assert.Null(Node("t1-gone"));
+        }
+
+        [Fact]
+        public void EditPrinterInfoRenamesThePrinterInTheTree()
+        {
+            AddLan("t1-edit", "127.0.0.16");
+            app.Do(() => tree.SelectedNode = Node("t1-edit"));
+            Task t = Run("editPrinterInformation");
+            dialog.EditPrinterInfo dlg = app.WaitForm<dialog.EditPrinterInfo>();
+            app.Do(() => App.Get<TextBox>(dlg, "txtName").Text = "t1-edited");
+            Click(dlg, LanguageStrings._OK);
+            Assert.True(t.Wait(10000));
+            TreeNode n = Node("t1-edited");
+            Assert.Equal("(CT Series) t1-edited", app.Do(() => n.Text));
+            Assert.Null(Node("t1-edit"));
+        }
+
+        [Fact]
+        public void TrayHidesOnCloseRestoresAndExitCanBeDeclined()
+        {
+            ToolStripMenuItem minimize = App.Get<ToolStripMenuItem>(app.Main, "minimizeOnCloseToolStripMenuItem");
+            try
+            {
+                app.Do(() => minimize.Checked = true);
+                app.Call(app.Main, "minimizeOnCloseToolStripMenuItem_Click", minimize, EventArgs.Empty);
+                app.Do(() => app.Main.Close());
+                Assert.False(app.Do(() => app.Main.Visible));
+                app.Call(app.Main, "restoreToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.True(app.Do(() => app.Main.Visible));
+                app.Call(app.Main, "hideToTrayToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.False(app.Do(() => app.Main.Visible));
+                app.Call(app.Main, "notifyIcon1_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Assert.True(app.Do(() => app.Main.Visible));
+            }
+            finally
+            {
+                app.Do(() => { minimize.Checked = false; app.Main.Visible = true; });
+                app.Call(app.Main, "minimizeOnCloseToolStripMenuItem_Click", minimize, EventArgs.Empty);
+            }
+            Assert.False(Properties.Settings.Default.notify_MinimizeOnClose);
+
+            // without minimize on close, closing asks; No keeps the window
+            app.Answer = DialogResult.No;
+            app.Do(() => app.Main.Close());
+            Assert.Equal(1, Boxes());
+            Assert.True(app.Do(() => app.Main.Visible && !app.Main.IsDisposed));
+        }
+
+        [Fact]
+        public void PreferencesDialogSwitchesTheLanguageAndIsSaved()
+        {
+            Preferences prefs = App.Get<Preferences>(app.Main, "preferences");
+            int old = prefs.LanguageIndex;
+            try
+            {
+                // (the UI culture is read in the same call: Invoke gives it back to the caller's afterwards)
+                Task<string> t = Task.Run(() => app.Do(() =>
+                {
+                    App.Invoke(app.Main, "preferencesToolStripMenuItem_Click", null, EventArgs.Empty);
+                    return Thread.CurrentThread.CurrentUICulture.Name;
+                }));
+                PreferencesDialog dlg = app.WaitForm<PreferencesDialog>();
+                app.Do(() =>
+                {
+                    App.Get<ComboBox>(dlg, "cmbLanguage").SelectedIndex = Array.IndexOf(Main.LangStrings, "de");
+                    App.Get<TextBox>(dlg, "txtWebTiming").Text = "7";
+                    App.Get<Button>(dlg, "btnClose").PerformClick();
+                });
+                Assert.True(t.Wait(10000));
+                Assert.Equal("de", t.Result);
+                Preferences saved = Preferences.loadPreferences();
+                Assert.Equal(4, saved.LanguageIndex);
+                Assert.Equal("7", saved.WebTiming);
+            }
+            finally
+            {
+                prefs.LanguageIndex = old;
+                prefs.WebTiming = "5";
+                Preferences.writePreferences(prefs);
+                app.Call(app.Main, "ChangeUILangauge", Main.LangStrings[old]);
+            }
+        }
+
+        [Fact]
+        public void ProfileIsExportedImportedAndOpenedAsExternalProfile()
+        {
+            string file = Path.Combine(Dir, "t1-profile-" + Guid.NewGuid().ToString("N") + ".xml");
+            AddLan("t1-profiled", "127.0.0.15");
+
+            Task t = Run("saveToolStripMenuItem_Click");
+            ChooseFile(file);
+            Assert.True(t.Wait(10000));
+            Assert.Contains("PsName=\"t1-profiled\"", File.ReadAllText(file));
+
+            RemoveNode("t1-profiled");
+            t = Run("toolStripMenuItem2_Click");
+            ChooseFile(file);
+            Assert.True(t.Wait(10000));
+            Assert.Equal("127.0.0.15", ((ObviBexer)app.Do(() => Node("t1-profiled").Tag)).IpAddr);
+            RemoveNode("t1-profiled");
+
+            // the exported file opened as external profile: read-only menus, then back to local
+            ToolStripMenuItem add = App.Get<ToolStripMenuItem>(app.Main, "addNewPrinterToolStripMenuItem");
+            try
+            {
+                t = Run("useExtraToolStripMenuItem_Click");
+                ChooseFile(file);
+                Assert.True(t.Wait(10000));
+                Assert.Equal(" [" + file + "]", app.Do(() => app.Main.Text.Substring(LanguageStrings.Main_Main.Length)));
+                Assert.NotNull(Node("t1-profiled"));
+                Assert.False(app.Do(() => add.Enabled));
+
+                app.Call(app.Main, "useLocalProfileToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Null(Node("t1-profiled"));
+                Assert.True(app.Do(() => add.Enabled));
+            }
+            finally
+            {
+                app.Call(app.Main, "closeExternalProfileToolStripMenuItem_Click", null, EventArgs.Empty);
+                before = app.Do(() => tree.Nodes[0].Nodes.Cast<TreeNode>().ToArray());
+            }
+            Assert.Equal("", Preferences.loadPreferences().ExternalProfileName);
+            Assert.Equal(LanguageStrings.Main_Main, app.Do(() => app.Main.Text));
+        }
+
+        // ---- rules -----------------------------------------------------------------------------
+
+        [Fact]
+        public void ProfileXmlKeepsFoldersAndSettingsMergesFoldersAndSkipsKnownPrinters()
+        {
+            string file = Path.Combine(Dir, "t1-roundtrip.xml");
+            ObviBexer lan = Printer("t1-lan", "127.0.0.14");
+            ObviBexer serial = new ObviBexer { PsName = "t1-com", Model = ObviBexer.CTSeries, PsType = ObviBexer.CTSeries, InterfaceType = "SERIAL INTERFACE", Port = "COM3", TreeFolder = "B", FolderLevel = "2" };
+            serial.SerialCommSetting = new SerialCommSetting { PortName = "COM3", BitPerSecond = "19200", DataBits = "7", Parity = "Even", StopBits = "2", flowControl = System.IO.Ports.Handshake.None, timeout = "900" };
+            TreeView source = Tree(Folder("A", Folder("B", Leaf(serial))), Leaf(lan));
+            app.Do(() => TreeViewExport.exportToXml(source, file));
+
+            TreeView target = Tree(Folder("A"), Leaf(Printer("t1-lan-known", "127.0.0.14")));
+            app.Do(() => TreeViewImport.importFromXML(file, target, app.Main));
+            TreeNode root = target.Nodes[0];
+            Assert.Equal(new[] { "A", "t1-lan-known" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            TreeNode b = root.Nodes[0].Nodes.Cast<TreeNode>().Single();
+            Assert.Equal("B", b.Text);
+            ObviBexer read = (ObviBexer)b.Nodes[0].Tag;
+            Assert.Equal(new object[] { "t1-com", "SERIAL INTERFACE", "COM3", "B", "2" }, new object[] { read.PsName, read.InterfaceType, read.Port, read.TreeFolder, read.FolderLevel });
+            SerialCommSetting s = read.SerialCommSetting;
+            Assert.Equal(new object[] { "COM3", "19200", "7", "Even", "2", "900", System.IO.Ports.Handshake.None },
+                new object[] { s.PortName, s.BitPerSecond, s.DataBits, s.Parity, s.StopBits, s.timeout, s.flowControl });
+
+            // a damaged file is refused before the tree changes
+            File.WriteAllText(file, "<Profile><Printer PsName=\"x\"");
+            Assert.Throws<System.Xml.XmlException>(() => TreeViewImport.importFromXML(file, target, app.Main));
+            Assert.Equal(2, target.Nodes[0].Nodes.Count);
+        }
+
+        [Fact]
+        public void PreferencesPersistAndTheRecentToolsQueueKeepsTheLastFive()
+        {
+            string file = Preferences.PreferencesFile.Replace('\\', '/');
+            string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+            try
+            {
+                Preferences p = new Preferences();
+                foreach (string tool in new[] { "FontDownload", "MassApply", "FontDownload", "IpAssignment", "GraphicsDownload", "FirmwareDownload", "SendSBPLCommand" })
+                    p.addQueue(tool);
+                Assert.Equal(new object[] { "FontDownload", "IpAssignment", "GraphicsDownload", "FirmwareDownload", "SendSBPLCommand" }, p.QueueList.ToArray());
+                p.LanguageIndex = 5;
+                p.AddUnknownPrinters = true;
+                p.ExternalProfileName = "/nowhere/t1.xml";
+                Preferences.writePreferences(p);
+
+                Preferences r = Preferences.loadPreferences();
+                Assert.Equal(p.QueueList.ToArray(), r.QueueList.ToArray());
+                Assert.Equal(new object[] { 5, true, "/nowhere/t1.xml", false }, new object[] { r.LanguageIndex, r.AddUnknownPrinters, r.ExternalProfileName, r.ValidExternalProfile });
+
+                File.WriteAllText(file, "<Preferences><LanguageIndex>");
+                Assert.Equal(-1, Preferences.loadPreferences().LanguageIndex);
+            }
+            finally
+            {
+                if (saved != null) File.WriteAllText(file, saved); else File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void FindersKeepWholeRepliesOnceAndFillWhatTheCardLeavesOut()
+        {
+            byte[] card = Telrivia("02-00-00-00-00-19", "127.0.0.19", "t1-fake");
+            using (new Responder("127.0.0.19", q => q.Length == 3
+                ? new[] { card.Take(58).ToArray(), card, Telrivia("02-00-00-00-00-19", "127.0.0.19", "t1-again") }
+                : new[] { Silex("NAME=t1-nomac\r\nIP=127.0.0.19\r\n"), Silex("NAME=t1-silex\r\nMAC=02-00-00-00-00-19\r\nDHCP=on\r\nSTATUS=Online\r\n") }))
+            {
+                TELRIVIALanFinder.Discover(1000);
+                IPConfig t = TELRIVIALanFinder.Results.Single(c => c.MAC == "02:00:00:00:00:19");
+                Assert.Equal(new[] { "t1-fake", "127.0.0.19", "255.0.0.0", "127.0.0.1", "TELRIVIA" }, new[] { t.Name, t.IP, t.Mask, t.Gateway, t.IF });
+
+                dialog.AssignIP.SilexLanFinder.Discover(1000);
+                List<IPConfig> silex = dialog.AssignIP.SilexLanFinder.Results;
+                IPConfig s = silex.Single(c => c.MAC == "02:00:00:00:00:19");
+                Assert.Equal(new object[] { "t1-silex", "127.0.0.19", TELRIVIAConstant.SILEX_TYPE, "Online", true }, new object[] { s.Name, s.IP, s.Info, s.Status, s.DHCP });
+                Assert.DoesNotContain(silex, c => c.Name == "t1-nomac");
+            }
+        }
+
+        [Fact]
+        public void SerialCommSettingGivesTheTypedPortValues()
+        {
+            SerialCommSetting s = new SerialCommSetting { PortName = "COM2", BitPerSecond = "38400", DataBits = "7", Parity = "odd", StopBits = "1.5" };
+            Assert.Equal(new object[] { "COM2", "38400", "7", System.IO.Ports.Parity.Odd, System.IO.Ports.StopBits.OnePointFive },
+                new object[] { s.portName, s.baudRate, s.dataBit, s.parity, s.stopBit });
+            s.StopBits = "2";
+            Assert.Equal(System.IO.Ports.StopBits.Two, s.stopBit);
+            s.Parity = "Mark?";
+            Assert.Throws<ArgumentException>(() => s.parity);
+        }
+
+        // ---- helpers ---------------------------------------------------------------------------
+
+        static ObviBexer Printer(string name, string ip)
+        {
+            return new ObviBexer { PsName = name, Model = ObviBexer.CTSeries, PsType = ObviBexer.CTSeries, InterfaceType = "LAN INTERFACE", IpAddr = ip, Port = "9100", FirmwareVersion = "25.00.03.00A" };
+        }
+
+        /// <summary>A LAN printer put in the tree the way the add-printer dialog hands it over.</summary>
+        ObviBexer AddLan(string name, string ip)
+        {
+            ObviBexer p = Printer(name, ip);
+            app.Do(() => app.Main.addNewPrinter(p));
+            return p;
+        }
+
+        static readonly Dictionary<string, PrinterStandIn.Printer> standIns = new Dictionary<string, PrinterStandIn.Printer>();
+
+        /// <summary>The stand-in printer on ip (started once, with a fresh state folder).</summary>
+        static PrinterStandIn.Printer StandIn(string model, string ip, string name)
+        {
+            lock (standIns)
+            {
+                PrinterStandIn.Printer p;
+                if (!standIns.TryGetValue(ip, out p))
+                {
+                    string state = Path.Combine(Dir, "printer-" + ip);
+                    if (Directory.Exists(state)) Directory.Delete(state, true);
+                    p = new PrinterStandIn.Printer(model, ip, state);
+                    p.Set("name", name);
+                    p.Start();
+                    standIns[ip] = p;
+                }
+                return p;
+            }
+        }
+
+        /// <summary>Puts a stand-in's network card back on ip.</summary>
+        static void Move(PrinterStandIn.Printer p, string ip)
+        {
+            if (p.Address.ToString() == ip) return;
+            p.Set("pending.mask", p.Get("mask"));
+            p.Set("pending.gateway", p.Get("gateway"));
+            p.Set("pending.dhcp", "OFF");
+            p.Set("pending.ip", ip);
+            p.RebootNetwork();
+            for (int i = 0; i < 50 && p.Address.ToString() != ip; i++) Thread.Sleep(100);
+            Thread.Sleep(500);
+        }
+
+        /// <summary>
+        /// Opens the IP assignment tool, selects the card with mac once discovered, opens its
+        /// assignment dialog and hands both to use; closes the tool afterwards.
+        /// </summary>
+        void AssignIP(string mac, Action<Form, dialog.AssignIP.UDPAssignIPCfg> use)
+        {
+            Task t = Run("iPAssignmentToolToolStripMenuItem_Click");
+            dialog.AssignIP.AssignIP tool = app.WaitForm<dialog.AssignIP.AssignIP>();
+            ListView lv = App.Get<ListView>(tool, "lvPrinters");
+            Func<ListViewItem> row = () => lv.Items.Cast<ListViewItem>().FirstOrDefault(i => i.SubItems[2].Text == mac.Replace('-', ':'));
+            app.WaitFor(() => row() != null, 30000);
+            app.Do(() => row().Selected = true);
+            app.WaitFor(() => App.Get<Button>(tool, "btnAssignIP").Enabled);
+            Task assign = Task.Run(() => app.Do(() => App.Get<Button>(tool, "btnAssignIP").PerformClick()));
+            dialog.AssignIP.UDPAssignIPCfg cfg = app.WaitForm<dialog.AssignIP.UDPAssignIPCfg>();
+            app.WaitFor(() => App.Get<TextBox>(cfg, "txtMAC").Text.Length > 0 && cfg.Cursor == Cursors.Default);
+            try
+            {
+                use(tool, cfg);
+                Assert.True(assign.Wait(90000));
+            }
+            finally
+            {
+                app.Answer = DialogResult.Yes;
+                app.Do(() => tool.Close());
+            }
+            Assert.True(t.Wait(10000));
+        }
+
+        void SetupDiscovery(string broadcast)
+        {
+            Task t = Run("autoDiscoverInterfaceSetupToolStripMenuItem_Click");
+            dialog.AssignIP.AutoDiscoverySetup dlg = app.WaitForm<dialog.AssignIP.AutoDiscoverySetup>();
+            app.Do(() => App.Get<TextBox>(dlg, "txtBroadcast").Text = broadcast);
+            Click(dlg, LanguageStrings.ADApplyDZ);
+            Assert.True(t.Wait(10000));
+        }
+
+        /// <summary>A TELRIVIA card's 59-byte answer to "\x01LA".</summary>
+        static byte[] Telrivia(string mac, string ip, string name)
+        {
+            byte[] a = new byte[59];
+            mac.Split('-').Select(x => Convert.ToByte(x, 16)).ToArray().CopyTo(a, 1);
+            IPAddress.Parse(ip).GetAddressBytes().CopyTo(a, 8);
+            new byte[] { 255, 0, 0, 0 }.CopyTo(a, 13);
+            new byte[] { 127, 0, 0, 1 }.CopyTo(a, 18);
+            Encoding.ASCII.GetBytes(name).CopyTo(a, 23);
+            return a;
+        }
+
+        /// <summary>A print server's reply frame: 10-byte header, then the text.</summary>
+        static byte[] Silex(string text)
+        {
+            return new byte[10].Concat(Encoding.ASCII.GetBytes(text)).ToArray();
+        }
+
+        /// <summary>
+        /// A network card on ip (UDP 19541, unicast and broadcast) answering each query with the
+        /// replies answer gives.
+        /// </summary>
+        sealed class Responder : IDisposable
+        {
+            readonly List<UdpClient> sockets = new List<UdpClient>();
+
+            public Responder(string ip, Func<byte[], byte[][]> answer)
+            {
+                UdpClient own = Bind(IPAddress.Parse(ip));
+                foreach (UdpClient u in new[] { own, Bind(IPAddress.Broadcast) })
+                {
+                    UdpClient sock = u;
+                    new Thread(() =>
+                    {
+                        try
+                        {
+                            while (true)
+                            {
+                                IPEndPoint from = null;
+                                byte[] q = sock.Receive(ref from);
+                                foreach (byte[] r in answer(q) ?? new byte[0][]) own.Send(r, r.Length, from);
+                            }
+                        }
+                        catch (Exception) { }
+                    }) { IsBackground = true }.Start();
+                }
+            }
+
+            UdpClient Bind(IPAddress a)
+            {
+                UdpClient u = new UdpClient();
+                u.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                u.Client.Bind(new IPEndPoint(a, 19541));
+                sockets.Add(u);
+                return u;
+            }
+
+            public void Dispose()
+            {
+                foreach (UdpClient u in sockets) u.Close();
+            }
+        }
+
+        TreeView Tree(params TreeNode[] nodes)
+        {
+            return app.Do(() =>
+            {
+                TreeView t = new TreeView();
+                t.Nodes.Add(new TreeNode("Main", nodes) { ImageIndex = Main.TREENODE_GLOBE_ICON });
+                return t;
+            });
+        }
+
+        static TreeNode Folder(string name, params TreeNode[] nodes)
+        {
+            return new TreeNode(name, nodes) { ImageIndex = Main.TREENODE_FOLDER_ICON };
+        }
+
+        static TreeNode Leaf(ObviBexer p)
+        {
+            return new TreeNode(p.PsName) { Tag = p, Name = p.PsName, ImageIndex = Main.TREENODE_PRINTER_ICON };
+        }
+
+        static IEnumerable<ObviBexer> Printers(TreeNode n)
+        {
+            if (n.Tag is ObviBexer) yield return (ObviBexer)n.Tag;
+            foreach (TreeNode c in n.Nodes)
+                foreach (ObviBexer p in Printers(c)) yield return p;
+        }
+
+        TreeNode Node(string name)
+        {
+            return app.Do(() => tree.Nodes[0].Nodes.Find(name, true).FirstOrDefault());
+        }
+
+        void RemoveNode(string name)
+        {
+            app.Do(() => Node(name).Remove());
+        }
+
+        Task Run(string handler)
+        {
+            return Task.Run(() => app.Call(app.Main, handler, null, EventArgs.Empty));
+        }
+
+        void Click(Form f, string text)
+        {
+            app.Do(() => f.Controls.Cast<Control>().OfType<Button>().First(b => b.Text == text).PerformClick());
+        }
+
+        /// <summary>Message boxes shown (and answered) since the test began.</summary>
+        int Boxes()
+        {
+            Thread.Sleep(300);
+            lock (app.Messages) return app.Messages.Count - messages;
+        }
+
+        /// <summary>Answers the open or save file dialog with path.</summary>
+        void ChooseFile(string path)
+        {
+            Form f = null;
+            app.WaitFor(() => (f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible)) != null);
+            app.Do(() =>
+            {
+                object d = Field(f, "owner");
+                ((ComboBox)Field(d, "fileNameComboBox")).Text = path;
+                ((Button)Field(d, "openSaveButton")).PerformClick();
+            });
+        }
+
+        static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+    }
+}
