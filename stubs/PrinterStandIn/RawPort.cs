@@ -164,6 +164,15 @@ namespace PrinterStandIn
 
         int Request(List<byte> b, bool quiet, Socket s)
         {
+            if (sbpl.ExpectsBody(b))
+            {
+                // The body of an ESC FD header (STX, its length from the header, ETX); a big one
+                // comes in pieces, each on a connection of its own.
+                byte[] done;
+                int used = sbpl.TakeBody(b, out done);
+                Send(s, done);
+                return used;
+            }
             byte c = b[0];
             switch (c)
             {
@@ -212,14 +221,6 @@ namespace PrinterStandIn
                     }
                 case STX:
                     {
-                        int body = sbpl.BodyLength;
-                        if (body >= 0)
-                        {
-                            // The body of an ESC FD header: its length is in the header.
-                            if (b.Count < body + 2) return quiet ? TakeBody(b, s) : 0;
-                            Send(s, sbpl.Framed(b.GetRange(1, body).ToArray()));
-                            return body + 2;
-                        }
                         if (b.Count > 1 && b[1] == ESC) return 1;   // STX ESC A ... ESC Z ETX: the job follows
                         int etx = b.IndexOf(ETX, 1);
                         if (etx < 0) return quiet ? b.Count : 0;
@@ -231,14 +232,6 @@ namespace PrinterStandIn
             }
         }
 
-        // A body shorter than its header said: taken up to its last ETX.
-        int TakeBody(List<byte> b, Socket s)
-        {
-            int etx = b.LastIndexOf(ETX);
-            if (etx < 1) return b.Count;
-            Send(s, sbpl.Framed(b.GetRange(1, etx - 1).ToArray()));
-            return etx + 1;
-        }
 
         int Reply(Socket s, int used, byte[] reply)
         {

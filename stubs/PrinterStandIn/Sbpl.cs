@@ -38,6 +38,7 @@ namespace PrinterStandIn
         readonly Queue<byte[]> acquire = new Queue<byte[]>();
         byte[] fdHeader;        // accepted ESC FD header whose body is expected
         bool fdReady;           // the acquire after the header was answered 'O'
+        readonly List<byte> body = new List<byte>();    // the pieces of its body received so far
         char slot = '2';        // selected memory slot (EOT digit), internal flash by default
         char card = '1';        // card slot chosen by ESC CC
         bool formatMode;        // STX SOH "MD1" ETX .. "MD0"
@@ -436,13 +437,46 @@ namespace PrinterStandIn
             p.Log("firmware file received: " + file + " (" + data.Length + " bytes)");
         }
 
-        // Length of the STX-framed body the printer waits for (between STX and ETX), or -1.
-        public int BodyLength
+        // Whether b holds body bytes of the accepted ESC FD header: after the acquire was answered
+        // 'O', after a first piece, or (GL, whose bitmap fonts skip the acquire) a framed block
+        // other than the acquire itself.
+        public bool ExpectsBody(List<byte> b)
         {
-            get
+            lock (body)
             {
-                if (fdHeader == null || !fdReady) return -1;
-                return (fdHeader[68] << 24) | (fdHeader[69] << 16) | (fdHeader[70] << 8) | fdHeader[71];
+                if (fdHeader == null) return false;
+                if (fdReady || body.Count > 0) return true;
+                return p.Model.Name == "GL Series" && b[0] == STX && !(b.Count >= 3 && b[1] == '0' && b[2] == ETX);
+            }
+        }
+
+        // Takes body bytes from the front of b (how many it returns); done is the reply once the
+        // whole body (STX, the header's length in bytes, ETX) is in. Internal flash keeps each
+        // entry under a file name of its ID, "sbpl00NN.DLF" (FontMemory's layout).
+        public int TakeBody(List<byte> b, out byte[] done)
+        {
+            lock (body)
+            {
+                int size = (fdHeader[68] << 24) | (fdHeader[69] << 16) | (fdHeader[70] << 8) | fdHeader[71];
+                int n = Math.Min(size + 2 - body.Count, b.Count);
+                body.AddRange(b.GetRange(0, n));
+                done = null;
+                if (body.Count == size + 2)
+                {
+                    byte[] header = (byte[])fdHeader.Clone();
+                    if (slot == '2')
+                    {
+                        byte[] name = Encoding.ASCII.GetBytes("sbpl00" + (char)header[0] + (char)header[1] + ".DLF");
+                        Array.Clear(header, 4, 32);
+                        Array.Copy(name, 0, header, 4, name.Length);
+                    }
+                    memory.Store(slot, header, body.GetRange(1, size).ToArray());
+                    fdHeader = null;
+                    fdReady = false;
+                    body.Clear();
+                    done = Frame("E");
+                }
+                return n;
             }
         }
 
@@ -450,14 +484,6 @@ namespace PrinterStandIn
 
         public byte[] Framed(byte[] payload)
         {
-            if (fdHeader != null && fdReady)
-            {
-                // The body of the accepted ESC FD header.
-                memory.Store(slot, fdHeader, payload);
-                fdHeader = null;
-                fdReady = false;
-                return Frame("E");
-            }
             string text = Encoding.ASCII.GetString(payload);
             if (text == "0")
             {
@@ -541,6 +567,15 @@ namespace PrinterStandIn
                         memory.StoreCardFile(card, cmd.Substring(0, 2) + cmd.Substring(2, 3), job, comma + 1, Math.Min(len, job.Length - 2 - (comma + 1)));
                     break;
                 }
+                if (cmd.StartsWith("YS,") && cmd.Length >= 6)
+                {
+                    // Format registered under its number (FormatDownloadCmd.SendFormat): the data
+                    // runs to the job's closing ESC Z; kept, as the CL4NX lists it, as a format file.
+                    byte[] data = new byte[Math.Max(0, job.Length - 2 - (start + 6))];
+                    Array.Copy(job, start + 6, data, 0, data.Length);
+                    memory.NxStore("2", "sbpl" + cmd.Substring(3, 3).PadLeft(4, '0') + ".DLF", data);
+                    break;
+                }
                 if (cmd.StartsWith("FD") && job.Length >= start + 2 + Memory.HEADER)
                 {
                     byte[] header = new byte[Memory.HEADER];
@@ -617,6 +652,11 @@ namespace PrinterStandIn
             {
                 if (p.Get("pending.ip").Length > 0) p.RebootNetwork();
                 p.Restart();
+                return null;
+            }
+            if (c.StartsWith("*F,") && c.Length >= 6)
+            {
+                memory.NxDelete("2", "sbpl" + c.Substring(3, 3).PadLeft(4, '0') + ".DLF");    // one format
                 return null;
             }
             if (c == "*F")
@@ -708,6 +748,9 @@ namespace PrinterStandIn
             int comma = text.IndexOf(',');
             if (comma > 0) p.Set("wlan." + text.Substring(0, comma), text.Substring(comma + 1));
             else p.Set("wlan." + text, "");
+            // Keys 1 and 2 are the card's DHCP and RARP modes (UDPInterfaceCfg), read back by SOH "LA".
+            if (text.StartsWith("1,")) { Config.Pending(p); p.Set("pending.dhcp", text.Substring(2) == "1" ? "ON" : "OFF"); }
+            else if (text.StartsWith("2,")) p.Set("ct.rarp", text.Substring(2));
         }
     }
 }

@@ -104,11 +104,6 @@ namespace obviBex.Tests
             Assert.True(handler.Wait(20000), "the handler did not return");
         }
 
-        static T Control<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true).First();
-        }
-
         static void Until(Func<bool> done, int ms = 20000)
         {
             for (int i = 0; i < ms / 100 && !done(); i++) Thread.Sleep(100);
@@ -284,6 +279,25 @@ namespace obviBex.Tests
         }
 
         [Fact]
+        public void InterfaceConfigurationOfACL4NXReadsAndSetsItsLANPorts()
+        {
+            Printer s = StandIn("CL4NX Series", 5);
+            s.Set("nx.IL_PORT2", "1025");
+            Add(s, "t3-nxif");
+            foreach (string port in new[] { "1025", "2025" })
+            {
+                Task h = Handler("btnMBInterfaceConf_Click");
+                CTInterfaceConf f = app.WaitForm<CTInterfaceConf>();
+                Assert.Equal(port, app.Do(() => App.Get<TextBox>(f, "txtILPort2").Text));
+                Assert.Equal("0000", app.Do(() => App.Get<TextBox>(f, "txtIB_PINCODE").Text));
+                app.Do(() => App.Get<TextBox>(f, "txtILPort2").Text = "2025");
+                app.Call(f, "btnILPortsSet_Click", null, EventArgs.Empty);
+                Until(() => s.Get("nx.IL_PORT2") == "2025");
+                Close(f, h);
+            }
+        }
+
+        [Fact]
         public void InterfaceConfigurationOfOtherPrintersSetsTheAddressAndTheTreeFollowsIt()
         {
             Printer s = StandIn("LM Series", 4);
@@ -291,8 +305,13 @@ namespace obviBex.Tests
             Task h = Handler("btnMBInterfaceConf_Click");
             UDPInterfaceCfg f = app.WaitForm<UDPInterfaceCfg>();
             Assert.Equal("127.0.0.34", app.Do(() => App.Get<TextBox>(f, "txtIP").Text));
+            app.Do(() => App.Get<CheckBox>(f, "chkDHCP").Checked = true);
+            Press(f, "butSet");
+            Assert.Equal("ON", s.Get("pending.dhcp"));
+
             app.Do(() =>
             {
+                App.Get<CheckBox>(f, "chkDHCP").Checked = false;
                 App.Get<TextBox>(f, "txtIP").Text = "127.0.0.38";
                 App.Get<TextBox>(f, "txtSubnet").Text = "255.255.0.0";
                 App.Get<TextBox>(f, "txtGateway").Text = "127.0.0.1";
@@ -300,10 +319,6 @@ namespace obviBex.Tests
             Press(f, "butSet");
             Assert.Equal(new[] { "127.0.0.38", "255.255.0.0", "127.0.0.1", "OFF" }, new[] { "ip", "mask", "gateway", "dhcp" }.Select(k => s.Get("pending." + k)));
             Assert.Equal("127.0.0.38", p.IpAddr);
-
-            app.Do(() => App.Get<CheckBox>(f, "chkDHCP").Checked = true);
-            Press(f, "butSet");
-            Assert.Equal("ON", s.Get("pending.dhcp"));
             Close(f, h);
             s.Set("pending.ip", "");
         }
@@ -437,13 +452,11 @@ namespace obviBex.Tests
             Add(s, "t3-rtc");
             Task h = Handler("RTCConf");
             RTCConfiguration f = app.WaitForm<RTCConfiguration>();
-            app.Do(() =>
-            {
-                App.Get<DateTimePicker>(f, "pickDate").Value = new DateTime(2031, 2, 3);
-                App.Get<DateTimePicker>(f, "pickTime").Value = new DateTime(2031, 2, 3, 14, 5, 0);
-            });
+            DateTime t = DateTime.Now.AddDays(1);
+            app.Do(() => { App.Get<DateTimePicker>(f, "pickDate").Value = t; App.Get<DateTimePicker>(f, "pickTime").Value = t; });
             Press(f, "butSet");
-            Until(() => s.Get("rtc") == "3102031405");
+            // The stand-in keeps the clock as its offset from this machine's.
+            Until(() => Math.Abs(s.GetInt("rtc.offset") - 86400) < 120);
             Close(f, h);
         }
 
@@ -451,16 +464,16 @@ namespace obviBex.Tests
         public void RFIDModeSetupSwitchesTheModeAfterConfirmation()
         {
             Printer s = StandIn("CT Series", 2);
-            s.Set("rfid", "0");
+            s.Set("rfid.mode", "0");
             Add(s, "t3-rfid");
             Task h = Handler("SwitchRFIDAndNormalMode");
             RFIDConfiguration f = app.WaitForm<RFIDConfiguration>();
             app.Answer = DialogResult.No;
             Press(f, "butSet");
-            Assert.Equal("0", s.Get("rfid"));
+            Assert.Equal("0", s.Get("rfid.mode"));
             app.Answer = DialogResult.Yes;
             Press(f, "butSet");
-            Until(() => s.Get("rfid") == "1");
+            Until(() => s.Get("rfid.mode") == "1");
             Assert.True(h.Wait(20000), "the dialog did not close");
         }
 
@@ -473,7 +486,7 @@ namespace obviBex.Tests
             DSWPanel f = app.WaitForm<DSWPanel>();
             app.Do(() => { CheckBox[] b = App.Get<CheckBox[]>(f, "dsw3"); b[0].Checked = true; b[6].Checked = true; });
             app.Call(f, "butDsw3_Click", null, EventArgs.Empty);
-            Until(() => s.Get("dsw3") == "10000010");
+            Until(() => s.Get("dsw.D3") == "10000010");
             Close(f, h);
         }
     }

@@ -91,6 +91,8 @@ namespace obviBex.Tests
                 tree.SelectedNode = tree.Nodes[0];
             });
             foreach (PrinterStandIn.Printer p in standIns) p.Stop();
+            string drive = Path.Combine(Environment.CurrentDirectory, "c:", "t4");
+            if (Directory.Exists(drive)) Directory.Delete(drive, true);
             done = true;
             Closing(false);
         }
@@ -479,7 +481,8 @@ namespace obviBex.Tests
         {
             PrinterStandIn.Printer sp = StandIn("GL Series", "127.0.0.46");
             Add(ObviBexer.GLSeries, "127.0.0.46");
-            string ttf = Utils.FontUtil.getFontMap()["DejaVu Sans"];
+            // the smallest DejaVu font: still over 200000 bytes, so it goes in pieces
+            KeyValuePair<string, string> ttf = Utils.FontUtil.getFontMap().Where(e => e.Key.StartsWith("DejaVu")).OrderBy(e => new FileInfo(e.Value).Length).First();
             string typed, local = DrivePath("fonts.prn", out typed);
 
             Task run = Handler("fontDownloadToolStripMenuItem_Click");
@@ -493,14 +496,14 @@ namespace obviBex.Tests
             FontSelection ts = app.WaitForm<FontSelection>();
             app.Do(() =>
             {
-                F<ListView>(ts, "listView").Items.Cast<ListViewItem>().First(i => i.Text == "DejaVu Sans").Selected = true;
+                F<ListView>(ts, "listView").Items.Cast<ListViewItem>().First(i => i.Text == ttf.Key).Selected = true;
                 F<ComboBox>(ts, "cbValue").Text = "a";
             });
             Press(ts, "button1");
             adding.Wait();
             Confirm<ConfirmDownload>(f, "btnDownload", "button1", false);
             Message(LanguageStrings.FontDownloadCommand_FontDownloadSuccessful, 120000);
-            Assert.Contains("DejaVu Sans", Stored(sp, '4'));
+            Assert.Equal(new[] { ttf.Key }, Stored(sp, '4'));
 
             // bitmap font (the characters space to '}') to internal flash; the TrueType one stays out
             app.Do(() => slot.SelectedItem = APICommand.FontCommands.FontMemory.INTERNAL_FLASH);
@@ -517,7 +520,7 @@ namespace obviBex.Tests
             int before = Messages().Count(m => m.Contains(LanguageStrings.FontDownloadCommand_FontDownloadSuccessful));
             Confirm<ConfirmDownload>(f, "btnDownload", "button1", false);
             Until(() => Messages().Count(m => m.Contains(LanguageStrings.FontDownloadCommand_FontDownloadSuccessful)) > before, 120000);
-            Assert.Single(Stored(sp, '2'));
+            Assert.Equal(new[] { "sbpl0001.DLF" }, Stored(sp, '2'));
             Assert.Single(Stored(sp, '4'));
 
             // both to a file
@@ -526,8 +529,9 @@ namespace obviBex.Tests
             Message(LanguageStrings.FontDownloadCommand_FileSaved);
             string written = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(local));
             Assert.Contains("\u001BA\u001BFD", written);
-            Assert.Contains("DejaVu Sans", written);
-            Assert.Contains(Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(ttf)), written);
+            Assert.Contains(ttf.Key, written);
+            Assert.Contains("T4BITMAP", written);
+            Assert.Contains(Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(ttf.Value)), written);
             Press(f, "btnClose");
             Assert.True(run.Wait(10000));
         }
@@ -558,24 +562,23 @@ namespace obviBex.Tests
             app.Do(() => list.Items[0].Selected = true);
             Confirm<ConfirmGDownload>(f, "btnDownload", "butPrint", false);
             Message(LanguageStrings.GDLogoDownlSuccDZ, 60000);
-            Assert.Single(Stored(sp, '2'));
-            Assert.Equal("logo.bmp", Stored(sp, '2')[0]);
+            Assert.Equal(new[] { "sbpl0001.DLF" }, Stored(sp, '2'));
 
             Press(f, "btnDisplay");
             Message(LanguageStrings.FontDownloadCommand_FontRetrievalSuccess, 60000);
-            Assert.Contains(app.Do(() => list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[2].Text + " " + i.ImageIndex).ToArray()), s => s == "1 logo.bmp 0");
+            Assert.Contains(app.Do(() => list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[2].Text + " " + i.ImageIndex).ToArray()), s => s == "1 sbpl0001.DLF 0");
 
             // BMP graphics to a file
             app.Do(() => { F<ComboBox>(f, "cbGraphicType").SelectedIndex = 0; F<NumericUpDown>(f, "neRegID").Value = 7; });
             open = Click(f, "btnOpen");
             ChooseFile(bmp);
             open.Wait();
-            app.Do(() => list.Items[0].Selected = true);
+            app.Do(() => { list.SelectedItems.Clear(); list.Items[list.Items.Count - 1].Selected = true; });
             Confirm<ConfirmGDownload>(f, "btnDownload", "butPrint", true);
             ChooseFile(output);
             Message(LanguageStrings.GDPintToFileSuccessDZ);
             string written = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(output));
-            Assert.Equal("\x0002\u001BA\u001BCC1\u001BGT007," + new FileInfo(bmp).Length.ToString("D5") + ",", written.Substring(0, 21));
+            Assert.StartsWith("\x0002\u001BA\u001BCC1\u001BGT007," + new FileInfo(bmp).Length.ToString("D5") + ",", written);
             Assert.EndsWith("\u001BZ\x0003", written);
             Press(f, "btnClose");
             Assert.True(run.Wait(10000));
@@ -632,25 +635,26 @@ namespace obviBex.Tests
             Task open = Click(f, "btnOpen");
             ChooseFile(file);
             open.Wait();
+            string id = ids()[0], id3 = id.PadLeft(3, '0');
             select();
             Confirm<ConfirmFormatDownload>(f, "btnDownload", "butDownload", false);
             Message(LanguageStrings.FormatDownloadCmd_Success);
 
             Press(f, "butDisplayFormat");
-            Assert.Equal(new[] { "1" }, ids());
+            Assert.Equal(new[] { id }, ids());
 
             select();
             Confirm<ConfirmFormatTestPrint>(f, "btnTestPrint", "butPrint", false);
             Message(LanguageStrings.MFormat_TestPrint.Replace("<value>", LanguageStrings.MFormat_Format));
-            Assert.Contains(Jobs(sp), j => j.Contains("\u001BCC1\u001BYR,001\u001BQ1"));
+            Assert.Contains(Jobs(sp), j => j.Contains("\u001BCC1\u001BYR," + id3 + "\u001BQ1"));
 
             Confirm<ConfirmFormatTestPrint>(f, "btnTestPrint", "butPrint", true);
             PrintTo(typed);
             Message(LanguageStrings.MFormat_TestPrintFile.Replace("<value>", LanguageStrings.MFormat_Format));
-            Assert.Equal("\u001BA\u001BV300\u001BCC1\u001BYR,001\u001BQ1\u001BZ", File.ReadAllText(local));
+            Assert.Equal("\u001BA\u001BV300\u001BCC1\u001BYR," + id3 + "\u001BQ1\u001BZ", File.ReadAllText(local));
 
             Task del = Click(f, "btnDelete");
-            Message(LanguageStrings.MFormat_DeletedSucVal.Replace("<value1>", LanguageStrings.MFormat_Format).Replace("<value2>", "1"));
+            Message(LanguageStrings.MFormat_DeletedSucVal.Replace("<value1>", LanguageStrings.MFormat_Format).Replace("<value2>", id));
             del.Wait();
             Press(f, "butDisplayFormat");
             Assert.Empty(ids());

@@ -168,13 +168,13 @@ namespace obviBex.Tests
             Task t = Click(Menu(nx, "SBPL " + LanguageStrings.Cl4NXProtocolDZ, "Non-Standard"));
             dialog.StandardProtocol dlg = app.WaitForm<dialog.StandardProtocol>();
             Assert.Equal("1", standIn.Get("nx.SB_STDCODE"));
-            app.Do(() => dlg.Controls.Find("txtSTX", false).Cast<TextBox>().Single().Text = "[");
+            app.Do(() => dlg.Controls.Find("txtSTX", false).Cast<TextBox>().Single().Text = "|");
             Press(dlg, "btnOK");
             Assert.True(t.Wait(10000));
             Message(LanguageStrings.SPProtSettSentDZ);
             Assert.False(nx.StandardProtocol);
-            Assert.Equal("[", nx.PCSTX);
-            Until(() => standIn.Get("nx.SB_STXCODE") == "91");
+            Assert.Equal("|", nx.PCSTX);
+            Until(() => standIn.Get("nx.SB_STXCODE") == "124");
             Assert.Equal("94", standIn.Get("nx.SB_ESCCODE"));
 
             // other models: the app alone switches; the menu then offers the way back
@@ -213,7 +213,7 @@ namespace obviBex.Tests
         [Fact]
         public void RemoteStatusMonitorSendsThePrinterValuesToTheWebService()
         {
-            StandIn("CL4NX Series", "127.0.0.24");
+            PrinterStandIn.Printer standIn = StandIn("CL4NX Series", "127.0.0.24");
             Preferences prefs = Main.preferences;
             string oldUrl = prefs.WebServiceIP;
             using (Listener service = Listener.Http("127.0.0.20", 8080, (request, body) => Tuple.Create("text/xml; charset=utf-8",
@@ -230,7 +230,7 @@ namespace obviBex.Tests
                     string call = service.All.Single();
                     Assert.StartsWith("POST /AIOTWebService.asmx ", call);
                     Assert.Contains("<MacAddress>00:19:98:00:00:18", call);
-                    Assert.Contains("<PrinterModel>CL4NX 203dpi", call);
+                    Assert.Contains("</PrinterModel><printerFirmware>" + standIn.Firmware + "</printerFirmware>", call);
                     Assert.Contains("<HeadCount>1250</HeadCount><LifeCount>1250</LifeCount><AIOTIP>127.0.0.24</AIOTIP>", call);
                 }
                 finally { prefs.WebServiceIP = oldUrl; }

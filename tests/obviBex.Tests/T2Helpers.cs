@@ -22,6 +22,10 @@ namespace obviBex.Tests
         protected readonly TreeView tree;
         readonly TreeNode[] before;
         readonly int messages;
+        // Mono's message box keeps its text in msgbox_text: it is read here before App answers the box.
+        static readonly List<string> shown = new List<string>();
+        static readonly List<Form> seen = new List<Form>();
+        static bool watching;
         protected static readonly string Dir = Path.Combine(Path.GetTempPath(), "t2-" + Environment.UserName);
         static readonly Dictionary<string, PrinterStandIn.Printer> standIns = new Dictionary<string, PrinterStandIn.Printer>();
 
@@ -30,8 +34,31 @@ namespace obviBex.Tests
             this.app = app;
             tree = App.Get<TreeView>(app.Main, "treeView");
             before = app.Do(() => tree.Nodes[0].Nodes.Cast<TreeNode>().ToArray());
-            lock (app.Messages) messages = app.Messages.Count;
+            lock (shown)
+            {
+                messages = shown.Count;
+                if (!watching) new Thread(() => Watch(app)) { IsBackground = true }.Start();
+                watching = true;
+            }
             Directory.CreateDirectory(Dir);
+        }
+
+        static void Watch(App app)
+        {
+            while (true)
+            {
+                Thread.Sleep(25);
+                try
+                {
+                    app.Do(() =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                            lock (shown)
+                                if (!seen.Contains(f)) { seen.Add(f); shown.Add((string)Field(f, "msgbox_text")); }
+                    });
+                }
+                catch (Exception) { }
+            }
         }
 
         public virtual void Dispose()
@@ -39,6 +66,9 @@ namespace obviBex.Tests
             app.Answer = DialogResult.Yes;
             app.Do(() =>
             {
+                // a dialog a failed test left open
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm").ToList())
+                    f.Close();
                 foreach (TreeNode n in tree.Nodes[0].Nodes.Cast<TreeNode>().Except(before).ToList())
                 {
                     if (n.Tag is ObviBexer) ((ObviBexer)n.Tag).stopThread();
@@ -133,16 +163,16 @@ namespace obviBex.Tests
             string found = null;
             for (int i = 0; i < ms / 100 && found == null; i++)
             {
-                lock (app.Messages) found = app.Messages.Skip(messages).FirstOrDefault(m => m.Contains(text));
+                lock (shown) found = shown.Skip(messages).FirstOrDefault(m => m.Contains(text));
                 if (found == null) Thread.Sleep(100);
             }
-            Assert.True(found != null, "no message \"" + text + "\" among: " + string.Join(" | ", app.Messages.Skip(messages)));
+            Assert.True(found != null, "no message \"" + text + "\" among: " + string.Join(" | ", Messages()));
             return found;
         }
 
         protected string[] Messages()
         {
-            lock (app.Messages) return app.Messages.Skip(messages).ToArray();
+            lock (shown) return shown.Skip(messages).ToArray();
         }
 
         /// <summary>Answers the open or save file dialog with path.</summary>

@@ -142,13 +142,10 @@ namespace obviBex.Tests
             StandIn("LM Series", "127.0.0.11", "t1-lm");
             StandIn("GL Series", "127.0.0.12", "t1-gl");
             app.Call(app.Main, "searchPrinter_Click", null, EventArgs.Empty);
-            app.WaitFor(() => app.Main.Cursor == Cursors.Default, 60000);
-            Dictionary<string, string> found = app.Do(() => tree.Nodes[0].Nodes.Cast<TreeNode>().Except(before).SelectMany(Printers)
-                .Where(p => p.IpAddr.StartsWith("127.0.0.1") && p.IpAddr.Length == 11).ToDictionary(p => p.IpAddr, p => p.Model + "/" + p.PsName));
-            Assert.True(found.ContainsKey("127.0.0.10"), string.Join(",", found) + " | " + string.Join(",", app.Do(() => tree.Nodes[0].Nodes.Cast<TreeNode>().Select(x => x.Text).ToArray())));
-            Assert.Equal("CT Series/t1-ct", found["127.0.0.10"]);
-            Assert.Equal("LM Series/t1-lm", found["127.0.0.11"]);
-            Assert.Equal("GL Series/t1-gl", found["127.0.0.12"]);
+            app.WaitFor(() => App.Get<int>(app.Main, "DiscoveryThreadDoneCnt") == 0, 60000);   // the four searches ended
+            string[] found = app.Do(() => tree.Nodes[0].Nodes.Cast<TreeNode>().Except(before).SelectMany(Printers)
+                .Where(p => new[] { "t1-ct", "t1-lm", "t1-gl" }.Contains(p.PsName)).Select(p => p.IpAddr + " " + p.Model + " " + p.PsName).OrderBy(x => x).ToArray());
+            Assert.Equal(new[] { "127.0.0.10 CT Series t1-ct", "127.0.0.11 LM Series t1-lm", "127.0.0.12 GL Series t1-gl" }, found);
         }
 
         [Fact]
@@ -160,7 +157,7 @@ namespace obviBex.Tests
                 SetupDiscovery("127.0.0.19");
                 Assert.Equal(new[] { "LocalIP=0.0.0.0", "BroadcastIP=127.0.0.19" }, File.ReadAllLines(file));
                 // the query now goes to that address only: the responder there answers alone
-                using (new Responder("127.0.0.19", q => new[] { Telrivia("02-00-00-00-01-19", "127.0.0.19", "t1-fake") }))
+                using (new Responder("127.0.0.19", false, q => new[] { Telrivia("02-00-00-00-01-19", "127.0.0.19", "t1-fake") }))
                 {
                     Assert.Equal(1, obviBex.Utils.TELRIVIALanFinder.Discover(500));
                     Assert.Equal("t1-fake", obviBex.Utils.TELRIVIALanFinder.Results[0].Name);
@@ -182,6 +179,7 @@ namespace obviBex.Tests
                 {
                     app.Do(() => App.Get<TextBox>(cfg, "txtIP").Text = "127.0.0.14");
                     Click(cfg, LanguageStrings.ADApplyDZ);      // reboot now: Yes, then waits for the card
+                    Assert.True(App.Get<bool>(cfg, "rebootAnswered"));
                 });
                 Assert.Equal("127.0.0.14", sp.Address.ToString());
             }
@@ -205,9 +203,15 @@ namespace obviBex.Tests
                     Click(cfg, LanguageStrings.ADApplyDZ);
                     Assert.Equal("127.0.0.13", sp.Address.ToString());
                     app.Answer = DialogResult.Yes;
+                    app.Do(() => App.Get<Button>(tool, "btnRebootLAN").PerformClick());
+                    app.WaitFor(() => sp.Address.ToString() == "127.0.0.14");
+
+                    // refreshed, the list shows the card's new address; restart the printer there
+                    ListView lv = App.Get<ListView>(tool, "lvPrinters");
+                    app.Do(() => App.Get<Button>(tool, "btnRefresh").PerformClick());
+                    app.WaitFor(() => lv.SelectedItems.Count == 1 && lv.SelectedItems[0].SubItems[1].Text == "127.0.0.14", 30000);
                     app.Do(() => App.Get<Button>(tool, "btnRestartPRN").PerformClick());
                     Assert.Equal("0", sp.Get("download"));
-                    app.WaitFor(() => sp.Address.ToString() == "127.0.0.14");
                 });
             }
             finally
@@ -253,6 +257,7 @@ namespace obviBex.Tests
             app.Do(() => { tree.Controls.OfType<TextBox>().Single(t => t.Visible).Text = "t1-line"; folder.EndEdit(false); });
             Assert.Equal("t1-line", app.Do(() => folder.Text));
 
+            app.Do(() => tree.SelectedNode = tree.Nodes[0]);
             ObviBexer p = AddLan("t1-moved", "127.0.0.18");
             TreeNode pn = Node("t1-moved");
             app.Do(() =>
@@ -475,7 +480,7 @@ namespace obviBex.Tests
         public void FindersKeepWholeRepliesOnceAndFillWhatTheCardLeavesOut()
         {
             byte[] card = Telrivia("02-00-00-00-00-19", "127.0.0.19", "t1-fake");
-            using (new Responder("127.0.0.19", q => q.Length == 3
+            using (new Responder("127.0.0.19", true, q => q.Length == 3
                 ? new[] { card.Take(58).ToArray(), card, Telrivia("02-00-00-00-00-19", "127.0.0.19", "t1-again") }
                 : new[] { Silex("NAME=t1-nomac\r\nIP=127.0.0.19\r\n"), Silex("NAME=t1-silex\r\nMAC=02-00-00-00-00-19\r\nDHCP=on\r\nSTATUS=Online\r\n") }))
             {
@@ -609,17 +614,17 @@ namespace obviBex.Tests
         }
 
         /// <summary>
-        /// A network card on ip (UDP 19541, unicast and broadcast) answering each query with the
+        /// A network card on ip (UDP 19541, and broadcasts if asked) answering each query with the
         /// replies answer gives.
         /// </summary>
         sealed class Responder : IDisposable
         {
             readonly List<UdpClient> sockets = new List<UdpClient>();
 
-            public Responder(string ip, Func<byte[], byte[][]> answer)
+            public Responder(string ip, bool broadcasts, Func<byte[], byte[][]> answer)
             {
                 UdpClient own = Bind(IPAddress.Parse(ip));
-                foreach (UdpClient u in new[] { own, Bind(IPAddress.Broadcast) })
+                foreach (UdpClient u in broadcasts ? new[] { own, Bind(IPAddress.Broadcast) } : new[] { own })
                 {
                     UdpClient sock = u;
                     new Thread(() =>
