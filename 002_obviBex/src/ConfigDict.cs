@@ -158,12 +158,19 @@ namespace obviBex
         }
 
         /// <summary>
-        /// Adds the codes beyond base_codes used by the PG layout decoders (CW4, GY, HR2). Run
-        /// after base_init; the speed table is emptied because each of them adds its own.
+        /// base_init plus the codes the PG layout decoders (CW4, GY, HR2) use beyond base_codes.
+        /// Their speed codes run from "00" to lastSpeedCode: code n is 2 + n/2 inch/sec, as in the
+        /// S84 tables ("04" is 4(inch/sec) 100(mm/sec)).
         /// </summary>
-        protected void initPGCodes()
+        protected void initPGCodes(int lastSpeedCode)
         {
+            base_init();
             printSpeedDict.Clear();
+            for (int n = 0; n <= lastSpeedCode; n++)
+            {
+                double ips = 2 + n / 2.0;
+                printSpeedDict.Add(n.ToString("X2"), ips + "(inch/sec) " + Math.Round(ips * 25) + "(mm/sec)");
+            }
             dispenserMotionDict.Add("02", "Motion 3 (No backfeed)");
             printDarknessDict.Add("44", "D");
             printDarknessDict.Add("45", "E");
@@ -179,16 +186,36 @@ namespace obviBex
         }
 
         /// <summary>
-        /// Speed codes of the PG layout: code n is 2 + n/2 inch/sec, as in the S84 tables
-        /// ("04" is 4(inch/sec) 100(mm/sec)).
+        /// Decodes the fields the PG layouts (CW4, GY, HR2) share, at fixed positions after the
+        /// "02" token: print method (1), head density (2), speed (3), printing mode (4), dispensing
+        /// motion (6), the buzzer (30), and from the darkness token on (darkness): darkness, its
+        /// level, sensor, zero slash, kanji code, then proportional pitch at darkness + 7 and the
+        /// four sizes of two bytes each from darkness + 8. Then sets the ranges (setPGRanges).
+        /// Returns the position of the "02" token. A short array throws IndexOutOfRangeException.
         /// </summary>
-        protected void addPGSpeeds(int lastCode)
+        protected int readPGLayout(string[] input, int darkness)
         {
-            for (int n = 0; n <= lastCode; n++)
-            {
-                double ips = 2 + n / 2.0;
-                printSpeedDict.Add(n.ToString("X2"), ips + "(inch/sec) " + Math.Round(ips * 25) + "(mm/sec)");
-            }
+            int count = getSTX(input);
+            PrintMethod = getPrintMethod(input[count + 1]);
+            setPGDensity(input[count + 2]);
+            PrintResolution = HeadDotDensity;
+            PrintSpeed = getPrintSpeed(input[count + 3]);
+            PrintingMode = getPrintingMode(input[count + 4]);
+            DispensingMotion = getDispensingMotion(input[count + 6]);
+            int d = count + darkness;
+            PrintDarkness = getPrintDarkness(input[d]);
+            PrintDarknessLvl = printDarknessLvlDict.ContainsKey(input[d + 1]) ? printDarknessLvlDict[input[d + 1]] : "";
+            SensorType = getSensorType(input[d + 2]);
+            ZeroSlash = getZeroSlash(input[d + 3]);
+            KanjiCode = getKanjiCode(input[d + 4]);
+            ProportionPitch = getProportionalPitch(input[d + 7]);
+            LabelHeight = getPGSize(input[d + 8] + input[d + 9]);
+            LabelWidth = getPGSize(input[d + 10] + input[d + 11]);
+            VerticalStart = getPGSize(input[d + 12] + input[d + 13]);
+            HorizontalStart = getPGSize(input[d + 14] + input[d + 15]);
+            BuzzerSound = getBuzzerSound(input[count + 30]);
+            setPGRanges();
+            return count;
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using obviBex.dialog;
 using obviBex.Resources.MultiLanguage;
@@ -15,22 +14,13 @@ namespace obviBex
     /// writes that command to a file chosen in PrintToFile. CL4NX has no PG command, so its
     /// configuration is shown read-only.
     /// </summary>
-    public class ConfigurationInfo : Form
+    public class ConfigurationInfo : PGConfigForm
     {
-        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
-
-        private ObviBexer printer = null;
         private Main main = null;
-        private ConfigurationGetter config = null;
-        private string writeToFileName = null;
         // Setting name -> the control showing it.
         private Dictionary<string, Control> editors = new Dictionary<string, Control>();
 
-        private TableLayoutPanel table;
-        private Button butSubmit;
-        private Button butToFile;
         private Button butReset;
-        private Button butCancel;
 
         public ConfigurationInfo()
         {
@@ -42,45 +32,14 @@ namespace obviBex
             get { return printer == null ? "" : printer.PsName; }
         }
 
-        /// <summary>
-        /// Set by PrintToFile when the user confirms an output file.
-        /// </summary>
-        public string WriteToFileName
-        {
-            get { return writeToFileName; }
-            set { writeToFileName = value; }
-        }
-
         private void InitializeComponent()
         {
-            this.table = new TableLayoutPanel();
-            this.butSubmit = new Button();
-            this.butToFile = new Button();
             this.butReset = new Button();
-            this.butCancel = new Button();
             this.SuspendLayout();
 
-            this.table.Location = new Point(8, 8);
-            this.table.Size = new Size(600, 400);
-            this.table.AutoScroll = true;
-            this.table.ColumnCount = 3;
-            this.table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 180));
-            this.table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 240));
-            this.table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 160));
             this.table.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-
-            Button[] buttons = { butSubmit, butToFile, butReset, butCancel };
-            for (int i = 0; i < buttons.Length; i++)
-            {
-                buttons[i].Size = new Size(110, 25);
-                buttons[i].Location = new Point(140 + i * 118, 418);
-                buttons[i].Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-                this.Controls.Add(buttons[i]);
-            }
-            this.butSubmit.Click += new EventHandler(this.butSubmit_Click);
-            this.butToFile.Click += new EventHandler(this.butToFile_Click);
+            layoutTable(new Size(600, 400), new[] { 180, 240, 160 }, 140, 418, AnchorStyles.Bottom | AnchorStyles.Right, butSubmit, butToFile, butReset, butCancel);
             this.butReset.Click += new EventHandler(this.butReset_Click);
-            this.butCancel.Click += new EventHandler(this.butCancel_Click);
 
             this.ClientSize = new Size(616, 452);
             this.Controls.Add(this.table);
@@ -118,16 +77,7 @@ namespace obviBex
 
         private bool load()
         {
-            Cursor = Cursors.WaitCursor;
-            try
-            {
-                config = new ConfigurationGetter(printer);
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
-            if (config.ConfigDict == null)
+            if (!readConfig())
             {
                 return false;
             }
@@ -164,10 +114,8 @@ namespace obviBex
             ConfigDict d = config.ConfigDict;
             bool writable = !(d is CL4NXConfigDict);
             table.SuspendLayout();
-            table.Controls.Clear();
-            table.RowStyles.Clear();
+            clearTable();
             editors.Clear();
-            table.RowCount = 0;
 
             addRow(bold(LanguageStrings.ConfigurationInfo_Name), bold(LanguageStrings.ConfigurationInfo_Value), bold(LanguageStrings.ConfigurationInfo_Remark));
             string resolution = string.IsNullOrEmpty(d.PrintResolution) ? d.HeadDotDensity : d.PrintResolution;
@@ -212,14 +160,6 @@ namespace obviBex
             butToFile.Enabled = writable;
         }
 
-        private static Label text(string value)
-        {
-            Label l = new Label();
-            l.AutoSize = true;
-            l.Text = value ?? "";
-            return l;
-        }
-
         private static Label bold(string value)
         {
             Label l = text(value);
@@ -227,20 +167,15 @@ namespace obviBex
             return l;
         }
 
-        private void addRow(Control name, Control value, Control remark)
+        protected override PrintToFile newPrintToFile()
         {
-            int row = table.RowCount;
-            table.RowCount = row + 1;
-            table.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            table.Controls.Add(name, 0, row);
-            table.Controls.Add(value, 1, row);
-            table.Controls.Add(remark, 2, row);
+            return new PrintToFile(this, LanguageStrings.ConfigurationInfo_Caption);
         }
 
         /// <summary>
         /// The command for what the window shows now.
         /// </summary>
-        private string buildCommand()
+        protected override string buildCommand()
         {
             Dictionary<string, string> values = new Dictionary<string, string>();
             foreach (KeyValuePair<string, Control> entry in editors)
@@ -270,55 +205,6 @@ namespace obviBex
             return PGConfigWriter.Build(printer, config, values);
         }
 
-        private void butSubmit_Click(object sender, EventArgs e)
-        {
-            string cmd = null;
-            try
-            {
-                cmd = buildCommand();
-                if (cmd == null)
-                {
-                    return;
-                }
-                Cursor = Cursors.WaitCursor;
-                string result = CommonUtilities.setPGCommand(printer, cmd);
-                Cursor = Cursors.Default;
-                MessageBox.Show(result, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            catch (Exception ex)
-            {
-                Cursor = Cursors.Default;
-                log.Debug("ConfigurationInfo - Exception : " + ex);
-                MessageBox.Show(ex.Message, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        private void butToFile_Click(object sender, EventArgs e)
-        {
-            writeToFileName = null;
-            PrintToFile dialog = new PrintToFile(this, LanguageStrings.ConfigurationInfo_Caption);
-            dialog.StartPosition = FormStartPosition.CenterParent;
-            if (dialog.ShowDialog(this) != DialogResult.OK || writeToFileName == null)
-            {
-                return;
-            }
-            try
-            {
-                string cmd = buildCommand();
-                if (cmd == null)
-                {
-                    return;
-                }
-                File.WriteAllBytes(writeToFileName, CommonUtilities.String2ByteArray(cmd));
-                MessageBox.Show(LanguageStrings.LIcommOutToFileSuccDZ, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            catch (Exception ex)
-            {
-                log.Debug("ConfigurationInfo - Exception : " + ex);
-                MessageBox.Show(ex.Message, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
         /// <summary>
         /// Reads the configuration from the printer again.
         /// </summary>
@@ -328,11 +214,6 @@ namespace obviBex
             {
                 MessageBox.Show(LanguageStrings.ConfigurationInfo_GetPrnCfgErr, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-        }
-
-        private void butCancel_Click(object sender, EventArgs e)
-        {
-            Close();
         }
     }
 }

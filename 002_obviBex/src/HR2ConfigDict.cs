@@ -13,41 +13,16 @@ namespace obviBex
 
         public HR2ConfigDict()
         {
-            init();
+            initPGCodes(8);
         }
 
         public HR2ConfigDict(string[] input, ObviBexer printer)
         {
-            init();
+            initPGCodes(8);
             this.printer = printer;
-            int count = getSTX(input);
-            PrintMethod = getPrintMethod(input[count + 1]);
-            setPGDensity(input[count + 2]);
-            PrintResolution = HeadDotDensity;
-            PrintSpeed = getPrintSpeed(input[count + 3]);
-            PrintingMode = getPrintingMode(input[count + 4]);
-            DispensingMotion = getDispensingMotion(input[count + 6]);
-            PrintDarkness = getPrintDarkness(input[count + 8]);
-            PrintDarknessLvl = printDarknessLvlDict.ContainsKey(input[count + 9]) ? printDarknessLvlDict[input[count + 9]] : "";
-            SensorType = getSensorType(input[count + 10]);
-            ZeroSlash = getZeroSlash(input[count + 11]);
-            KanjiCode = getKanjiCode(input[count + 12]);
+            int count = readPGLayout(input, 8);
             InitialFeed = getInitialFeed(input[count + 14]);
-            ProportionPitch = getProportionalPitch(input[count + 15]);
-            LabelHeight = getPGSize(input[count + 16] + input[count + 17]);
-            LabelWidth = getPGSize(input[count + 18] + input[count + 19]);
-            VerticalStart = getPGSize(input[count + 20] + input[count + 21]);
-            HorizontalStart = getPGSize(input[count + 22] + input[count + 23]);
-            BuzzerSound = getBuzzerSound(input[count + 30]);
             LabelGap = "0";
-            setPGRanges();
-        }
-
-        private void init()
-        {
-            base_init();
-            initPGCodes();
-            addPGSpeeds(8);
         }
     }
 }

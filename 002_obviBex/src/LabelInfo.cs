@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using obviBex.dialog;
 using obviBex.Resources.MultiLanguage;
@@ -14,58 +13,19 @@ namespace obviBex
     /// model's PG command (PGConfigWriter) or into a file chosen in PrintToFile. CL4NX is shown
     /// read-only.
     /// </summary>
-    public class LabelInfo : Form
+    public class LabelInfo : PGConfigForm
     {
-        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
-
-        private ObviBexer printer = null;
-        private ConfigurationGetter config = null;
-        private string writeToFileName = null;
         private Dictionary<string, TextBox> editors = new Dictionary<string, TextBox>();
-
-        private TableLayoutPanel table;
-        private Button butSubmit;
-        private Button butToFile;
-        private Button butCancel;
 
         public LabelInfo()
         {
             InitializeComponent();
         }
 
-        /// <summary>
-        /// Set by PrintToFile when the user confirms an output file.
-        /// </summary>
-        public string WriteToFileName
-        {
-            get { return writeToFileName; }
-            set { writeToFileName = value; }
-        }
-
         private void InitializeComponent()
         {
-            this.table = new TableLayoutPanel();
-            this.butSubmit = new Button();
-            this.butToFile = new Button();
-            this.butCancel = new Button();
             this.SuspendLayout();
-            this.table.Location = new Point(8, 8);
-            this.table.Size = new Size(520, 300);
-            this.table.AutoScroll = true;
-            this.table.ColumnCount = 3;
-            this.table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 200));
-            this.table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110));
-            this.table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 190));
-            Button[] buttons = { butSubmit, butToFile, butCancel };
-            for (int i = 0; i < buttons.Length; i++)
-            {
-                buttons[i].Size = new Size(110, 25);
-                buttons[i].Location = new Point(170 + i * 118, 316);
-                this.Controls.Add(buttons[i]);
-            }
-            this.butSubmit.Click += new EventHandler(this.butSubmit_Click);
-            this.butToFile.Click += new EventHandler(this.butToFile_Click);
-            this.butCancel.Click += new EventHandler(this.butCancel_Click);
+            layoutTable(new Size(520, 300), new[] { 200, 110, 190 }, 170, 316, AnchorStyles.Top | AnchorStyles.Left, butSubmit, butToFile, butCancel);
             this.ClientSize = new Size(536, 350);
             this.Controls.Add(this.table);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -120,29 +80,18 @@ namespace obviBex
             this.butToFile.Text = LanguageStrings.ConfirmTestPrint_PrintToFile;
             this.butCancel.Text = LanguageStrings.ConfigurationInfo_Cancel;
 
-            Cursor = Cursors.WaitCursor;
-            try
-            {
-                config = new ConfigurationGetter(printer);
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
-            ConfigDict d = config.ConfigDict;
-            if (d == null)
+            if (!readConfig())
             {
                 MessageBox.Show(LanguageStrings.ConfigurationInfo_GetPrnCfgErr, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
+            ConfigDict d = config.ConfigDict;
 
             bool writable = !(d is CL4NXConfigDict);
             string[] fields = d is CL4NXConfigDict
                 ? new[] { "LabelHeight", "LabelWidth", "VerticalStart", "HorizontalStart", "LabelPitchOffset", "TearOffset", "CutterOffset", "DispenserOffset" }
                 : PGConfigWriter.LabelFields(d);
-            table.Controls.Clear();
-            table.RowStyles.Clear();
-            table.RowCount = 0;
+            clearTable();
             editors.Clear();
             foreach (string field in fields)
             {
@@ -151,23 +100,23 @@ namespace obviBex
                 box.Text = PGConfigWriter.Current(d, field);
                 box.ReadOnly = !writable;
                 editors[field] = box;
-                int row = table.RowCount;
-                table.RowCount = row + 1;
-                table.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-                table.Controls.Add(new Label { AutoSize = true, Text = label(field) }, 0, row);
-                table.Controls.Add(box, 1, row);
-                table.Controls.Add(new Label { AutoSize = true, Text = range(d, field) ?? "" }, 2, row);
+                addRow(text(label(field)), box, text(range(d, field)));
             }
             butSubmit.Enabled = writable;
             butToFile.Enabled = writable;
             return true;
         }
 
+        protected override PrintToFile newPrintToFile()
+        {
+            return new PrintToFile(this, LanguageStrings.LabelInfo_LblConfInfo);
+        }
+
         /// <summary>
         /// The command for the values shown, or null after telling the user which value is not a
         /// number.
         /// </summary>
-        private string buildCommand()
+        protected override string buildCommand()
         {
             Dictionary<string, string> values = new Dictionary<string, string>();
             foreach (KeyValuePair<string, TextBox> entry in editors)
@@ -183,59 +132,6 @@ namespace obviBex
                 values[entry.Key] = value;
             }
             return PGConfigWriter.Build(printer, config, values);
-        }
-
-        private void butSubmit_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                string cmd = buildCommand();
-                if (cmd == null)
-                {
-                    return;
-                }
-                Cursor = Cursors.WaitCursor;
-                string result = CommonUtilities.setPGCommand(printer, cmd);
-                Cursor = Cursors.Default;
-                MessageBox.Show(result, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            catch (Exception ex)
-            {
-                Cursor = Cursors.Default;
-                log.Debug("LabelInfo - Exception : " + ex);
-                MessageBox.Show(ex.Message, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        private void butToFile_Click(object sender, EventArgs e)
-        {
-            writeToFileName = null;
-            PrintToFile dialog = new PrintToFile(this, LanguageStrings.LabelInfo_LblConfInfo);
-            dialog.StartPosition = FormStartPosition.CenterParent;
-            if (dialog.ShowDialog(this) != DialogResult.OK || writeToFileName == null)
-            {
-                return;
-            }
-            try
-            {
-                string cmd = buildCommand();
-                if (cmd == null)
-                {
-                    return;
-                }
-                File.WriteAllBytes(writeToFileName, CommonUtilities.String2ByteArray(cmd));
-                MessageBox.Show(LanguageStrings.LIcommOutToFileSuccDZ, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            catch (Exception ex)
-            {
-                log.Debug("LabelInfo - Exception : " + ex);
-                MessageBox.Show(ex.Message, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        private void butCancel_Click(object sender, EventArgs e)
-        {
-            Close();
         }
     }
 }

@@ -145,28 +145,12 @@ namespace obviBex
                 log.Error("Printer profile holds no configuration.");
                 return "";
             }
-            int stx = CommonUtilities.getSTX(reply);
-            int etx = CommonUtilities.getETX(reply);
-
+            string body = CTOnboardLAN.GetText(reply);
             if (model.Equals(ObviBexer.CL4NXSeries))
             {
-                StringBuilder text = new StringBuilder();
-                for (int i = stx + 1; i < etx; i++)
-                {
-                    text.Append((char)DataConversion.Conversion.HexToInt(reply[i]));
-                }
-                return getCL4NXCmd(text.ToString());
+                return getCL4NXCmd(body);
             }
-
-            StringBuilder cmd = new StringBuilder();
-            cmd.Append((char)0x1B).Append("A");
-            cmd.Append((char)0x1B).Append("PG");
-            for (int i = stx + 1; i < etx; i++)
-            {
-                cmd.Append((char)DataConversion.Conversion.HexToInt(reply[i]));
-            }
-            cmd.Append((char)0x1B).Append("Z");
-            return cmd.ToString();
+            return "" + (char)0x1B + "A" + (char)0x1B + "PG" + body + (char)0x1B + "Z";
         }
 
         /// <summary>

@@ -139,7 +139,7 @@ namespace PrinterStandIn
 
         // The status protocol the printer answers in: "3" (11 bytes), "4" (more than 26 bytes, the
         // length GetStatusTypeByENQ and ObviBexerNX take for Status4) or "5" (16 bytes). A CT
-        // follows its LAN mode (ESC I3: 0 and 1 Status4, 2 Status3); the others "status.protocol".
+        // follows its LAN mode (ESC I3: 0 and 1 Status4, 2 Status3); the others "status.protocol" (ESC PL).
         string StatusProtocol
         {
             get
@@ -673,6 +673,13 @@ namespace PrinterStandIn
                 acquire.Clear();
                 acquire.Enqueue(Frame("E"));
                 return Frame("B");
+            }
+            if (c.StartsWith("PL") && c.Length >= 3)
+            {
+                // Communication protocol (Main.doCommProtocol): 3, 4, 5 the status protocol of the
+                // ENQ reply; 1 (standard) and 2 answer in the Status5 layout.
+                p.Set("status.protocol", c.Substring(2, 1));
+                return null;
             }
             if (c.StartsWith("CC") && c.Length >= 3)
             {

@@ -45,7 +45,7 @@ namespace obviBex.Tests
                     {
                         foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                         {
-                            lock (Messages) Messages.Add(f.Controls.Cast<Control>().Select(c => c.Text).FirstOrDefault(t => t.Length > 0) ?? f.Text);
+                            lock (Messages) Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
                             f.DialogResult = Answer;
                             f.Close();
                         }

@@ -24,8 +24,7 @@ namespace obviBex.Tests
         readonly TreeView tree;
         readonly TreeNode[] before;
         readonly List<PrinterStandIn.Printer> standIns = new List<PrinterStandIn.Printer>();
-        readonly List<string> texts = new List<string>();
-        volatile bool done;
+        readonly int messages;
         static readonly string Dir = Path.Combine(Path.GetTempPath(), "t4-download");
 
         public DownloadTests(App app)
@@ -34,41 +33,7 @@ namespace obviBex.Tests
             tree = App.Get<TreeView>(app.Main, "treeView");
             before = app.Do(() => tree.Nodes[0].Nodes.Cast<TreeNode>().ToArray());
             Directory.CreateDirectory(Dir);
-            // App's answering keeps a button's text, not the message: this class answers instead
-            Closing(true);
-            Thread.Sleep(300);
-            new Thread(Answer) { IsBackground = true }.Start();
-        }
-
-        void Closing(bool value)
-        {
-            FieldInfo f = typeof(App).GetField("closing", BindingFlags.Instance | BindingFlags.NonPublic);
-            if (f == null) return;
-            f.SetValue(app, value);
-            if (!value) new Thread(() => App.Invoke(app, "AnswerMessageBoxes")) { IsBackground = true }.Start();
-        }
-
-        // Answers the message boxes as App does, keeping their texts.
-        void Answer()
-        {
-            FieldInfo text = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic).GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            while (!done)
-            {
-                Thread.Sleep(50);
-                try
-                {
-                    app.Do(() =>
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
-                        {
-                            lock (texts) texts.Add((string)text.GetValue(f));
-                            f.DialogResult = app.Answer;
-                            f.Close();
-                        }
-                    });
-                }
-                catch (Exception) { }
-            }
+            lock (app.Messages) messages = app.Messages.Count;
         }
 
         public void Dispose()
@@ -93,8 +58,6 @@ namespace obviBex.Tests
             foreach (PrinterStandIn.Printer p in standIns) p.Stop();
             string drive = Path.Combine(Environment.CurrentDirectory, "c:", "t4");
             if (Directory.Exists(drive)) Directory.Delete(drive, true);
-            done = true;
-            Closing(false);
         }
 
         // ---- helpers ---------------------------------------------------------------------------
@@ -184,14 +147,14 @@ namespace obviBex.Tests
             string found = null;
             for (int i = 0; i < ms / 100 && found == null; i++)
             {
-                lock (texts) found = texts.FirstOrDefault(m => m.Contains(text));
+                lock (app.Messages) found = app.Messages.Skip(messages).FirstOrDefault(m => m.Contains(text));
                 if (found == null) Thread.Sleep(100);
             }
             Assert.True(found != null, "no message \"" + text + "\" among: " + string.Join(" | ", Messages()));
             return found;
         }
 
-        string[] Messages() { lock (texts) return texts.ToArray(); }
+        string[] Messages() { lock (app.Messages) return app.Messages.Skip(messages).ToArray(); }
 
         static void Until(Func<bool> done, int ms, Func<string> why = null)
         {

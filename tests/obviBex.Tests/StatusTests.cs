@@ -205,9 +205,11 @@ namespace obviBex.Tests
 
             PrinterStandIn.Printer gl = StandIn("GL Series", "127.0.0.26");
             ObviBexer p = Add(ObviBexer.GLSeries, "t2-commprotocol", "127.0.0.26");
-            Click(Menu(p, "Communication Protocol", "Status 3")).Wait();
-            Message("The Communication Protocol has been changed to Status 3");
-            Assert.Equal(new[] { ESC + "A" + ESC + "PL3" + ESC + "Z" }, WaitJobs(gl, 1));
+            Click(Menu(p, "Communication Protocol", "Status 4")).Wait();
+            Message("The Communication Protocol has been changed to Status 4");
+            Assert.Equal(new[] { ESC + "A" + ESC + "PL4" + ESC + "Z" }, WaitJobs(gl, 1));
+            Assert.Equal("Status4", CommonUtilities.GetStatusTypeByENQ(p));   // the printer now answers in Status4
+            gl.Set("status.protocol", "");
         }
 
         [Fact]
@@ -296,15 +298,16 @@ namespace obviBex.Tests
         [Fact]
         public void StatusTypeIsStatus4OnlyForAnEnqReplyLongerThan26Bytes()
         {
-            StandIn("GT Series", "127.0.0.25");
+            PrinterStandIn.Printer standIn = StandIn("GT Series", "127.0.0.25");
             ObviBexer gt = new ObviBexer { Model = ObviBexer.GTSeries, InterfaceType = "LAN INTERFACE", IpAddr = "127.0.0.25" };
-            Assert.Equal("Status5", CommonUtilities.GetStatusTypeByENQ(gt));
-            using (Listener.Raw("127.0.0.28", 9100, q => new byte[27]))
-            {
-                ObviBexer long27 = new ObviBexer { Model = ObviBexer.CL4NXSeries, InterfaceType = "LAN INTERFACE", IpAddr = "127.0.0.28" };
-                Assert.Equal("Status4", CommonUtilities.GetStatusTypeByENQ(long27));
-                Assert.Equal("Status4", new ObviBexerNX(long27).getPrinterStatus().Printer_status);
-            }
+            ObviBexer nx = new ObviBexer { Model = ObviBexer.CL4NXSeries, InterfaceType = "LAN INTERFACE", IpAddr = "127.0.0.25" };
+            Assert.Equal("Status5", CommonUtilities.GetStatusTypeByENQ(gt));                 // 16 bytes
+            Assert.Equal("Status5", new ObviBexerNX(nx).getPrinterStatus().Printer_status);
+            standIn.Set("status.protocol", "4");                                             // 32 bytes
+            Assert.Equal("Status4", CommonUtilities.GetStatusTypeByENQ(gt));
+            Assert.Equal("Status4", new ObviBexerNX(nx).getPrinterStatus().Printer_status);
+            standIn.Set("status.protocol", "");
+
             ObviBexer none = new ObviBexer { Model = ObviBexer.CL4NXSeries, InterfaceType = "LAN INTERFACE", IpAddr = "127.0.0.29" };
             Assert.Equal("Status5", CommonUtilities.GetStatusTypeByENQ(none));
             Assert.Equal("Status5", new ObviBexerNX(none).getPrinterStatus().Printer_status);
@@ -344,10 +347,10 @@ namespace obviBex.Tests
 
             ObviBexer lpt = Add(ObviBexer.CTSeries, "t2-lpt", "", "PARALLEL INTERFACE");
             Click(Menu(lpt, LanguageStrings.Main_TestPrint, LanguageStrings.Main_UTPSmall)).Wait();
-            Assert.Single(Messages());
+            Assert.StartsWith("Failed to update the printer.", Messages().Single());
 
             ObviBexer usb = new ObviBexer { PsName = "t2-usb", Model = ObviBexer.CTSeries, InterfaceType = "USB INTERFACE", Port = "\\\\?\\usb#vid_0828" };
-            Assert.ThrowsAny<Exception>(() => CommonUtilities.getENQStatusNewMethod(usb));
+            Assert.StartsWith("Failed to update the printer.", Assert.ThrowsAny<Exception>(() => CommonUtilities.getENQStatusNewMethod(usb)).Message);
         }
     }
 }

@@ -21,11 +21,11 @@ namespace obviBex.Tests
         protected readonly App app;
         protected readonly TreeView tree;
         readonly TreeNode[] before;
-        readonly int messages;
-        // Mono's message box keeps its text in msgbox_text: it is read here before App answers the box.
-        static readonly List<string> shown = new List<string>();
-        static readonly List<Form> seen = new List<Form>();
-        static bool watching;
+        // App keeps a button's text of a message box (Mono keeps the message in msgbox_text): while a
+        // test runs, this class answers the boxes instead, as App does, keeping their texts.
+        readonly List<string> shown = new List<string>();
+        volatile bool done;
+
         protected static readonly string Dir = Path.Combine(Path.GetTempPath(), "t2-" + Environment.UserName);
         static readonly Dictionary<string, PrinterStandIn.Printer> standIns = new Dictionary<string, PrinterStandIn.Printer>();
 
@@ -34,27 +34,33 @@ namespace obviBex.Tests
             this.app = app;
             tree = App.Get<TreeView>(app.Main, "treeView");
             before = app.Do(() => tree.Nodes[0].Nodes.Cast<TreeNode>().ToArray());
-            lock (shown)
-            {
-                messages = shown.Count;
-                if (!watching) new Thread(() => Watch(app)) { IsBackground = true }.Start();
-                watching = true;
-            }
             Directory.CreateDirectory(Dir);
+            AppAnswers(false);
+            Thread.Sleep(300);
+            new Thread(Answer) { IsBackground = true }.Start();
         }
 
-        static void Watch(App app)
+        void AppAnswers(bool on)
         {
-            while (true)
+            typeof(App).GetField("closing", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(app, !on);
+            if (on) new Thread(() => App.Invoke(app, "AnswerMessageBoxes")) { IsBackground = true }.Start();
+        }
+
+        void Answer()
+        {
+            while (!done)
             {
-                Thread.Sleep(25);
+                Thread.Sleep(50);
                 try
                 {
                     app.Do(() =>
                     {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                            lock (shown)
-                                if (!seen.Contains(f)) { seen.Add(f); shown.Add((string)Field(f, "msgbox_text")); }
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                        {
+                            lock (shown) shown.Add((string)Field(f, "msgbox_text"));
+                            f.DialogResult = app.Answer;
+                            f.Close();
+                        }
                     });
                 }
                 catch (Exception) { }
@@ -76,6 +82,9 @@ namespace obviBex.Tests
                 }
                 tree.SelectedNode = tree.Nodes[0];
             });
+            done = true;
+            Thread.Sleep(100);
+            AppAnswers(true);
         }
 
         /// <summary>The stand-in printer of this model on ip, its jobs and condition reset.</summary>
@@ -94,6 +103,7 @@ namespace obviBex.Tests
                 }
                 foreach (string job in p.Jobs) File.Delete(job);
                 p.Set("status.error", "none");
+                p.Set("status.protocol", "");
                 return p;
             }
         }
@@ -163,7 +173,7 @@ namespace obviBex.Tests
             string found = null;
             for (int i = 0; i < ms / 100 && found == null; i++)
             {
-                lock (shown) found = shown.Skip(messages).FirstOrDefault(m => m.Contains(text));
+                lock (shown) found = shown.FirstOrDefault(m => m.Contains(text));
                 if (found == null) Thread.Sleep(100);
             }
             Assert.True(found != null, "no message \"" + text + "\" among: " + string.Join(" | ", Messages()));
@@ -172,7 +182,7 @@ namespace obviBex.Tests
 
         protected string[] Messages()
         {
-            lock (shown) return shown.Skip(messages).ToArray();
+            lock (shown) return shown.ToArray();
         }
 
         /// <summary>Answers the open or save file dialog with path.</summary>
@@ -268,21 +278,6 @@ namespace obviBex.Tests
                     }
                     else if (cmd == "QUIT") { say("221 bye"); return; }
                     else say("250 ok");
-                }
-            });
-        }
-
-        /// <summary>A raw TCP port answering each request with answer(request).</summary>
-        public static Listener Raw(string ip, int port, Func<byte[], byte[]> answer)
-        {
-            return new Listener(ip, port, (l, s) =>
-            {
-                byte[] b = new byte[4096];
-                int n;
-                while ((n = s.Read(b, 0, b.Length)) > 0)
-                {
-                    byte[] reply = answer(b.Take(n).ToArray());
-                    s.Write(reply, 0, reply.Length);
                 }
             });
         }

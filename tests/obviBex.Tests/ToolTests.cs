@@ -35,8 +35,9 @@ namespace obviBex.Tests
 
             app.Do(() => App.Get<TextBox>(dlg, "txtCommandText").Text = "\x05");
             Press(dlg, "btnQueryText");
-            Assert.Equal("\x02" + "00A0000000001" + "0\x03", app.Do(() => App.Get<TextBox>(dlg, "txtReceive").Text));
-            Assert.Equal("16", app.Do(() => App.Get<TextBox>(dlg, "txtTotalByte").Text));
+            string status4 = "\x02" + "00A0000000001" + "0" + standIn.Name.PadRight(16) + "\x03";   // a CT answers in Status4
+            Assert.Equal(status4, app.Do(() => App.Get<TextBox>(dlg, "txtReceive").Text));
+            Assert.Equal(status4.Length.ToString(), app.Do(() => App.Get<TextBox>(dlg, "txtTotalByte").Text));
 
             string job = ESC + "A" + ESC + "H0100" + ESC + "V0100" + ESC + "XMt2" + ESC + "Q2" + ESC + "Z";
             app.Do(() => App.Get<TextBox>(dlg, "txtCommandText").Text = job);
@@ -100,8 +101,9 @@ namespace obviBex.Tests
             Task t = Run(app.Main, "graphicsConversionToolStripMenuItem_Click", null, EventArgs.Empty);
             GraphicsConversion dlg = app.WaitForm<GraphicsConversion>();
             app.Do(() => { App.Get<NumericUpDown>(dlg, "numWidth").Value = 16; App.Get<NumericUpDown>(dlg, "numHeight").Value = 16; });
-            Press(dlg, "btnOpen");
+            Task open = Task.Run(() => Press(dlg, "btnOpen"));
             ChooseFile(picture);
+            Assert.True(open.Wait(10000));
             Func<string> command = () => app.Do(() => App.Get<TextBox>(dlg, "txtCommand").Text);
             app.WaitFor(() => command().Length > 0);
             string head = "<STX><ESC>A<ESC>V0001<ESC>H0001<ESC>GH002002", tail = "<ESC>Q1<ESC>Z<ETX>";
@@ -115,8 +117,9 @@ namespace obviBex.Tests
             app.Do(() => App.Get<RadioButton>(dlg, "rbStretch").Checked = true);
             Assert.Equal(head + new string('F', 64) + tail, command());
 
-            Press(dlg, "btnSave");
+            Task save = Task.Run(() => Press(dlg, "btnSave"));
             ChooseFile(saved);
+            Assert.True(save.Wait(10000));
             Message(LanguageStrings.GraphicsConversion_FileSaveSuccess);
             Assert.Equal("\x02" + ESC + "A" + ESC + "V0001" + ESC + "H0001" + ESC + "GH002002" + new string('F', 64) + ESC + "Q1" + ESC + "Z\x03",
                 File.ReadAllText(saved));

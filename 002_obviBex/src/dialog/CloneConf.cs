@@ -9,24 +9,22 @@ namespace obviBex.dialog
     /// <summary>
     /// CL4NX "clone configuration": reads the source printer's configuration (PrinterProfile) and
     /// sends it (PrinterProfile.getCmd, CommonUtilities.setPGCommand) to the CL4NX printers ticked
-    /// in the list, showing each printer's result.
+    /// in the list, showing each printer's result. printer is the source.
     /// </summary>
-    public class CloneConf : Form
+    public class CloneConf : PrinterDialog
     {
         private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
-        private ObviBexer source;
         private Main main;
         private List<ObviBexer> targets = new List<ObviBexer>();
         private ListView lvPrinters;
         private Button butSelAll;
         private Button butSelNone;
         private Button butApply;
-        private Button butClose;
 
         public CloneConf(ObviBexer source, Main main)
+            : base(source)
         {
-            this.source = source;
             this.main = main;
             InitializeComponent();
             loadPrinters();
@@ -40,23 +38,10 @@ namespace obviBex.dialog
             lvPrinters.Columns.Add(LanguageStrings.MassiveConfigApply_PrnList, 240);
             lvPrinters.Columns.Add(LanguageStrings.FWDownload_Status, 300);
             Controls.Add(lvPrinters);
-            butSelAll = new Button { Text = LanguageStrings.MassiveConfigApply_SelAll, Location = new Point(10, 302), Size = new Size(90, 25) };
-            butSelAll.Click += delegate { foreach (ListViewItem item in lvPrinters.Items) item.Checked = true; };
-            butSelNone = new Button { Text = LanguageStrings.MassiveConfigApply_SelNone, Location = new Point(106, 302), Size = new Size(90, 25) };
-            butSelNone.Click += delegate { foreach (ListViewItem item in lvPrinters.Items) item.Checked = false; };
-            butApply = new Button { Text = LanguageStrings.MassiveConfigApply_Apply, Location = new Point(414, 302), Size = new Size(75, 25) };
-            butApply.Click += new EventHandler(butApply_Click);
-            butClose = new Button { Text = LanguageStrings.CTInterfaceConf_Close, Location = new Point(495, 302), Size = new Size(75, 25) };
-            butClose.Click += delegate { Close(); };
-            Controls.Add(butSelAll);
-            Controls.Add(butSelNone);
-            Controls.Add(butApply);
-            Controls.Add(butClose);
-            Text = LanguageStrings.CloneConfDZ + " - " + source.PsName;
-            ClientSize = new Size(580, 338);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
+            butSelAll = addButton(LanguageStrings.MassiveConfigApply_SelAll, 10, 302, 90, delegate { foreach (ListViewItem item in lvPrinters.Items) item.Checked = true; });
+            butSelNone = addButton(LanguageStrings.MassiveConfigApply_SelNone, 106, 302, 90, delegate { foreach (ListViewItem item in lvPrinters.Items) item.Checked = false; });
+            butApply = addButton(LanguageStrings.MassiveConfigApply_Apply, 414, 302, 75, butApply_Click);
+            finish(LanguageStrings.CloneConfDZ, 580, 338);
             ResumeLayout(false);
         }
 
@@ -68,7 +53,7 @@ namespace obviBex.dialog
             List<ObviBexer> all = main.m_SelTreeviewPrinter(ObviBexer.CL4NXSeries, 1) ?? new List<ObviBexer>();
             foreach (ObviBexer p in all)
             {
-                if (p == source || (p.PsName == source.PsName && p.IpAddr == source.IpAddr))
+                if (p == printer || (p.PsName == printer.PsName && p.IpAddr == printer.IpAddr))
                 {
                     continue;
                 }
@@ -92,7 +77,7 @@ namespace obviBex.dialog
             Cursor = Cursors.WaitCursor;
             try
             {
-                string cmd = new PrinterProfile(source).getCmd();
+                string cmd = new PrinterProfile(printer).getCmd();
                 if (cmd.Length == 0)
                 {
                     MessageBox.Show(LanguageStrings.ConfigurationInfo_GetPrnCfgErr, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);

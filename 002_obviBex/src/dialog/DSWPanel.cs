@@ -12,17 +12,14 @@ namespace obviBex.dialog
     /// ESC A ESC D2 (or D3) + eight characters, "1" for ON and "0" for OFF from switch 1 to 8,
     /// ESC Z through CommonUtilities.GenericSendSBPL. The printer must be restarted afterwards.
     /// </summary>
-    public class DSWPanel : Form
+    public class DSWPanel : PrinterDialog
     {
-        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
-
-        private ObviBexer printer;
         private CheckBox[] dsw2 = new CheckBox[8];
         private CheckBox[] dsw3 = new CheckBox[8];
 
         public DSWPanel(ObviBexer printer)
+            : base(printer)
         {
-            this.printer = printer;
             InitializeComponent();
         }
 
@@ -40,14 +37,7 @@ namespace obviBex.dialog
             Controls.Add(new Label { Text = LanguageStrings.DSWNoteDIPSWDZ, Location = new Point(10, 8), Size = new Size(420, 36) });
             bank("DSW2", dsw2, 48, new EventHandler(butDsw2_Click));
             bank("DSW3", dsw3, 148, new EventHandler(butDsw3_Click));
-            Button butClose = new Button { Text = LanguageStrings.CTInterfaceConf_Close, Location = new Point(355, 248), Size = new Size(75, 25) };
-            butClose.Click += delegate { Close(); };
-            Controls.Add(butClose);
-            Text = LanguageStrings.DSWDipSWPannelDZ + " - " + printer.PsName;
-            ClientSize = new Size(440, 284);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
+            finish(LanguageStrings.DSWDipSWPannelDZ, 440, 284);
             ResumeLayout(false);
         }
 
@@ -67,61 +57,39 @@ namespace obviBex.dialog
             Controls.Add(group);
         }
 
-        private bool send(string bank, CheckBox[] switches)
+        /// <summary>
+        /// After the user confirms question, sends the bank ("D2" or "D3") and tells whether it
+        /// was sent.
+        /// </summary>
+        private void setBank(string question, string bank, CheckBox[] switches, string sent, string failed)
         {
+            if (MessageBox.Show(question, LanguageStrings.Main_Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                return;
+            }
             string bits = "";
             foreach (CheckBox c in switches)
             {
                 bits += c.Checked ? "1" : "0";
             }
-            string cmd = "" + (char)27 + "A" + (char)27 + bank + bits + (char)27 + "Z";
-            try
+            if (send(esc(bank + bits)) == null)
             {
-                Cursor = Cursors.WaitCursor;
-                CommonUtilities.GenericSendSBPL(printer, cmd, false);
-                return true;
+                MessageBox.Show(sent + Environment.NewLine + LanguageStrings.DSWPlsRestPrinterDZ, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            catch (Exception ex)
+            else
             {
-                log.Debug("DSWPanel - Exception : " + ex);
-                return false;
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
+                MessageBox.Show(failed, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         private void butDsw2_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show(LanguageStrings.DSWAreSurDipSWDZ, LanguageStrings.Main_Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-            {
-                return;
-            }
-            if (send("D2", dsw2))
-            {
-                MessageBox.Show(LanguageStrings.DSWSettingCommSentDZ + Environment.NewLine + LanguageStrings.DSWPlsRestPrinterDZ, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            else
-            {
-                MessageBox.Show(LanguageStrings.DSWErrOccDip2CannotDZ, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            setBank(LanguageStrings.DSWAreSurDipSWDZ, "D2", dsw2, LanguageStrings.DSWSettingCommSentDZ, LanguageStrings.DSWErrOccDip2CannotDZ);
         }
 
         private void butDsw3_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show(LanguageStrings.DSWAreyouSureDip3DZ, LanguageStrings.Main_Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-            {
-                return;
-            }
-            if (send("D3", dsw3))
-            {
-                MessageBox.Show(LanguageStrings.DSWDipSW3CommSentDZ + Environment.NewLine + LanguageStrings.DSWPlsRestPrinterDZ, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            else
-            {
-                MessageBox.Show(LanguageStrings.DSWErrOccDip3CanotDZ, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            setBank(LanguageStrings.DSWAreyouSureDip3DZ, "D3", dsw3, LanguageStrings.DSWDipSW3CommSentDZ, LanguageStrings.DSWErrOccDip3CanotDZ);
         }
     }
 }

@@ -15,20 +15,18 @@ namespace obviBex.dialog
     /// ESC A ESC CE + type ("0" CA certificate, "1" client certificate, "2" private key) +
     /// length in 6 digits + the file bytes + ESC Z.
     /// </summary>
-    public class LanCertDownload : Form
+    public class LanCertDownload : PrinterDialog
     {
         private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
-        private ObviBexer printer;
         private ComboBox cbType;
         private TextBox txtFile;
         private Button butBrowse;
         private Button butDownload;
-        private Button butClose;
 
         public LanCertDownload(ObviBexer printer)
+            : base(printer)
         {
-            this.printer = printer;
             InitializeComponent();
         }
 
@@ -42,20 +40,10 @@ namespace obviBex.dialog
             Controls.Add(cbType);
             txtFile = new TextBox { Location = new Point(10, 42), Size = new Size(328, 20) };
             Controls.Add(txtFile);
-            butBrowse = new Button { Text = "...", Location = new Point(344, 40), Size = new Size(30, 23) };
-            butBrowse.Click += new EventHandler(butBrowse_Click);
-            Controls.Add(butBrowse);
-            butDownload = new Button { Text = LanguageStrings.CTCICertDownldDZ, Location = new Point(188, 76), Size = new Size(105, 25) };
-            butDownload.Click += new EventHandler(butDownload_Click);
-            butClose = new Button { Text = LanguageStrings.CTInterfaceConf_Close, Location = new Point(299, 76), Size = new Size(75, 25) };
-            butClose.Click += delegate { Close(); };
-            Controls.Add(butDownload);
-            Controls.Add(butClose);
-            Text = LanguageStrings.CDNetwCertDownlDZ + " - " + printer.PsName;
-            ClientSize = new Size(386, 112);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
+            butBrowse = addButton("...", 344, 40, 30, butBrowse_Click);
+            butBrowse.Height = 23;
+            butDownload = addButton(LanguageStrings.CTCICertDownldDZ, 188, 76, 105, butDownload_Click);
+            finish(LanguageStrings.CDNetwCertDownlDZ, 384, 112);
             StartPosition = FormStartPosition.CenterParent;
             ResumeLayout(false);
         }
@@ -112,19 +100,13 @@ namespace obviBex.dialog
             head.CopyTo(cmd, 0);
             data.CopyTo(cmd, head.Length);
             tail.CopyTo(cmd, head.Length + data.Length);
-            try
+            Exception error = send(cmd);
+            if (error != null)
             {
-                Cursor = Cursors.WaitCursor;
-                CommonUtilities.GenericSendSBPL(printer, cmd, false);
-                Cursor = Cursors.Default;
-                MessageBox.Show(LanguageStrings.LCDCertdownlSuccDZ, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(LanguageStrings.LCDFailtoSendCertCommDZ + " : " + error.Message, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
-            catch (Exception ex)
-            {
-                Cursor = Cursors.Default;
-                log.Debug("LanCertDownload - Exception : " + ex);
-                MessageBox.Show(LanguageStrings.LCDFailtoSendCertCommDZ + " : " + ex.Message, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            MessageBox.Show(LanguageStrings.LCDCertdownlSuccDZ, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }

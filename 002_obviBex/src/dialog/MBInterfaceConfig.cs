@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Net;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -21,12 +20,11 @@ namespace obviBex.dialog
     /// ESC A ESC I8 name ESC Z and PIN ESC A ESC I6 pin ESC Z; IrDA sleep time
     /// ESC A ESC IR + 4 digits (seconds) ESC Z.
     /// </summary>
-    public class MBInterfaceConfig : Form
+    public class MBInterfaceConfig : PrinterDialog
     {
         public DelegateChangeCursor m_DelegateChangeCursor;
         public DelegateShowMessage m_DelegateShowMessage;
 
-        private ObviBexer printer;
         private Main main;
 
         private CheckBox chkMulti;
@@ -38,11 +36,10 @@ namespace obviBex.dialog
         private TextBox txtWepKey, txtPSK, txtUser, txtPassword, txtConfirm;
         private TextBox txtDeviceName, txtPin;
         private TextBox txtSleep;
-        private Button butClose;
 
         public MBInterfaceConfig(ObviBexer printer, Main main)
+            : base(printer)
         {
-            this.printer = printer;
             this.main = main;
             m_DelegateChangeCursor = new DelegateChangeCursor(this.ChangeCursor);
             m_DelegateShowMessage = new DelegateShowMessage(this.ShowMessage);
@@ -109,7 +106,6 @@ namespace obviBex.dialog
         private void InitializeComponent()
         {
             SuspendLayout();
-            Text = LanguageStrings.MBInterfaceConfig_MBInfCfg + " - " + printer.PsName;
 
             GroupBox lan = group(LanguageStrings.MBInterfaceConfig_IFSetting, 8, 8, 185);
             txtIP = field(lan, LanguageStrings.Main_IPAddress, new TextBox());
@@ -157,15 +153,7 @@ namespace obviBex.dialog
             Controls.Add(new Label { Text = LanguageStrings.MBInterfaceConfig_PressCtrl, Location = new Point(396, 238), Size = new Size(380, 20) });
             lstPrinters = new ListBox { Location = new Point(396, 260), Size = new Size(380, 280), SelectionMode = SelectionMode.MultiExtended, Enabled = false };
             Controls.Add(lstPrinters);
-
-            butClose = new Button { Text = LanguageStrings.CTInterfaceConf_Close, Location = new Point(700, 552), Size = new Size(75, 25) };
-            butClose.Click += delegate { Close(); };
-            Controls.Add(butClose);
-
-            ClientSize = new Size(786, 588);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
+            finish(LanguageStrings.MBInterfaceConfig_MBInfCfg, 785, 588);
             ResumeLayout(false);
         }
         #endregion
@@ -214,33 +202,13 @@ namespace obviBex.dialog
             }
         }
 
-        private static string esc(string body)
-        {
-            return "" + (char)27 + "A" + (char)27 + body + (char)27 + "Z";
-        }
-
-        /// <summary>
-        /// "192.168.1.1" as "192168001001", or null (after a message) when it is not an address.
-        /// </summary>
-        private static string digits(string text, string error)
-        {
-            IPAddress address;
-            if (!IPAddress.TryParse(text.Trim(), out address) || address.GetAddressBytes().Length != 4)
-            {
-                MessageBox.Show(error, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return null;
-            }
-            byte[] b = address.GetAddressBytes();
-            return b[0].ToString("D3") + b[1].ToString("D3") + b[2].ToString("D3") + b[3].ToString("D3");
-        }
-
         private void butSetIP_Click(object sender, EventArgs e)
         {
-            string ip = digits(txtIP.Text, LanguageStrings.MBInterfaceConfig_InvalidIP);
+            string ip = ipDigits(txtIP.Text, LanguageStrings.MBInterfaceConfig_InvalidIP);
             if (ip == null) return;
-            string subnet = digits(txtSubnet.Text, LanguageStrings.MBInterfaceConfig_InvalidSubnet);
+            string subnet = ipDigits(txtSubnet.Text, LanguageStrings.MBInterfaceConfig_InvalidSubnet);
             if (subnet == null) return;
-            string gateway = digits(txtGateway.Text, LanguageStrings.MBInterfaceConfig_InvalidGW);
+            string gateway = ipDigits(txtGateway.Text, LanguageStrings.MBInterfaceConfig_InvalidGW);
             if (gateway == null) return;
             send(esc("W1" + ip) + esc("W2" + subnet) + esc("W3" + gateway));
         }

@@ -10,19 +10,15 @@ namespace obviBex.dialog
     /// normal mode with ESC A ESC RM 1 (RFID) or 0 (normal) ESC Z, sent through
     /// CommonUtilities.GenericSendSBPL. The printer restarts in the new mode.
     /// </summary>
-    public class RFIDConfiguration : Form
+    public class RFIDConfiguration : PrinterDialog
     {
-        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
-
-        private ObviBexer printer;
         private RadioButton radioRFID;
         private RadioButton radioNormal;
         private Button butSet;
-        private Button butClose;
 
         public RFIDConfiguration(ObviBexer printer)
+            : base(printer)
         {
-            this.printer = printer;
             InitializeComponent();
         }
 
@@ -35,17 +31,8 @@ namespace obviBex.dialog
             group.Controls.Add(radioRFID);
             group.Controls.Add(radioNormal);
             Controls.Add(group);
-            butSet = new Button { Text = LanguageStrings.CTInterfaceConf_Set, Location = new Point(114, 96), Size = new Size(75, 25) };
-            butSet.Click += new EventHandler(butSet_Click);
-            butClose = new Button { Text = LanguageStrings.CTInterfaceConf_Close, Location = new Point(195, 96), Size = new Size(75, 25) };
-            butClose.Click += delegate { Close(); };
-            Controls.Add(butSet);
-            Controls.Add(butClose);
-            Text = LanguageStrings.RFIDCModeSetDZ + " - " + printer.PsName;
-            ClientSize = new Size(280, 132);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
+            butSet = addButton(LanguageStrings.CTInterfaceConf_Set, 114, 96, 75, butSet_Click);
+            finish(LanguageStrings.RFIDCModeSetDZ, 280, 132);
             ResumeLayout(false);
         }
 
@@ -55,21 +42,14 @@ namespace obviBex.dialog
             {
                 return;
             }
-            string cmd = "" + (char)27 + "A" + (char)27 + "RM" + (radioRFID.Checked ? "1" : "0") + (char)27 + "Z";
-            try
+            Exception ex = send(esc("RM" + (radioRFID.Checked ? "1" : "0")));
+            if (ex != null)
             {
-                Cursor = Cursors.WaitCursor;
-                CommonUtilities.GenericSendSBPL(printer, cmd, false);
-                Cursor = Cursors.Default;
-                MessageBox.Show(LanguageStrings.RFIDModCommSentDZ + Environment.NewLine + LanguageStrings.RFIDRebootingDZ, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                Close();
-            }
-            catch (Exception ex)
-            {
-                Cursor = Cursors.Default;
-                log.Debug("RFIDConfiguration - Exception : " + ex);
                 MessageBox.Show(LanguageStrings.CTInterfaceConf_ErrorSettingPrinter + " : " + ex.Message, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
+            MessageBox.Show(LanguageStrings.RFIDModCommSentDZ + Environment.NewLine + LanguageStrings.RFIDRebootingDZ, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            Close();
         }
     }
 }

@@ -10,17 +10,15 @@ namespace obviBex.dialog
     /// ESC A ESC WT YYMMDDhhmm ESC Z, sent through CommonUtilities.GenericSendSBPL with the
     /// printer's non-standard protocol codes applied when it uses them.
     /// </summary>
-    public class RTCConfiguration : Form
+    public class RTCConfiguration : PrinterDialog
     {
-        private ObviBexer printer;
         private DateTimePicker pickDate;
         private DateTimePicker pickTime;
         private Button butSet;
-        private Button butClose;
 
         public RTCConfiguration(ObviBexer printer)
+            : base(printer)
         {
-            this.printer = printer;
             InitializeComponent();
         }
 
@@ -36,17 +34,8 @@ namespace obviBex.dialog
             group.Controls.Add(pickTime);
             Controls.Add(group);
             Controls.Add(new Label { Text = LanguageStrings.RTCConfiguration_Warning, Location = new Point(10, 106), Size = new Size(300, 34) });
-            butSet = new Button { Text = LanguageStrings.CTInterfaceConf_Set, Location = new Point(154, 146), Size = new Size(75, 25) };
-            butSet.Click += new EventHandler(butSet_Click);
-            butClose = new Button { Text = LanguageStrings.CTInterfaceConf_Close, Location = new Point(235, 146), Size = new Size(75, 25) };
-            butClose.Click += delegate { Close(); };
-            Controls.Add(butSet);
-            Controls.Add(butClose);
-            Text = LanguageStrings.RTCConfiguration_MenuTitle + " - " + printer.PsName;
-            ClientSize = new Size(320, 182);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
+            butSet = addButton(LanguageStrings.CTInterfaceConf_Set, 154, 146, 75, butSet_Click);
+            finish(LanguageStrings.RTCConfiguration_MenuTitle, 320, 182);
             ResumeLayout(false);
         }
 
@@ -55,24 +44,15 @@ namespace obviBex.dialog
             DateTime d = pickDate.Value;
             DateTime t = pickTime.Value;
             string value = (d.Year % 100).ToString("D2") + d.Month.ToString("D2") + d.Day.ToString("D2") + t.Hour.ToString("D2") + t.Minute.ToString("D2");
-            string cmd = "" + (char)27 + "A" + (char)27 + "WT" + value + (char)27 + "Z";
-            try
+            string cmd = esc("WT" + value);
+            if (!printer.StandardProtocol)
             {
-                Cursor = Cursors.WaitCursor;
-                if (!printer.StandardProtocol)
-                {
-                    cmd = CommonUtilities.SBPLNonStandConf(cmd, printer);
-                }
-                CommonUtilities.GenericSendSBPL(printer, cmd, false);
+                cmd = CommonUtilities.SBPLNonStandConf(cmd, printer);
             }
-            catch (Exception)
+            if (send(cmd) != null)
             {
                 MessageBox.Show(LanguageStrings.RTCCommCantBeSentDZ, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
             }
             MessageBox.Show(LanguageStrings.RTCCommSentDZ, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 using obviBex.Resources.MultiLanguage;
 
@@ -13,22 +12,18 @@ namespace obviBex.dialog
     /// the address, subnet mask and gateway as ESC A ESC W1/W2/W3 + 12 digits ESC Z. A LAN
     /// printer's address in the tree follows the new manual address.
     /// </summary>
-    public class UDPInterfaceCfg : Form
+    public class UDPInterfaceCfg : PrinterDialog
     {
-        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
-
-        private ObviBexer printer;
         private CheckBox chkDHCP;
         private CheckBox chkRARP;
         private TextBox txtIP;
         private TextBox txtSubnet;
         private TextBox txtGateway;
         private Button butSet;
-        private Button butClose;
 
         public UDPInterfaceCfg(ObviBexer printer)
+            : base(printer)
         {
-            this.printer = printer;
             InitializeComponent();
         }
 
@@ -45,17 +40,8 @@ namespace obviBex.dialog
             txtSubnet = addField(LanguageStrings.CTInterfaceConf_SubnetMask, 94);
             txtGateway = addField(LanguageStrings.CTInterfaceConf_DefaultGW, 122);
             txtIP.Text = printer.IpAddr;
-            butSet = new Button { Text = LanguageStrings.CTInterfaceConf_Set, Location = new Point(156, 160), Size = new Size(75, 25) };
-            butSet.Click += new EventHandler(butSet_Click);
-            butClose = new Button { Text = LanguageStrings.CTInterfaceConf_Close, Location = new Point(237, 160), Size = new Size(75, 25) };
-            butClose.Click += delegate { Close(); };
-            Controls.Add(butSet);
-            Controls.Add(butClose);
-            Text = LanguageStrings.UDPInterfaceCfg_Caption + " - " + printer.PsName;
-            ClientSize = new Size(324, 196);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
+            butSet = addButton(LanguageStrings.CTInterfaceConf_Set, 156, 160, 75, butSet_Click);
+            finish(LanguageStrings.UDPInterfaceCfg_Caption, 322, 196);
             ResumeLayout(false);
         }
 
@@ -75,17 +61,6 @@ namespace obviBex.dialog
             txtGateway.Enabled = manual;
         }
 
-        private static string digits(string text)
-        {
-            byte[] b = IPAddress.Parse(text.Trim()).GetAddressBytes();
-            return b[0].ToString("D3") + b[1].ToString("D3") + b[2].ToString("D3") + b[3].ToString("D3");
-        }
-
-        private static string esc(string body)
-        {
-            return "" + (char)27 + "A" + (char)27 + body + (char)27 + "Z";
-        }
-
         private void butSet_Click(object sender, EventArgs e)
         {
             CGWLANInfo lan = new CGWLANInfo();
@@ -95,38 +70,31 @@ namespace obviBex.dialog
             string newIP = null;
             if (txtIP.Enabled)
             {
-                IPAddress check;
                 TextBox[] boxes = { txtIP, txtSubnet, txtGateway };
                 string[] errors = { LanguageStrings.MBInterfaceConfig_InvalidIP, LanguageStrings.MBInterfaceConfig_InvalidSubnet, LanguageStrings.MBInterfaceConfig_InvalidGW };
+                string[] addresses = new string[3];
                 for (int i = 0; i < boxes.Length; i++)
                 {
-                    if (!IPAddress.TryParse(boxes[i].Text.Trim(), out check) || check.GetAddressBytes().Length != 4)
+                    if ((addresses[i] = ipDigits(boxes[i].Text, errors[i])) == null)
                     {
-                        MessageBox.Show(errors[i], LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         boxes[i].Focus();
                         return;
                     }
                 }
-                cmd += esc("W1" + digits(txtIP.Text)) + esc("W2" + digits(txtSubnet.Text)) + esc("W3" + digits(txtGateway.Text));
+                cmd += esc("W1" + addresses[0]) + esc("W2" + addresses[1]) + esc("W3" + addresses[2]);
                 newIP = txtIP.Text.Trim();
             }
-            try
+            Exception ex = send(cmd);
+            if (ex != null)
             {
-                Cursor = Cursors.WaitCursor;
-                CommonUtilities.GenericSendSBPL(printer, cmd, false);
-                if (newIP != null && printer.InterfaceType.Equals("LAN INTERFACE"))
-                {
-                    printer.IpAddr = newIP;
-                }
-                Cursor = Cursors.Default;
-                MessageBox.Show(LanguageStrings.CTInterfaceConf_ReqSent2Prn + Environment.NewLine + LanguageStrings.CTInterfaceConf_RestartNote, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            catch (Exception ex)
-            {
-                Cursor = Cursors.Default;
-                log.Debug("UDPInterfaceCfg - Exception : " + ex);
                 MessageBox.Show(LanguageStrings.CTInterfaceConf_ErrorSettingPrinter + " : " + ex.Message, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
+            if (newIP != null && printer.InterfaceType.Equals("LAN INTERFACE"))
+            {
+                printer.IpAddr = newIP;
+            }
+            MessageBox.Show(LanguageStrings.CTInterfaceConf_ReqSent2Prn + Environment.NewLine + LanguageStrings.CTInterfaceConf_RestartNote, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }
