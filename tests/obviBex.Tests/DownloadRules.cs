@@ -16,11 +16,13 @@ namespace obviBex.Tests
     // Rules the font, graphics, format and firmware downloads rest on: the memory replies
     // (FontMemory, FontConfig, FreeMemoryDict), the command builders, the download pool's bound and
     // the firmware sender's chunking. Address 127.0.0.49, port 9109.
-    public class DownloadRules
+    public class DownloadRules : IDisposable
     {
-        static readonly string Dir = Path.Combine(Path.GetTempPath(), "t4-rules");
+        static readonly string Dir = Path.Combine(Path.GetTempPath(), "t4-rules-" + Guid.NewGuid().ToString("N"));
 
         public DownloadRules() { Directory.CreateDirectory(Dir); }
+
+        public void Dispose() { Directory.Delete(Dir, true); }
 
         static string[] Hex(IEnumerable<byte> b) { return b.Select(x => x.ToString("X2")).ToArray(); }
         static string[] Hex(string s) { return Hex(s.Select(c => (byte)c)); }

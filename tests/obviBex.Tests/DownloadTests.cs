@@ -25,7 +25,8 @@ namespace obviBex.Tests
         readonly TreeNode[] before;
         readonly List<PrinterStandIn.Printer> standIns = new List<PrinterStandIn.Printer>();
         readonly int messages;
-        static readonly string Dir = Path.Combine(Path.GetTempPath(), "t4-download");
+        // per run: other runs of these tests may be going on at the same time
+        static readonly string Dir = Path.Combine(Path.GetTempPath(), "t4-download-" + Guid.NewGuid().ToString("N"));
 
         public DownloadTests(App app)
         {
@@ -56,6 +57,7 @@ namespace obviBex.Tests
                 tree.SelectedNode = tree.Nodes[0];
             });
             foreach (PrinterStandIn.Printer p in standIns) p.Stop();
+            Directory.Delete(Dir, true);
             string drive = Path.Combine(Environment.CurrentDirectory, "c:", "t4");
             if (Directory.Exists(drive)) Directory.Delete(drive, true);
         }
@@ -190,9 +192,9 @@ namespace obviBex.Tests
 
         static bool Restarted(PrinterStandIn.Printer p) { return Jobs(p).Any(j => j.Contains("\u001BRS1")); }
 
-        string Remark(FWDownloadBase f, int row = 0)
+        string Remark(FWDownloadBase f)
         {
-            return app.Do(() => F<ListView>(f, "lvExProgress").Items[row].SubItems[3].Text);
+            return app.Do(() => F<ListView>(f, "lvExProgress").Items[0].SubItems[3].Text);
         }
 
         void Mode(bool boot)

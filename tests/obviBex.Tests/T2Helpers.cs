@@ -28,6 +28,7 @@ namespace obviBex.Tests
 
         protected static readonly string Dir = Path.Combine(Path.GetTempPath(), "t2-" + Environment.UserName);
         static readonly Dictionary<string, PrinterStandIn.Printer> standIns = new Dictionary<string, PrinterStandIn.Printer>();
+        readonly List<PrinterStandIn.Printer> running = new List<PrinterStandIn.Printer>();
 
         protected T2Test(App app)
         {
@@ -85,10 +86,12 @@ namespace obviBex.Tests
             done = true;
             Thread.Sleep(100);
             AppAnswers(true);
+            // stopped, so that they answer no other test's discovery
+            foreach (PrinterStandIn.Printer p in running) p.Stop();
         }
 
-        /// <summary>The stand-in printer of this model on ip, its jobs and condition reset.</summary>
-        protected static PrinterStandIn.Printer StandIn(string model, string ip)
+        /// <summary>The stand-in printer of this model on ip, started for this test, its jobs and condition reset.</summary>
+        protected PrinterStandIn.Printer StandIn(string model, string ip)
         {
             lock (standIns)
             {
@@ -97,9 +100,12 @@ namespace obviBex.Tests
                 {
                     string state = Path.Combine(Dir, "printer-" + ip);
                     if (Directory.Exists(state)) Directory.Delete(state, true);
-                    p = new PrinterStandIn.Printer(model, ip, state);
+                    standIns[ip] = p = new PrinterStandIn.Printer(model, ip, state);
+                }
+                if (!running.Contains(p))
+                {
                     p.Start();
-                    standIns[ip] = p;
+                    running.Add(p);
                 }
                 foreach (string job in p.Jobs) File.Delete(job);
                 p.Set("status.error", "none");
