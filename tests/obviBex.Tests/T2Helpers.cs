@@ -13,18 +13,16 @@ using Xunit;
 
 namespace obviBex.Tests
 {
-    // Shared by StatusTests and ToolTests: stand-in printers on 127.0.0.23 - .27 (started once,
-    // each with its state folder), printers put in the tree as the add-printer dialog hands them
-    // over, their right-click menu, message boxes and file dialogs. Removes the printers it adds.
+    // Shared by StatusTests and ToolTests: stand-in printers on 127.0.0.23 - .27 (each with its
+    // state folder, running while a test uses it), printers put in the tree as the add-printer
+    // dialog hands them over, their right-click menu, message boxes and file dialogs. Removes the
+    // printers it adds.
     public abstract class T2Test : IDisposable
     {
         protected readonly App app;
         protected readonly TreeView tree;
         readonly TreeNode[] before;
-        // App keeps a button's text of a message box (Mono keeps the message in msgbox_text): while a
-        // test runs, this class answers the boxes instead, as App does, keeping their texts.
-        readonly List<string> shown = new List<string>();
-        volatile bool done;
+        readonly int messages;
 
         protected static readonly string Dir = Path.Combine(Path.GetTempPath(), "t2-" + Environment.UserName);
         static readonly Dictionary<string, PrinterStandIn.Printer> standIns = new Dictionary<string, PrinterStandIn.Printer>();
@@ -35,37 +33,8 @@ namespace obviBex.Tests
             this.app = app;
             tree = App.Get<TreeView>(app.Main, "treeView");
             before = app.Do(() => tree.Nodes[0].Nodes.Cast<TreeNode>().ToArray());
+            lock (app.Messages) messages = app.Messages.Count;
             Directory.CreateDirectory(Dir);
-            AppAnswers(false);
-            Thread.Sleep(300);
-            new Thread(Answer) { IsBackground = true }.Start();
-        }
-
-        void AppAnswers(bool on)
-        {
-            typeof(App).GetField("closing", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(app, !on);
-            if (on) new Thread(() => App.Invoke(app, "AnswerMessageBoxes")) { IsBackground = true }.Start();
-        }
-
-        void Answer()
-        {
-            while (!done)
-            {
-                Thread.Sleep(50);
-                try
-                {
-                    app.Do(() =>
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
-                        {
-                            lock (shown) shown.Add((string)Field(f, "msgbox_text"));
-                            f.DialogResult = app.Answer;
-                            f.Close();
-                        }
-                    });
-                }
-                catch (Exception) { }
-            }
         }
 
         public virtual void Dispose()
@@ -83,9 +52,6 @@ namespace obviBex.Tests
                 }
                 tree.SelectedNode = tree.Nodes[0];
             });
-            done = true;
-            Thread.Sleep(100);
-            AppAnswers(true);
             // stopped, so that they answer no other test's discovery
             foreach (PrinterStandIn.Printer p in running) p.Stop();
         }
@@ -179,7 +145,7 @@ namespace obviBex.Tests
             string found = null;
             for (int i = 0; i < ms / 100 && found == null; i++)
             {
-                lock (shown) found = shown.FirstOrDefault(m => m.Contains(text));
+                lock (app.Messages) found = app.Messages.Skip(messages).FirstOrDefault(m => m.Contains(text));
                 if (found == null) Thread.Sleep(100);
             }
             Assert.True(found != null, "no message \"" + text + "\" among: " + string.Join(" | ", Messages()));
@@ -188,7 +154,7 @@ namespace obviBex.Tests
 
         protected string[] Messages()
         {
-            lock (shown) return shown.ToArray();
+            lock (app.Messages) return app.Messages.Skip(messages).ToArray();
         }
 
         /// <summary>Answers the open or save file dialog with path.</summary>

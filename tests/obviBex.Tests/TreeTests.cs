@@ -101,15 +101,17 @@ namespace obviBex.Tests
             Assert.Equal(new object[] { ObviBexer.UNKNOWN, "PARALLEL INTERFACE", "1" }, new object[] { lpt.Model, lpt.InterfaceType, lpt.Port });
             Assert.Equal(Main.TREENODE_SERIAL_ICON, app.Do(() => Node("t1-com").StateImageIndex));
 
+            Said(LanguageStrings.AddPrinter_FailtoRead);
+            Said(LanguageStrings.AddPrinter_GetLPTDataFail);
+
             // no USB printer on this machine: the dialog asks to select one and adds nothing
-            int boxes = Boxes();
             app.Do(() =>
             {
                 App.Get<RadioButton>(dlg, "rbUSB").Checked = true;
                 App.Get<TextBox>(dlg, "txtName").Text = "t1-usb";
                 App.Get<Button>(dlg, "btnAdd").PerformClick();
             });
-            Assert.Equal(boxes + 1, Boxes());
+            Said(LanguageStrings.AddPRPlsSelectUSBPRDZ);
             Assert.Null(Node("t1-usb"));
             app.Do(() => dlg.Close());
             Assert.True(t.Wait(10000));
@@ -179,7 +181,7 @@ namespace obviBex.Tests
                 {
                     app.Do(() => App.Get<TextBox>(cfg, "txtIP").Text = "127.0.0.14");
                     Click(cfg, LanguageStrings.ADApplyDZ);      // reboot now: Yes, then waits for the card
-                    Assert.True(App.Get<bool>(cfg, "rebootAnswered"));
+                    Said(LanguageStrings.UDPAssign_RebootSuccess);
                 });
                 Assert.Equal("127.0.0.14", sp.Address.ToString());
             }
@@ -211,6 +213,7 @@ namespace obviBex.Tests
                     app.Do(() => App.Get<Button>(tool, "btnRefresh").PerformClick());
                     app.WaitFor(() => lv.SelectedItems.Count == 1 && lv.SelectedItems[0].SubItems[1].Text == "127.0.0.14", 30000);
                     app.Do(() => App.Get<Button>(tool, "btnRestartPRN").PerformClick());
+                    Said(LanguageStrings.AssignIP_CommandSent);
                     Assert.Equal("0", sp.Get("download"));
                 });
             }
@@ -273,7 +276,7 @@ namespace obviBex.Tests
 
             app.Do(() => tree.SelectedNode = folder);
             app.Call(app.Main, "OnDeleteFolderLinkClick");
-            Assert.Equal(1, Boxes());
+            Said(LanguageStrings.Main_ComfirmRemoveFolder);
             Assert.Null(app.Do(() => folder.TreeView));
             Assert.Null(Node("t1-moved"));
         }
@@ -290,7 +293,7 @@ namespace obviBex.Tests
             Assert.NotNull(Node("t1-gone"));
             app.Answer = DialogResult.Yes;
             app.Call(app.Main, "removePrinterToolStripMenuItem_Click", null, EventArgs.Empty);
-            Assert.Equal(2, Boxes());
+            Said(LanguageStrings.Main_RemovePrnQ1 + " (t1-gone)");
             Assert.Null(Node("t1-gone"));
         }
 
@@ -336,7 +339,7 @@ namespace obviBex.Tests
             // without minimize on close, closing asks; No keeps the window
             app.Answer = DialogResult.No;
             app.Do(() => app.Main.Close());
-            Assert.Equal(1, Boxes());
+            Said(LanguageStrings.Main_CloseComfirm);
             Assert.True(app.Do(() => app.Main.Visible && !app.Main.IsDisposed));
         }
 
@@ -705,11 +708,13 @@ namespace obviBex.Tests
             app.Do(() => f.Controls.Cast<Control>().OfType<Button>().First(b => b.Text == text).PerformClick());
         }
 
-        /// <summary>Message boxes shown (and answered) since the test began.</summary>
-        int Boxes()
+        /// <summary>Asserts a message box holding text was shown (and answered) since the test began.</summary>
+        void Said(string text)
         {
-            Thread.Sleep(300);
-            lock (app.Messages) return app.Messages.Count - messages;
+            string[] said = null;
+            for (int i = 0; i < 50 && (said == null || !said.Any(m => m.Contains(text))); i++, Thread.Sleep(100))
+                lock (app.Messages) said = app.Messages.Skip(messages).ToArray();
+            Assert.True(said.Any(m => m.Contains(text)), "no \"" + text + "\" among: " + string.Join(" | ", said));
         }
 
         /// <summary>Answers the open or save file dialog with path.</summary>
