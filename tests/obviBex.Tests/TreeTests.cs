@@ -40,6 +40,8 @@ namespace obviBex.Tests
         public void Dispose()
         {
             app.Answer = DialogResult.Yes;
+            for (int i = 0; i < 5; i++)   // dialogs a failed test left open, the innermost first
+                app.Do(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal)?.Close());
             app.Do(() =>
             {
                 foreach (TreeNode n in tree.Nodes[0].Nodes.Cast<TreeNode>().Except(before).ToList())
@@ -234,7 +236,7 @@ namespace obviBex.Tests
             {
                 Task w = Task.Run(() => Click(cfg, LanguageStrings.UDPAssignIPCfg_WirelessSetting));
                 dialog.AssignIP.GLWirelessSetting set = app.WaitForm<dialog.AssignIP.GLWirelessSetting>();
-                app.WaitFor(() => App.Get<TextBox>(set, "txtEssid").Text == "t1-gl-net");
+                Until(() => App.Get<TextBox>(set, "txtEssid").Text == "t1-gl-net");
                 app.Do(() => set.Close());
                 Assert.True(w.Wait(10000));
                 app.Do(() => cfg.Close());
@@ -570,12 +572,12 @@ namespace obviBex.Tests
             dialog.AssignIP.AssignIP tool = app.WaitForm<dialog.AssignIP.AssignIP>();
             ListView lv = App.Get<ListView>(tool, "lvPrinters");
             Func<ListViewItem> row = () => lv.Items.Cast<ListViewItem>().FirstOrDefault(i => i.SubItems[2].Text == mac.Replace('-', ':'));
-            app.WaitFor(() => row() != null, 30000);
+            Until(() => row() != null, 30000);
             app.Do(() => row().Selected = true);
-            app.WaitFor(() => App.Get<Button>(tool, "btnAssignIP").Enabled);
+            Until(() => App.Get<Button>(tool, "btnAssignIP").Enabled);
             Task assign = Task.Run(() => app.Do(() => App.Get<Button>(tool, "btnAssignIP").PerformClick()));
             dialog.AssignIP.UDPAssignIPCfg cfg = app.WaitForm<dialog.AssignIP.UDPAssignIPCfg>();
-            app.WaitFor(() => App.Get<TextBox>(cfg, "txtMAC").Text.Length > 0 && cfg.Cursor == Cursors.Default);
+            Until(() => App.Get<TextBox>(cfg, "txtMAC").Text.Length > 0 && cfg.Cursor == Cursors.Default);
             try
             {
                 use(tool, cfg);
@@ -706,6 +708,17 @@ namespace obviBex.Tests
         void Click(Form f, string text)
         {
             app.Do(() => f.Controls.Cast<Control>().OfType<Button>().First(b => b.Text == text).PerformClick());
+        }
+
+        /// <summary>Waits for done (on the UI thread); a timeout reports the open forms and the messages.</summary>
+        void Until(Func<bool> done, int ms = 20000)
+        {
+            try { app.WaitFor(done, ms); }
+            catch (TimeoutException)
+            {
+                string forms = app.Do(() => string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
+                lock (app.Messages) Assert.True(false, "timed out; open: " + forms + "; said: " + string.Join(" | ", app.Messages.Skip(messages)));
+            }
         }
 
         /// <summary>Asserts a message box holding text was shown (and answered) since the test began.</summary>
