@@ -187,7 +187,7 @@ namespace obviBex.Tests
             }
         }
 
-        [Fact(Skip = "In the whole run it leaves GLWirelessSetting and its WaitDlg open and the runner hangs; passes alone")]
+        [Fact]
         public void IpAssignmentSetsTheAddressAndWaitsForTheRebootedCard()
         {
             PrinterStandIn.Printer sp = StandIn("LM Series", "127.0.0.13", "t1-assign");
@@ -207,7 +207,7 @@ namespace obviBex.Tests
             }
         }
 
-        [Fact(Skip = "In the whole run it leaves GLWirelessSetting and its WaitDlg open and the runner hangs; passes alone")]
+        [Fact]
         public void IpAssignedForLaterTakesEffectWithRebootLanAndRestartReachesThePrinter()
         {
             PrinterStandIn.Printer sp = StandIn("LM Series", "127.0.0.13", "t1-assign");
@@ -239,7 +239,7 @@ namespace obviBex.Tests
             }
         }
 
-        [Fact(Skip = "In the whole run it leaves GLWirelessSetting and its WaitDlg open and the runner hangs; passes alone")]
+        [Fact]
         public void WirelessSettingsAreReadFromGlAndSilexCardsOverTelnet()
         {
             PrinterStandIn.Printer gl = StandIn("GL Series", "127.0.0.12", "t1-gl");
