@@ -9,10 +9,46 @@ using obviBex.Utils;
 namespace obviBex.dialog.FirmwareDownload
 {
     /// <summary>
+    /// The reply overloads the COM, LPT and USB helpers share: each reads its reply with
+    /// GetReply(timeout, force), and GetReplyNClose closes the port afterwards.
+    /// </summary>
+    abstract class SendFileHelperPort : SendFileHelperBase
+    {
+        protected SendFileHelperPort(ObviBexer Printer) : base(Printer)
+        {
+        }
+
+        public override string[] GetReply(int timeout_ms)
+        {
+            return GetReply(timeout_ms, false);
+        }
+
+        public override string[] GetReplyNClose(bool hasReply, int timeout_ms)
+        {
+            return GetReplyNClose(hasReply, timeout_ms, false);
+        }
+
+        public override string[] GetReplyNClose(bool hasReply, int timeout_ms, bool ForceExitFlag)
+        {
+            string[] reply = null;
+            try
+            {
+                if (hasReply)
+                    reply = GetReply(timeout_ms, ForceExitFlag);
+            }
+            finally
+            {
+                this.Close();
+            }
+            return reply;
+        }
+    }
+
+    /// <summary>
     /// Sends a file to a printer on its serial port (the port settings of the printer), in
     /// chunks, and reads the printer's reply on the same open port.
     /// </summary>
-    class SendFileHelper_COM : SendFileHelperBase
+    class SendFileHelper_COM : SendFileHelperPort
     {
         private SerialComm comm;
 
@@ -66,31 +102,6 @@ namespace obviBex.dialog.FirmwareDownload
             }
         }
 
-        public override string[] GetReply(int timeout_ms)
-        {
-            return GetReply(timeout_ms, false);
-        }
-
-        public override string[] GetReplyNClose(bool hasReply, int timeout_ms)
-        {
-            return GetReplyNClose(hasReply, timeout_ms, false);
-        }
-
-        public override string[] GetReplyNClose(bool hasReply, int timeout_ms, bool ForceExitFlag)
-        {
-            string[] reply = null;
-            try
-            {
-                if (hasReply)
-                    reply = GetReply(timeout_ms, ForceExitFlag);
-            }
-            finally
-            {
-                this.Close();
-            }
-            return reply;
-        }
-
         /// <summary>
         /// Polls the port every 50 ms until bytes arrive (one hex string per byte) or the timeout
         /// passes; null when nothing came. The port is read directly, since DataReceived is not
@@ -128,7 +139,7 @@ namespace obviBex.dialog.FirmwareDownload
     /// Sends a file to a printer on a parallel port through LPTAccess, one chunk per write; the
     /// reply is read by a write of nothing with a reply asked for.
     /// </summary>
-    class SendFileHelper_LPT : SendFileHelperBase
+    class SendFileHelper_LPT : SendFileHelperPort
     {
         public SendFileHelper_LPT(ObviBexer Printer) : base(Printer)
         {
@@ -162,31 +173,6 @@ namespace obviBex.dialog.FirmwareDownload
             }
         }
 
-        public override string[] GetReply(int timeout_ms)
-        {
-            return GetReply(timeout_ms, false);
-        }
-
-        public override string[] GetReplyNClose(bool hasReply, int timeout_ms)
-        {
-            return GetReplyNClose(hasReply, timeout_ms, false);
-        }
-
-        public override string[] GetReplyNClose(bool hasReply, int timeout_ms, bool ForceExitFlag)
-        {
-            string[] reply = null;
-            try
-            {
-                if (hasReply)
-                    reply = GetReply(timeout_ms, ForceExitFlag);
-            }
-            finally
-            {
-                this.Close();
-            }
-            return reply;
-        }
-
         public override string[] GetReply(int timeout_ms, bool ForceExitFlag)
         {
             if (ForceExitFlag)
@@ -214,7 +200,7 @@ namespace obviBex.dialog.FirmwareDownload
     /// Sends a file to a printer on a USB port through USBHelper, chunk by chunk or (RunSendFileOnce)
     /// all at once; the reply is read by a write of nothing with a reply asked for.
     /// </summary>
-    class SendFileHelper_USB : SendFileHelperBase
+    class SendFileHelper_USB : SendFileHelperPort
     {
         public SendFileHelper_USB(ObviBexer Printer) : base(Printer)
         {
@@ -273,31 +259,6 @@ namespace obviBex.dialog.FirmwareDownload
                 this.Close();
                 throw;
             }
-        }
-
-        public override string[] GetReply(int timeout_ms)
-        {
-            return GetReply(timeout_ms, false);
-        }
-
-        public override string[] GetReplyNClose(bool hasReply, int timeout_ms)
-        {
-            return GetReplyNClose(hasReply, timeout_ms, false);
-        }
-
-        public override string[] GetReplyNClose(bool hasReply, int timeout_ms, bool ForceExitFlag)
-        {
-            string[] reply = null;
-            try
-            {
-                if (hasReply)
-                    reply = GetReply(timeout_ms, ForceExitFlag);
-            }
-            finally
-            {
-                this.Close();
-            }
-            return reply;
         }
 
         public override string[] GetReply(int timeout_ms, bool ForceExitFlag)
