@@ -247,6 +247,16 @@ namespace obviBex
                 if (printer.InterfaceType == LAN)
                 {
                     ObviBexer reply = CommonUtilities.getFirmwareVersion(printer.IpAddr, int.Parse(printer.Port));
+                    // getSOHReturnData knows no MB ("27", "16") or CL4NX reply: the printer is
+                    // detected again through the LAN query that reads an MB's two-packet reply,
+                    // then through DC2 "PC" (CL4NX model and firmware).
+                    if (String.IsNullOrEmpty(reply.FirmwareVersion))
+                    {
+                        try { reply = CommonUtilities.getObviBexerByLAN_MARK(printer); }
+                        catch (Exception ex) { log.Debug("AddPrinter(getObviBexerByLAN): " + ex.Message); }
+                    }
+                    if (String.IsNullOrEmpty(reply.FirmwareVersion))
+                        reply = CommonUtilities.getFirmwareVersionDC2(printer.IpAddr, int.Parse(printer.Port));
                     version = reply.FirmwareVersion ?? "";
                     model = reply.Model;
                     if (version.Length == 0)

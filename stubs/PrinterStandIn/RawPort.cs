@@ -183,8 +183,7 @@ namespace PrinterStandIn
                         {
                             if (b.Count < 4) return quiet ? b.Count : 0;
                             string cmd = Text(b, 2, 2);
-                            Send(s, sbpl.Version(cmd));
-                            return 4;
+                            return Reply(s, 4, sbpl.Version(cmd));
                         }
                         if (b[1] == STX)
                         {
@@ -235,14 +234,14 @@ namespace PrinterStandIn
 
         int Reply(Socket s, int used, byte[] reply)
         {
-            if (reply != null && reply.Length > 0 && printer.Model.Layout == VersionLayout.Mb && reply.Length > 3)
+            if (reply != null && reply.Length > 1 && printer.Model.Layout == VersionLayout.Mb)
             {
-                // The MB printers answer in two parts (getENQStatus and getObviBexerByLAN read a
-                // second packet): the first three bytes, then the rest.
-                Send(s, new byte[] { reply[0], reply[1], reply[2] });
+                // The MB printers answer status and version in two parts (getENQStatus and
+                // getObviBexerByLAN read a second packet): a lone STX, then the rest.
+                Send(s, new byte[] { reply[0] });
                 Thread.Sleep(30);
-                byte[] rest = new byte[reply.Length - 3];
-                Array.Copy(reply, 3, rest, 0, rest.Length);
+                byte[] rest = new byte[reply.Length - 1];
+                Array.Copy(reply, 1, rest, 0, rest.Length);
                 Send(s, rest);
             }
             else Send(s, reply);

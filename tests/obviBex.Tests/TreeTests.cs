@@ -17,7 +17,8 @@ using Xunit;
 namespace obviBex.Tests
 {
     // The printer tree's jobs (add, remove, folders, edit, search, discovery, IP assignment),
-    // preferences, profiles and tray, run from Main's handlers. Addresses 127.0.0.10 - 127.0.0.19.
+    // preferences, profiles and tray, run from Main's handlers. Addresses 127.0.0.10 - 127.0.0.19
+    // and 127.0.0.50 - .51.
     [Collection("app")]
     public class TreeTests : IDisposable
     {
@@ -93,6 +94,28 @@ namespace obviBex.Tests
             app.Do(() => tree.SelectedNode = n);
             app.Call(app.Main, "enableStatusMonitoringToolStripMenuItem_Click", null, EventArgs.Empty);
             app.WaitFor(() => n.Text.EndsWith(" t1-lan (" + LanguageStrings.STATUS_ONLINE + ")"));
+        }
+
+        [Theory]
+        [InlineData("MB400i", "127.0.0.50")]        // SB reply in two packets, model from "27"
+        [InlineData("CL4NX Series", "127.0.0.51")]  // model and firmware from DC2 "PC"
+        public void AddPrinterByAddressFindsAnMBOrACL4NX(string model, string ip)
+        {
+            PrinterStandIn.Printer sp = StandIn(model, ip, "t1-" + ip);
+            Task t = Run("addNewPrinterToolStripMenuItem_Click");
+            AddPrinter dlg = app.WaitForm<AddPrinter>();
+            app.Answer = DialogResult.No;
+            app.Do(() =>
+            {
+                App.Get<TextBox>(dlg, "txtName").Text = "t1-by-ip";
+                App.Get<TextBox>(dlg, "txtIP").Text = ip;
+                App.Get<Button>(dlg, "btnAdd").PerformClick();
+            });
+            Assert.True(t.Wait(30000));
+            TreeNode n = Node("t1-by-ip");
+            ObviBexer p = (ObviBexer)n.Tag;
+            Assert.Equal(new[] { model, sp.Firmware }, new[] { p.Model, p.FirmwareVersion });
+            Assert.StartsWith("(" + model + " - ", app.Do(() => n.Text));
         }
 
         [Fact]
