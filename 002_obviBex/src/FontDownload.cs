@@ -71,7 +71,7 @@ namespace obviBex
             this.m_DelegateCheckLogoFontExist = new DelegateCheckLogoFontExist(this.CheckLogoFontExist);
             this.m_DelegateDownloadStatus = new DelegateDownloadStatus(this.DownloadStatus);
             ChangeUILangauge();
-            populateRegPrinter(printer);
+            populateRegPrinter(parent, cbRegPrinter, regPrinterList, printer);
         }
 
         public string WriteToFileName
@@ -105,10 +105,11 @@ namespace obviBex
         #region Printer and slot
 
         /// <summary>
-        /// Fills the printer combo from the main tree (TH2 printers skipped) and selects the
-        /// printer the dialog was opened for.
+        /// Fills a printer combo and its list from the main tree (TH2 printers skipped), each named
+        /// with its model and address, and selects selected (else the first). GraphicsDownload
+        /// fills its own the same way.
         /// </summary>
-        private void populateRegPrinter(ObviBexer selected)
+        internal static void populateRegPrinter(Main parent, ComboBox cbRegPrinter, Dictionary<string, ObviBexer> regPrinterList, ObviBexer selected)
         {
             ArrayList nodes = parent.getMainTreeViewNodes();
             if (nodes == null)
@@ -744,7 +745,7 @@ namespace obviBex
             addMenu.MenuItems[1].Text = LanguageStrings.SelectDownloadMode_SelectedChars;
         }
 
-        private static Button NewButton(int x, int y, EventHandler click)
+        internal static Button NewButton(int x, int y, EventHandler click)
         {
             Button button = new Button();
             button.Location = new Point(x, y);

@@ -65,7 +65,8 @@ namespace obviBex
             this.m_DelegateClearAll = new DelegateClearAll(this.ClearAllLogo);
             this.m_DelegateLogoInformation = new DelegateLogoInformation(this.UpdateLogoInformation);
             ChangeUILangauge();
-            populateRegPrinter();
+            FontDownload.populateRegPrinter(parent, cbRegPrinter, regPrinterList,
+                parent.SelectedTreeviewNode == null ? null : parent.SelectedTreeviewNode.Tag as ObviBexer);
         }
 
         #region Printer, slot and type
@@ -101,58 +102,6 @@ namespace obviBex
         private static bool IsMB(ObviBexer printer)
         {
             return printer.Model == ObviBexer.MB200I || printer.Model == ObviBexer.MB400I || printer.Model == ObviBexer.MB410I;
-        }
-
-        /// <summary>
-        /// Fills the printer combo from the main tree and selects the printer selected there.
-        /// </summary>
-        private void populateRegPrinter()
-        {
-            ArrayList nodes = parent.getMainTreeViewNodes();
-            ObviBexer selected = parent.SelectedTreeviewNode == null ? null : parent.SelectedTreeviewNode.Tag as ObviBexer;
-            if (nodes == null)
-            {
-                return;
-            }
-            foreach (object node in nodes)
-            {
-                ObviBexer x = (ObviBexer)node;
-                if (x.Model.Equals(ObviBexer.TH2Series))
-                {
-                    continue;
-                }
-                string info = CommonUtilities.trim(x.PsName.Trim());
-                if (x.InterfaceType.Equals("LAN INTERFACE"))
-                {
-                    info = info + " ( " + x.Model + " - IP: " + x.IpAddr + ")";
-                }
-                else if (x.InterfaceType.Equals("SERIAL INTERFACE"))
-                {
-                    info = info + " ( " + x.Model + " - Port: " + x.SerialCommSetting.PortName + ")";
-                }
-                else if (x.InterfaceType.Equals("PARALLEL INTERFACE"))
-                {
-                    info = info + " ( " + x.Model + " - Port: LPT" + x.Port + ")";
-                }
-                else if (x.InterfaceType.Equals("USB INTERFACE"))
-                {
-                    info = info + " ( " + x.Model + " - Port: USB" + USBHelper.GetPortDisplay(x.Port) + ")";
-                }
-                if (regPrinterList.ContainsKey(info))
-                {
-                    continue;
-                }
-                regPrinterList.Add(info, x);
-                cbRegPrinter.Items.Add(info);
-                if ((object)x == (object)selected)
-                {
-                    cbRegPrinter.SelectedIndex = cbRegPrinter.Items.Count - 1;
-                }
-            }
-            if (cbRegPrinter.SelectedIndex == -1 && cbRegPrinter.Items.Count > 0)
-            {
-                cbRegPrinter.SelectedIndex = 0;
-            }
         }
 
         private void cbRegPrinter_SelectedIndexChanged(object sender, EventArgs e)
@@ -877,16 +826,6 @@ namespace obviBex
             listViewToDownload.Columns[5].Text = LanguageStrings.GraphicsDownload_FileSize;
         }
 
-        private static Button NewButton(int x, int y, EventHandler click)
-        {
-            Button button = new Button();
-            button.Location = new Point(x, y);
-            button.Size = new Size(95, 25);
-            button.UseVisualStyleBackColor = true;
-            button.Click += click;
-            return button;
-        }
-
         private static Label NewLabel(int x, int y)
         {
             Label label = new Label();
@@ -948,12 +887,12 @@ namespace obviBex
             neRegID.Size = new Size(60, 20);
             neRegID.Minimum = 1;
             neRegID.Maximum = 999;
-            btnOpen = NewButton(420, 44, new EventHandler(btnOpen_Click));
-            btnDownload = NewButton(420, 72, new EventHandler(btnDownload_Click));
-            btnTestPrint = NewButton(420, 100, new EventHandler(btnTestPrint_Click));
-            btnDelete = NewButton(420, 128, new EventHandler(btnDelete_Click));
-            btnDeleteAll = NewButton(420, 156, new EventHandler(btnDeleteAll_Click));
-            btnDisplay = NewButton(420, 184, new EventHandler(btnDisplay_Click));
+            btnOpen = FontDownload.NewButton(420, 44, new EventHandler(btnOpen_Click));
+            btnDownload = FontDownload.NewButton(420, 72, new EventHandler(btnDownload_Click));
+            btnTestPrint = FontDownload.NewButton(420, 100, new EventHandler(btnTestPrint_Click));
+            btnDelete = FontDownload.NewButton(420, 128, new EventHandler(btnDelete_Click));
+            btnDeleteAll = FontDownload.NewButton(420, 156, new EventHandler(btnDeleteAll_Click));
+            btnDisplay = FontDownload.NewButton(420, 184, new EventHandler(btnDisplay_Click));
             pictureBox = new PictureBox();
             pictureBox.Location = new Point(525, 44);
             pictureBox.Size = new Size(125, 165);
@@ -964,7 +903,7 @@ namespace obviBex
             lblStatus = new Label();
             lblStatus.Location = new Point(12, 373);
             lblStatus.Size = new Size(540, 30);
-            btnClose = NewButton(575, 370, new EventHandler(btnClose_Click));
+            btnClose = FontDownload.NewButton(575, 370, new EventHandler(btnClose_Click));
 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;

@@ -47,12 +47,6 @@ namespace PrinterStandIn
             }
         }
 
-        // Status replies are read by GTStatusDict (state and detail digits) for these models.
-        public bool GtStatus
-        {
-            get { return Layout == VersionLayout.Gt || Layout == VersionLayout.Nx; }
-        }
-
         // A firmware version of the form obviBex shows: the code, then dotted parts, 12 characters
         // ("25.00.03.00A"); CL4NX firmware is "1.0.x".
         public string DefaultFirmware

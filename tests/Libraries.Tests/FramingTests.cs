@@ -29,12 +29,6 @@ namespace Libraries.Tests
         }
 
         [Fact]
-        public void CrcIsCcittXmodem()
-        {
-            Assert.Equal(0x31C3, new Crc16Ccitt(Crc16Ccitt.InitialCrcValue.Zeros).ComputeChecksum(Encoding.ASCII.GetBytes("123456789")));
-        }
-
-        [Fact]
         public void ScriptDropsCommentLinesAndAppendsTheCall()
         {
             string script = new GetFiles("'/ffs'", "'rl'").ToString();

@@ -102,6 +102,37 @@ namespace obviBex.Tests
             throw new TimeoutException("condition not met");
         }
 
+        /// <summary>Waits for the open, save or folder dialog now showing and returns it.</summary>
+        public Form FileDialog()
+        {
+            Form f = null;
+            WaitFor(() => (f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible)) != null);
+            return f;
+        }
+
+        /// <summary>Answers the open or save file dialog with path.</summary>
+        public void ChooseFile(string path)
+        {
+            Form f = FileDialog();
+            Do(() =>
+            {
+                object d = Field(f, "owner");
+                ((ComboBox)Field(d, "fileNameComboBox")).Text = path;
+                ((Button)Field(d, "openSaveButton")).PerformClick();
+            });
+        }
+
+        /// <summary>A field of an object, declared by its type or a base type (private ones included).</summary>
+        public static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
         /// <summary>Waits until the main window has closed and its message loop ended.</summary>
         public bool WaitClosed(int ms = 20000) { return ui.Join(ms); }
 

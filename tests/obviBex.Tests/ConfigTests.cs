@@ -122,29 +122,6 @@ namespace obviBex.Tests
             s.Set("pg", pg.Substring(0, 2 * (index - 1)) + hex + pg.Substring(2 * (index - 1) + hex.Length));
         }
 
-        /// <summary>Answers the open or save file dialog now showing with path.</summary>
-        void ChooseFile(string path)
-        {
-            Form f = null;
-            app.WaitFor(() => (f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible)) != null);
-            app.Do(() =>
-            {
-                object d = Field(f, "owner");
-                ((ComboBox)Field(d, "fileNameComboBox")).Text = path;
-                ((Button)Field(d, "openSaveButton")).PerformClick();
-            });
-        }
-
-        static object Field(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
         // ---- printer, label and head configuration ---------------------------------------------
 
         [Fact]
@@ -339,13 +316,13 @@ namespace obviBex.Tests
             File.Delete(file);
 
             Task h = Handler("savePrinterConfigurationToolStripMenuItem_Click");
-            ChooseFile(file);
+            app.ChooseFile(file);
             Assert.True(h.Wait(20000));
             Assert.Contains("S84 Series", File.ReadAllText(file));
 
             Select(pb);
             h = Handler("applyPrinterConfigurationToolStripMenuItem_Click");
-            ChooseFile(file);
+            app.ChooseFile(file);
             Assert.True(h.Wait(20000));
             Assert.Equal(a.Get("pg"), b.Get("pg"));
         }

@@ -7,15 +7,14 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using obviBex.APICommand.FontCommands;
-using obviBex.dialog.FirmwareDownload;
 using obviBex.Utils;
 using Xunit;
 
 namespace obviBex.Tests
 {
     // Rules the font, graphics, format and firmware downloads rest on: the memory replies
-    // (FontMemory, FontConfig, FreeMemoryDict), the command builders, the download pool's bound and
-    // the firmware sender's chunking. Address 127.0.0.49, port 9109.
+    // (FontMemory, FontConfig, FreeMemoryDict), the command builders and the firmware sender's
+    // chunking. Address 127.0.0.49, port 9109.
     public class DownloadRules : IDisposable
     {
         static readonly string Dir = Path.Combine(Path.GetTempPath(), "t4-rules-" + Guid.NewGuid().ToString("N"));
@@ -133,49 +132,6 @@ namespace obviBex.Tests
             nonStd.PCESC = "{";
             FormatDownloadCmd.SendFormat(1, 7, "/N,1", nonStd, f);
             Assert.Equal("{A{CC1{YS,007/N,1{Z", Encoding.ASCII.GetString(File.ReadAllBytes(f)));
-        }
-
-        class Worker : ThreadHelperBase
-        {
-            public static int Running, Max, Done;
-            public static readonly List<int> Order = new List<int>();
-            readonly int id; readonly int ms;
-            public volatile bool SawExit;
-            public Worker(int id, int ms) { this.id = id; this.ms = ms; }
-            public override void OnThreadRun()
-            {
-                lock (Order) { Order.Add(id); Max = Math.Max(Max, ++Running); }
-                for (int i = 0; i < ms / 20 && !ExitThreadFlag; i++) Thread.Sleep(20);
-                SawExit = ExitThreadFlag;
-                lock (Order) { Running--; Done++; }
-            }
-        }
-
-        [Fact]
-        public void DownloadPoolRunsAtMostItsBoundInOrderAndKillDropsTheWaiting()
-        {
-            Worker.Running = Worker.Max = Worker.Done = 0;
-            Worker.Order.Clear();
-            ThreadPoolThread pool = new ThreadPoolThread(2);
-            for (int i = 0; i < 5; i++) pool.AddPoolThread(new Worker(i, 300));
-            Assert.Equal(5, pool.RunningThreadCnt);
-            for (int i = 0; i < 100 && pool.RunningThreadCnt > 0; i++) Thread.Sleep(50);
-            Assert.Equal(0, pool.RunningThreadCnt);
-            Assert.Equal(2, Worker.Max);
-            Assert.Equal(new[] { 0, 1, 2, 3, 4 }, Worker.Order.OrderBy(x => x).ToArray());
-            Assert.Equal(new[] { 0, 1 }, Worker.Order.Take(2).OrderBy(x => x).ToArray());
-
-            Worker.Done = 0;
-            Worker.Order.Clear();
-            pool = new ThreadPoolThread(1);
-            Worker first = new Worker(0, 60000);
-            pool.AddPoolThread(first);
-            pool.AddPoolThread(new Worker(1, 10));
-            for (int i = 0; i < 100 && Worker.Order.Count == 0; i++) Thread.Sleep(20);
-            pool.KillAllThreads();
-            Thread.Sleep(300);
-            Assert.Equal(0, pool.RunningThreadCnt);
-            Assert.Equal(new[] { 0 }, Worker.Order.ToArray());
         }
 
         [Fact]

@@ -96,49 +96,20 @@ namespace obviBex.Tests
         /// <summary>Clicks a button from a helper thread (its handler may open a modal window).</summary>
         Task Click(Form f, string button)
         {
-            return Task.Run(() => app.Do(() => ((Button)Field(f, button)).PerformClick()));
+            return Task.Run(() => app.Do(() => F<Button>(f, button).PerformClick()));
         }
 
-        void Press(Form f, string button) { app.Do(() => ((Button)Field(f, button)).PerformClick()); }
+        void Press(Form f, string button) { app.Do(() => F<Button>(f, button).PerformClick()); }
 
-        static object Field(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        static T F<T>(object o, string name) { return (T)Field(o, name); }
-
-        Form FileDialog()
-        {
-            Form f = null;
-            app.WaitFor(() => (f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible)) != null);
-            return f;
-        }
-
-        /// <summary>Answers the open or save file dialog with path.</summary>
-        void ChooseFile(string path)
-        {
-            Form f = FileDialog();
-            app.Do(() =>
-            {
-                object d = Field(f, "owner");
-                F<ComboBox>(d, "fileNameComboBox").Text = path;
-                F<Button>(d, "openSaveButton").PerformClick();
-            });
-        }
+        static T F<T>(object o, string name) { return (T)App.Field(o, name); }
 
         /// <summary>Answers the folder browser with path.</summary>
         void ChooseFolder(string path)
         {
-            Form f = FileDialog();
+            Form f = app.FileDialog();
             app.Do(() =>
             {
-                object d = Field(f, "owner");
+                object d = App.Field(f, "owner");
                 d.GetType().GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(d, path);
                 F<Button>(d, "okButton").PerformClick();
             });
@@ -218,7 +189,7 @@ namespace obviBex.Tests
             Mode(false);
             FWDownload_CT f = app.WaitForm<FWDownload_CT>();
             Task browse = Click(f, "btnBrowse");
-            ChooseFile(file);
+            app.ChooseFile(file);
             browse.Wait();
             Press(f, "btnStartDownload");
             Until(() => Restarted(sp), 60000);
@@ -247,7 +218,7 @@ namespace obviBex.Tests
             ChooseFolder(folder);
             browse.Wait();
             browse = Click(f, "btnFontBrowse");
-            ChooseFile(fontFile);
+            app.ChooseFile(fontFile);
             browse.Wait();
             Press(f, "btnStartDownload");
             Until(() => Restarted(sp), 90000);
@@ -271,7 +242,7 @@ namespace obviBex.Tests
             Task run = Handler("firmwareDownloadToolStripMenuItem_Click");
             FWDownload_GL f = app.WaitForm<FWDownload_GL>();
             Task browse = Click(f, "btnBrowse");
-            ChooseFile(file);
+            app.ChooseFile(file);
             browse.Wait();
             Press(f, "btnStartDownload");
             Message(LanguageStrings.SendFirmwareFile_FWDwnSuccess);
@@ -318,7 +289,7 @@ namespace obviBex.Tests
             Mode(true);
             BootFWDownload f = app.WaitForm<BootFWDownload>();
             Task add = Click(f, "btnAdd");
-            ChooseFile(file);
+            app.ChooseFile(file);
             add.Wait();
             Task start = Click(f, "btnStartDownload");
             FirmwareCheck check = app.WaitForm<FirmwareCheck>();
@@ -347,7 +318,7 @@ namespace obviBex.Tests
             foreach (string file in new[] { fwFile, fontFile })
             {
                 Task browse = Click(f, "btnBrowse");
-                ChooseFile(file);
+                app.ChooseFile(file);
                 browse.Wait();
             }
             Message(LanguageStrings.FDPlsMAkeSureDZ);
@@ -522,7 +493,7 @@ namespace obviBex.Tests
             // logo (FD command) to the printer
             app.Do(() => F<ComboBox>(f, "cbGraphicType").SelectedIndex = 3);
             Task open = Click(f, "btnOpen");
-            ChooseFile(bmp);
+            app.ChooseFile(bmp);
             open.Wait();
             app.Do(() => list.Items[0].Selected = true);
             Confirm<ConfirmGDownload>(f, "btnDownload", "butPrint", false);
@@ -536,11 +507,11 @@ namespace obviBex.Tests
             // BMP graphics to a file
             app.Do(() => { F<ComboBox>(f, "cbGraphicType").SelectedIndex = 0; F<NumericUpDown>(f, "neRegID").Value = 7; });
             open = Click(f, "btnOpen");
-            ChooseFile(bmp);
+            app.ChooseFile(bmp);
             open.Wait();
             app.Do(() => { list.SelectedItems.Clear(); list.Items[list.Items.Count - 1].Selected = true; });
             Confirm<ConfirmGDownload>(f, "btnDownload", "butPrint", true);
-            ChooseFile(output);
+            app.ChooseFile(output);
             Message(LanguageStrings.GDPintToFileSuccessDZ);
             string written = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(output));
             Assert.StartsWith("\x0002\u001BA\u001BCC1\u001BGT007," + new FileInfo(bmp).Length.ToString("D5") + ",", written);
@@ -564,7 +535,7 @@ namespace obviBex.Tests
             Task run = Handler("formatDownloadToolStripMenuItem_Click");
             obviBex.dialog.FormatDownload f = app.WaitForm<obviBex.dialog.FormatDownload>();
             Task browse = Click(f, "btnBrowse");
-            ChooseFile(file);
+            app.ChooseFile(file);
             browse.Wait();
             app.Do(() => F<CheckBox>(f, "chkClearAll").Checked = true);
             Press(f, "btnDownload");
@@ -598,7 +569,7 @@ namespace obviBex.Tests
             Func<string[]> ids = () => app.Do(() => list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
 
             Task open = Click(f, "btnOpen");
-            ChooseFile(file);
+            app.ChooseFile(file);
             open.Wait();
             string id = ids()[0], id3 = id.PadLeft(3, '0');
             select();

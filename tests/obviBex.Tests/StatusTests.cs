@@ -342,9 +342,6 @@ namespace obviBex.Tests
         [Fact]
         public void ParallelAndUsbPrintersFailTheWayTheirCallersReport()
         {
-            Assert.Empty(USBHelper.GetActiveDeviceNames());
-            Assert.ThrowsAny<Exception>(() => LPTAccess.WriteLPT("1", "x", false));
-
             ObviBexer lpt = Add(ObviBexer.CTSeries, "t2-lpt", "", "PARALLEL INTERFACE");
             Click(Menu(lpt, LanguageStrings.Main_TestPrint, LanguageStrings.Main_UTPSmall)).Wait();
             Assert.StartsWith("Failed to update the printer.", Messages().Single());

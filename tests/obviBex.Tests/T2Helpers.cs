@@ -15,8 +15,8 @@ namespace obviBex.Tests
 {
     // Shared by StatusTests and ToolTests: stand-in printers on 127.0.0.23 - .27 (each with its
     // state folder, running while a test uses it), printers put in the tree as the add-printer
-    // dialog hands them over, their right-click menu, message boxes and file dialogs. Removes the
-    // printers it adds.
+    // dialog hands them over, their right-click menu and message boxes. Removes the printers it
+    // adds.
     public abstract class T2Test : IDisposable
     {
         protected readonly App app;
@@ -155,29 +155,6 @@ namespace obviBex.Tests
         protected string[] Messages()
         {
             lock (app.Messages) return app.Messages.Skip(messages).ToArray();
-        }
-
-        /// <summary>Answers the open or save file dialog with path.</summary>
-        protected void ChooseFile(string path)
-        {
-            Form f = null;
-            app.WaitFor(() => (f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible)) != null);
-            app.Do(() =>
-            {
-                object d = Field(f, "owner");
-                ((ComboBox)Field(d, "fileNameComboBox")).Text = path;
-                ((Button)Field(d, "openSaveButton")).PerformClick();
-            });
-        }
-
-        protected static object Field(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
         }
 
         protected static void Until(Func<bool> done, int ms = 20000)

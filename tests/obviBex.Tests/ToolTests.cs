@@ -102,7 +102,7 @@ namespace obviBex.Tests
             GraphicsConversion dlg = app.WaitForm<GraphicsConversion>();
             app.Do(() => { App.Get<NumericUpDown>(dlg, "numWidth").Value = 16; App.Get<NumericUpDown>(dlg, "numHeight").Value = 16; });
             Task open = Task.Run(() => Press(dlg, "btnOpen"));
-            ChooseFile(picture);
+            app.ChooseFile(picture);
             Assert.True(open.Wait(10000));
             Func<string> command = () => app.Do(() => App.Get<TextBox>(dlg, "txtCommand").Text);
             app.WaitFor(() => command().Length > 0);
@@ -118,7 +118,7 @@ namespace obviBex.Tests
             Assert.Equal(head + new string('F', 64) + tail, command());
 
             Task save = Task.Run(() => Press(dlg, "btnSave"));
-            ChooseFile(saved);
+            app.ChooseFile(saved);
             Assert.True(save.Wait(10000));
             Message(LanguageStrings.GraphicsConversion_FileSaveSuccess);
             Assert.Equal("\x02" + ESC + "A" + ESC + "V0001" + ESC + "H0001" + ESC + "GH002002" + new string('F', 64) + ESC + "Q1" + ESC + "Z\x03",

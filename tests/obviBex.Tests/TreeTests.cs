@@ -401,13 +401,13 @@ namespace obviBex.Tests
             AddLan("t1-profiled", "127.0.0.15");
 
             Task t = Run("saveToolStripMenuItem_Click");
-            ChooseFile(file);
+            app.ChooseFile(file);
             Assert.True(t.Wait(10000));
             Assert.Contains("PsName=\"t1-profiled\"", File.ReadAllText(file));
 
             RemoveNode("t1-profiled");
             t = Run("toolStripMenuItem2_Click");
-            ChooseFile(file);
+            app.ChooseFile(file);
             Assert.True(t.Wait(10000));
             Assert.Equal("127.0.0.15", ((ObviBexer)app.Do(() => Node("t1-profiled").Tag)).IpAddr);
             RemoveNode("t1-profiled");
@@ -417,7 +417,7 @@ namespace obviBex.Tests
             try
             {
                 t = Run("useExtraToolStripMenuItem_Click");
-                ChooseFile(file);
+                app.ChooseFile(file);
                 Assert.True(t.Wait(10000));
                 Assert.Equal(" [" + file + "]", app.Do(() => app.Main.Text.Substring(LanguageStrings.Main_Main.Length)));
                 Assert.NotNull(Node("t1-profiled"));
@@ -513,18 +513,6 @@ namespace obviBex.Tests
                 Assert.Equal(new object[] { "t1-silex", "127.0.0.19", TELRIVIAConstant.SILEX_TYPE, "Online", true }, new object[] { s.Name, s.IP, s.Info, s.Status, s.DHCP });
                 Assert.DoesNotContain(silex, c => c.Name == "t1-nomac");
             }
-        }
-
-        [Fact]
-        public void SerialCommSettingGivesTheTypedPortValues()
-        {
-            SerialCommSetting s = new SerialCommSetting { PortName = "COM2", BitPerSecond = "38400", DataBits = "7", Parity = "odd", StopBits = "1.5" };
-            Assert.Equal(new object[] { "COM2", "38400", "7", System.IO.Ports.Parity.Odd, System.IO.Ports.StopBits.OnePointFive },
-                new object[] { s.portName, s.baudRate, s.dataBit, s.parity, s.stopBit });
-            s.StopBits = "2";
-            Assert.Equal(System.IO.Ports.StopBits.Two, s.stopBit);
-            s.Parity = "Mark?";
-            Assert.Throws<ArgumentException>(() => s.parity);
         }
 
         // ---- helpers ---------------------------------------------------------------------------
@@ -742,29 +730,6 @@ namespace obviBex.Tests
             for (int i = 0; i < 50 && (said == null || !said.Any(m => m.Contains(text))); i++, Thread.Sleep(100))
                 lock (app.Messages) said = app.Messages.Skip(messages).ToArray();
             Assert.True(said.Any(m => m.Contains(text)), "no \"" + text + "\" among: " + string.Join(" | ", said));
-        }
-
-        /// <summary>Answers the open or save file dialog with path.</summary>
-        void ChooseFile(string path)
-        {
-            Form f = null;
-            app.WaitFor(() => (f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible)) != null);
-            app.Do(() =>
-            {
-                object d = Field(f, "owner");
-                ((ComboBox)Field(d, "fileNameComboBox")).Text = path;
-                ((Button)Field(d, "openSaveButton")).PerformClick();
-            });
-        }
-
-        static object Field(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
         }
     }
 }

@@ -264,22 +264,6 @@ namespace obviBex.dialog.FirmwareDownload
             lvExProgress.Items[lvExProgress.Items.Count - 1].SubItems.Add("");
         }
 
-        /// <summary>
-        /// Row text of a printer: its name and its address on its interface.
-        /// </summary>
-        protected static string ProgressRowName(ObviBexer printer)
-        {
-            if (printer.InterfaceType.Equals("LAN INTERFACE"))
-                return printer.PsName + " ( IP: " + printer.IpAddr + ")";
-            else if (printer.InterfaceType.Equals("SERIAL INTERFACE"))
-                return printer.PsName + " ( Port: " + printer.SerialCommSetting.PortName + ")";
-            else if (printer.InterfaceType.Equals("PARALLEL INTERFACE"))
-                return printer.PsName + " ( Port: LPT" + printer.Port + ")";
-            else if (printer.InterfaceType.Equals("USB INTERFACE"))
-                return printer.PsName + " ( USB Port: " + obviBex.Utils.USBHelper.GetPortDisplay(printer.Port) + ")";
-            return printer.PsName;
-        }
-
         public void SetProgressBar(int idx, int value)
         {
             ProgressBar bar = lvExProgress.GetEmbeddedControl(1, idx) as ProgressBar;

@@ -98,7 +98,7 @@ namespace obviBex.dialog.FirmwareDownload
 
             ClearListView();
             foreach (ObviBexer p in printerList)
-                AddProgressBar(ProgressRowName(p));
+                AddProgressBar(MassiveConfigApply.getPrinterDisplayName(p));
 
             string iface = selectedPrinter.InterfaceType;
             if (iface.Equals("LAN INTERFACE"))

@@ -142,7 +142,7 @@ namespace obviBex.dialog.FirmwareDownload
 
             for (int i = 0; i < printerList.Count; i++)
             {
-                AddProgressBar(ProgressRowName(printerList[i]));
+                AddProgressBar(MassiveConfigApply.getPrinterDisplayName(printerList[i]));
                 if (serial)
                     ThreadPoolList.AddPoolThread(new ThreadedSerialDownloader_LM(parent, this, i, printerList[i], files));
                 else

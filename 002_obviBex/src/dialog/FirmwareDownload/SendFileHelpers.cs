@@ -136,14 +136,17 @@ namespace obviBex.dialog.FirmwareDownload
     }
 
     /// <summary>
-    /// Sends a file to a printer on a parallel port through LPTAccess, one chunk per write; the
-    /// reply is read by a write of nothing with a reply asked for.
+    /// The LPT and USB helpers: the file goes out one chunk per write, and the reply is read by a
+    /// write of nothing with a reply asked for.
     /// </summary>
-    class SendFileHelper_LPT : SendFileHelperPort
+    abstract class SendFileHelperDevice : SendFileHelperPort
     {
-        public SendFileHelper_LPT(ObviBexer Printer) : base(Printer)
+        protected SendFileHelperDevice(ObviBexer Printer) : base(Printer)
         {
         }
+
+        /// <summary>Writes data to the printer's port; with hasReply, returns its reply.</summary>
+        protected abstract string[] Write(byte[] data, bool hasReply, int timeout_ms);
 
         public override void OpenFileNConnection(string filename)
         {
@@ -157,6 +160,43 @@ namespace obviBex.dialog.FirmwareDownload
                 return 0;
             SendSmallData(chunk);
             return chunk.Length;
+        }
+
+        public override string[] GetReply(int timeout_ms, bool ForceExitFlag)
+        {
+            if (ForceExitFlag)
+                return null;
+            if (timeout_ms <= 0) timeout_ms = 1000 * 60 * 30; // 30min
+            // The port was written just before, so a failure here means no reply came: null,
+            // as SendFileHelper_LAN gives.
+            try
+            {
+                return Write(new byte[0], true, timeout_ms);
+            }
+            catch (IOException)
+            {
+                return null;
+            }
+        }
+
+        public override void Close()
+        {
+            this.CloseDataFile();
+        }
+    }
+
+    /// <summary>
+    /// Sends a file to a printer on a parallel port through LPTAccess.
+    /// </summary>
+    class SendFileHelper_LPT : SendFileHelperDevice
+    {
+        public SendFileHelper_LPT(ObviBexer Printer) : base(Printer)
+        {
+        }
+
+        protected override string[] Write(byte[] data, bool hasReply, int timeout_ms)
+        {
+            return LPTAccess.WriteLPT(printer.Port, data, hasReply, timeout_ms);
         }
 
         public override bool SendSmallData(byte[] data)
@@ -172,52 +212,21 @@ namespace obviBex.dialog.FirmwareDownload
                 throw new Exception(LanguageStrings.SendFileHelper_FailToAccessLPT + " " + ex.Message);
             }
         }
-
-        public override string[] GetReply(int timeout_ms, bool ForceExitFlag)
-        {
-            if (ForceExitFlag)
-                return null;
-            if (timeout_ms <= 0) timeout_ms = 1000 * 60 * 30; // 30min
-            // The port was written just before, so a failure here means no reply came: null,
-            // as SendFileHelper_LAN gives.
-            try
-            {
-                return LPTAccess.WriteLPT(printer.Port, new byte[0], true, timeout_ms);
-            }
-            catch (IOException)
-            {
-                return null;
-            }
-        }
-
-        public override void Close()
-        {
-            this.CloseDataFile();
-        }
     }
 
     /// <summary>
     /// Sends a file to a printer on a USB port through USBHelper, chunk by chunk or (RunSendFileOnce)
-    /// all at once; the reply is read by a write of nothing with a reply asked for.
+    /// all at once.
     /// </summary>
-    class SendFileHelper_USB : SendFileHelperPort
+    class SendFileHelper_USB : SendFileHelperDevice
     {
         public SendFileHelper_USB(ObviBexer Printer) : base(Printer)
         {
         }
 
-        public override void OpenFileNConnection(string filename)
+        protected override string[] Write(byte[] data, bool hasReply, int timeout_ms)
         {
-            this.OpenDataFile(filename);
-        }
-
-        public override long RunSendFile()
-        {
-            byte[] chunk = this.ReadChunkForSending();
-            if (chunk == null)
-                return 0;
-            SendSmallData(chunk);
-            return chunk.Length;
+            return USBHelper.SendUSBCmd(printer.Port, data, hasReply, timeout_ms);
         }
 
         /// <summary>
@@ -259,28 +268,6 @@ namespace obviBex.dialog.FirmwareDownload
                 this.Close();
                 throw;
             }
-        }
-
-        public override string[] GetReply(int timeout_ms, bool ForceExitFlag)
-        {
-            if (ForceExitFlag)
-                return null;
-            if (timeout_ms <= 0) timeout_ms = 1000 * 60 * 30; // 30min
-            // The port was written just before, so a failure here means no reply came: null,
-            // as SendFileHelper_LAN gives.
-            try
-            {
-                return USBHelper.SendUSBCmd(printer.Port, new byte[0], true, timeout_ms);
-            }
-            catch (IOException)
-            {
-                return null;
-            }
-        }
-
-        public override void Close()
-        {
-            this.CloseDataFile();
         }
     }
 
