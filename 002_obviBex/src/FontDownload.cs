@@ -458,7 +458,7 @@ namespace obviBex
             {
                 return config.FontID;
             }
-            return config.FontType;
+            return config.FontType.TrimStart('\0');
         }
 
         private void btnDelete_Click(object sender, EventArgs e)

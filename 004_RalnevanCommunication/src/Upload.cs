@@ -126,8 +126,13 @@ namespace Ralnevan.Communication
                 watch.Stop();
             }
 
-            // Bits per millisecond, i.e. kbit/s, so 64000 bytes in 500 ms gives 1024.
-            int speed = totalRawBytes * 8 / (int)watch.ElapsedMilliseconds;
+            // Bits per millisecond, i.e. kbit/s, so 64000 bytes in 500 ms gives 1024. Under 1 ms
+            // the speed stays 0.
+            int speed = 0;
+            if (watch.ElapsedMilliseconds > 0)
+            {
+                speed = totalRawBytes * 8 / (int)watch.ElapsedMilliseconds;
+            }
 
             return speed;
         }

@@ -255,10 +255,15 @@ namespace obviBex.Tests
             Printer s = StandIn("CT Series", 2);
             Add(s, "t3-ct");
             Func<CTInterfaceConf, string> mask = null;
+            Func<CTInterfaceConf, string> serial = x => app.Do(() => string.Concat(new[] { "cbBaudRate", "cbDatabit", "cbParity", "cbStopbit", "cbFlowCtrl" }.Select(c => App.Get<ComboBox>(x, c).SelectedIndex)));
             for (int round = 0; round < 2; round++)
             {
+                // the first time the printer does not answer while the dialog opens
+                if (round == 0) s.Stop();
                 Task h = Handler("btnMBInterfaceConf_Click");
                 CTInterfaceConf f = app.WaitForm<CTInterfaceConf>();
+                if (round == 0) s.Start();
+                else Assert.Equal(s.Get("ct.serial"), serial(f));
                 app.Do(() =>
                 {
                     TabControl tabs = App.Get<TabControl>(f, "tabControl1");
@@ -272,6 +277,10 @@ namespace obviBex.Tests
                     app.Do(() => App.Get<TextBox>(f, "txtSubnetMask").Text = "255.255.255.0");
                     app.Call(f, "btnSetSubnet_Click", null, EventArgs.Empty);
                     Assert.Equal("255.255.255.0", s.Get("pending.mask"));
+                    // the serial tab, opened now, reads the printer's settings
+                    Assert.NotEqual(s.Get("ct.serial"), serial(f));
+                    app.Do(() => App.Get<TabControl>(f, "tabControl1").SelectedTab = App.Get<TabPage>(f, "tabPage1"));
+                    Assert.Equal(s.Get("ct.serial"), serial(f));
                 }
                 else Assert.Equal("255.255.255.0", mask(f));
                 Close(f, h);

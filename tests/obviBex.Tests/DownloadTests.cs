@@ -469,6 +469,9 @@ namespace obviBex.Tests
             Confirm<ConfirmDownload>(f, "btnDownload", "button1", false);
             Message(LanguageStrings.FontDownloadCommand_FontDownloadSuccessful, 120000);
             Assert.Equal(new[] { ttf.Key }, Stored(sp, '4'));
+            Press(f, "btnDisplay");
+            Message(LanguageStrings.FontDownloadCommand_FontRetrievalSuccess, 60000);
+            Assert.Equal(new[] { "a " + ttf.Key }, app.Do(() => F<ListView>(f, "listViewDownloaded").Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text).ToArray()));
 
             // bitmap font (the characters space to '}') to internal flash; the TrueType one stays out
             app.Do(() => slot.SelectedItem = APICommand.FontCommands.FontMemory.INTERNAL_FLASH);
@@ -584,7 +587,8 @@ namespace obviBex.Tests
             Add(ObviBexer.CL4NXSeries, "127.0.0.49");
             string format = "\u001BA\u001BH0100\u001BV0100\u001BXM/N,1\u001BQ1\u001BZ";
             string file = Save("nx/label.txt", Encoding.ASCII.GetBytes(format));
-            string typed, local = DrivePath("testprint.prn", out typed);
+            string local = Path.Combine(Dir, "testprint.prn");
+            File.Delete(local);
 
             Task run = Handler("NXFormatDownloadConf");
             NXFormatDownload f = app.WaitForm<NXFormatDownload>();
@@ -614,7 +618,7 @@ namespace obviBex.Tests
             Assert.Contains(Jobs(sp), j => j.Contains("\u001BCC1\u001BYR," + id3 + "\u001BQ1"));
 
             Confirm<ConfirmFormatTestPrint>(f, "btnTestPrint", "butPrint", true);
-            PrintTo(typed);
+            PrintTo(local);
             Message(LanguageStrings.MFormat_TestPrintFile.Replace("<value>", LanguageStrings.MFormat_Format));
             Assert.Equal("\u001BA\u001BV300\u001BCC1\u001BYR," + id3 + "\u001BQ1\u001BZ", File.ReadAllText(local));
 

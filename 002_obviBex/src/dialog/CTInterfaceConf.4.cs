@@ -725,9 +725,6 @@ namespace obviBex.dialog
             // opened.
             if (!printer.Model.Equals(ObviBexer.CL4NXSeries))
             {
-                //Get the interface setting.
-                readSerialInfo();
-
                 //Serial RS-232.
                 cbBaudRate.SelectedIndex = 1;
                 cbDatabit.SelectedIndex = 0;
@@ -751,6 +748,9 @@ namespace obviBex.dialog
                     // that selection stays valid.
                     cbBaudRate.Items.RemoveAt(cbBaudRate.Items.Count - 1);
                 }
+
+                //Get the interface setting; the defaults above stay only where the read fails.
+                readSerialInfo();
             }
             else 
             {

@@ -148,8 +148,8 @@ namespace obviBex.dialog
             }
 
             // A name without a drive part gets the root of drive C in front, so "fmt.prn" becomes
-            // "c:\fmt.prn". "d:\out\a.prn" is kept as it is.
-            if (outputFileName.IndexOf(":\\") == -1)
+            // "c:\fmt.prn". "d:\out\a.prn" and a rooted path ("/tmp/a.prn") are kept.
+            if (outputFileName.IndexOf(":\\") == -1 && !System.IO.Path.IsPathRooted(outputFileName))
             {
                 outputFileName = @"c:\" + outputFileName;
             }
