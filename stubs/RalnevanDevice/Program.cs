@@ -1,7 +1,7 @@
 // Stand-in for a TH2-series printer on loopback: the Ralnevan file-transfer device (Device.cs) and,
 // with --udp, the answer to the UDP network scan and to the print-server search (Responder.cs).
 // Usage: mono RalnevanDevice.exe [--ip 127.0.0.1] [--port 9100] [--root DIR] [--capacity BYTES]
-//        [--user NAME] [--udp] [--name "TH2 Series ..."] [--type TYPE] [--mac 00:80:92:12:34:56]
+//        [--user NAME] [--udp] [--name "TH2 Series"] [--type TYPE] [--mac 00:80:92:12:34:56]
 // --udp binds UDP port 19541 on all addresses: run it only inside a private network namespace.
 using System;
 using System.Collections.Generic;
@@ -18,7 +18,7 @@ namespace RalnevanDevice
             Dictionary<string, string> o = new Dictionary<string, string>
             {
                 { "ip", "127.0.0.1" }, { "port", "9100" }, { "root", Path.Combine(Path.GetTempPath(), "ralnevan-device") },
-                { "capacity", "8000000" }, { "user", "user" }, { "name", "TH2 Series Printer" }, { "type", "TH2" }, { "mac", "00:80:92:12:34:56" }
+                { "capacity", "8000000" }, { "user", "user" }, { "name", "TH2 Series" }, { "type", "TH2" }, { "mac", "00:80:92:12:34:56" }
             };
             bool udp = false;
             for (int i = 0; i < args.Length; i++)
