@@ -53,14 +53,15 @@ namespace PrinterStandIn
             get { return Layout == VersionLayout.Gt || Layout == VersionLayout.Nx; }
         }
 
-        // A firmware version of the form obviBex shows: the code, then dotted parts, 12 characters
-        // ("25.00.03.00A"); CL4NX firmware is "1.0.x".
+        // A firmware version of the form obviBex shows: the code, then dotted numeric parts, 11
+        // characters ("25.00.03.00", the four parts FWDownload's version checks read); CL4NX
+        // firmware is "1.0.x".
         public string DefaultFirmware
         {
             get
             {
                 if (Layout == VersionLayout.Nx) return Code + ".2";
-                return (Code.Length == 2 ? Code + ".00.03.00" : Code + ".01.02") + "A";
+                return Code.Length == 2 ? Code + ".00.03.00" : Code + ".01.02";
             }
         }
 

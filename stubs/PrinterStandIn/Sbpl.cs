@@ -5,7 +5,8 @@
 //              a 16-character name, Status3 ends after the remaining count)
 //   version    ENQ SOH "SB": VersionDict (Os 11, firmware 9, interface 10, font 10, download 10),
 //              GTVersionDict (firmware 16, font 8; 61 bytes), MBVersionDict (firmware to ETX);
-//              ENQ SOH "SY": STX "(" firmware ")" name ETX (getFirmwareData, getFirmwareVersionfromSY)
+//              ENQ SOH "SY": STX "(" firmware (12, space-padded) ")" name ETX (getFirmwareData takes
+//              12 characters, getFirmwareVersionfromSY the text between the brackets)
 //   config     SOH "PG": STX, the PG record, ETX (S84/S84ex/CW4/GY/HR2ConfigDict); written by
 //              ESC A ESC P G record ESC Z
 //   CT         SOH "H1" (CTIEEEInfo), "H2" (serial, 5 bytes), "H3" / CTLANInfo (LAN mode byte),
@@ -226,7 +227,7 @@ namespace PrinterStandIn
         {
             string fw = p.Firmware;
             if (cmd == "SY")
-                return Frame("(" + fw + ")" + Pad(p.Name, 24));
+                return Frame("(" + fw.PadRight(12) + ")" + Pad(p.Name, 24));
             if (cmd != "SB") return null;
             switch (p.Model.Layout)
             {
