@@ -247,6 +247,8 @@ namespace obviBex
                 if (printer.InterfaceType == LAN)
                 {
                     ObviBexer reply = CommonUtilities.getFirmwareVersion(printer.IpAddr, int.Parse(printer.Port));
+                    if (String.IsNullOrEmpty(reply.FirmwareVersion))
+                        reply = CommonUtilities.getFirmwareVersionDC2(printer.IpAddr, int.Parse(printer.Port));
                     version = reply.FirmwareVersion ?? "";
                     model = reply.Model;
                     if (version.Length == 0)
