@@ -652,6 +652,12 @@ namespace PrinterStandIn
             if (c.StartsWith("RS"))
             {
                 if (p.Get("pending.ip").Length > 0) p.RebootNetwork();
+                if (c == "RS1")
+                {
+                    // Restart with factory settings: the configuration record starts over from its defaults.
+                    p.Set("pg", "");
+                    Config.Defaults(p);
+                }
                 p.Restart();
                 return null;
             }
