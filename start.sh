@@ -4,6 +4,7 @@
 # broadcasts never leave the machine). Without a display it runs inside xvfb-run.
 # Stand-in printers: 127.0.0.2 CT Series, 127.0.0.3 GL Series, 127.0.0.4 LM Series, 127.0.0.5 MB400i,
 # 127.0.0.6 CL4NX Series, 127.0.0.7 CL Series (generic SBPL), 127.0.0.8 TH2 (Ralnevan device).
+# Server stand-in (stubs/ServerStandIn) on 127.0.0.1: web service :8080, update site as obviBex's http_proxy :3128, SMTP :25.
 set -e
 cd "$(dirname "$0")"
 exe=002_obviBex/bin/Debug/net48/obviBex.exe
@@ -16,6 +17,8 @@ for p in 002_obviBex stubs/PrinterStandIn stubs/RalnevanDevice; do
   case $p in 002_obviBex) out=$exe;; stubs/PrinterStandIn) out=$stand;; *) out=$th2;; esac
   [ -f "$out" ] || dotnet build "$p" -nologo -v q
 done
+servers=stubs/ServerStandIn/bin/Debug/net48/ServerStandIn.exe
+[ -f "$servers" ] || dotnet build stubs/ServerStandIn -nologo -v q
 [ "$(id -u)" = 0 ] && ns="unshare -n" || ns="unshare -rn"
 state=${STATE:-/tmp/obviBex-printers}
 export MONO_IOMAP=all
@@ -26,6 +29,8 @@ exec $ns bash -c '
     mono '"$stand"' --model "$m" --ip 127.0.0.$n --state '"$state"'/127.0.0.$n & n=$((n+1))
   done
   mono '"$th2"' --ip 127.0.0.8 --port 9100 --root '"$state"'/127.0.0.8 --udp &
+  mono '"$servers"' --state '"$state"' &
+  export http_proxy=http://127.0.0.1:3128/
   sleep 2
   echo "Stand-in printers answer on 127.0.0.2 (CT), .3 (GL), .4 (LM), .5 (MB400i), .6 (CL4NX), .7 (CL), .8 (TH2)."
   cd '"$(dirname $exe)"'

@@ -229,6 +229,22 @@ namespace	obviBex
 								i++;
 							}
 							
+							// The remote status monitor runs only when it was on in the preferences at
+							// start (Main creates _timer then), and only for LAN printers.
+							if (p.InterfaceType.Equals("LAN INTERFACE") && _timer != null)
+							{
+								if (p.RemoteStatusMonitor)
+								{
+									menu.Items.Add(Resources.MultiLanguage.LanguageStrings.DZDisableRemoteStatusMonitor, null, new EventHandler((s, e1) => RemoteStandardProtocol(s, e1, p, false)));
+								}
+								else
+								{
+									menu.Items.Add(Resources.MultiLanguage.LanguageStrings.DZEnableRemoteStatusMonitor, null, new EventHandler((s, e1) => RemoteStandardProtocol(s, e1, p, true)));
+								}
+								menu.Items[i].ImageIndex = 10;
+								i++;
+							}
+							
 							if (p.Model.Equals(ObviBexer.GTSeries) || p.Model.Equals(ObviBexer.S84Series))
 							{
 								ToolStripMenuItem StatusProtocol_menu = new ToolStripMenuItem(Resources.MultiLanguage.LanguageStrings.Main_StatusProtocol);

@@ -28,7 +28,7 @@ namespace obviBex
         private bool logApplication = true;
         private string logFile = "";
         private string webTiming = "5";
-        private string webServiceIP = "";
+        private string webServiceIP = Properties.Settings.Default.TELRIVIA_All_In_One_com_brireren_dev_AIOTWebService;
         private bool addUnknownPrinters = false;
 
         /// <summary>The data folder beside the executable.</summary>
@@ -137,7 +137,7 @@ namespace obviBex
             set { webTiming = value == null ? "" : value; }
         }
 
-        /// <summary>Address (URL) of the remote status monitor web service.</summary>
+        /// <summary>Address (URL) of the remote status monitor web service; App.config's address until another is typed.</summary>
         public string WebServiceIP
         {
             get { return webServiceIP; }

@@ -9,6 +9,7 @@ using obviBex.APICommand;
 using obviBex.APICommand.StatusCommands;
 using obviBex.Resources.MultiLanguage;
 using obviBex.Utils;
+using ServerStandIn;
 using Xunit;
 
 namespace obviBex.Tests
@@ -223,19 +224,29 @@ namespace obviBex.Tests
                 "<InsertPrinterValuesResponse xmlns=\"http://codeproject.com/webservices/\"><InsertPrinterValuesResult>" +
                 body.Contains("<MacAddress>").ToString().ToLower() + "</InsertPrinterValuesResult></InsertPrinterValuesResponse></soap:Body></soap:Envelope>")))
             {
+                System.Reflection.FieldInfo timer = typeof(Main).GetField("_timer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                 try
                 {
-                    prefs.WebServiceIP = Properties.Settings.Default.TELRIVIA_All_In_One_com_brireren_dev_AIOTWebService.Replace("127.0.0.1", "127.0.0.20");
+                    prefs.WebServiceIP = new Preferences().WebServiceIP.Replace("127.0.0.1", "127.0.0.20");   // App.config's address
+                    timer.SetValue(app.Main, new System.Timers.Timer());   // as Main makes it when the preferences have the monitor on
                     ObviBexer p = Add(ObviBexer.CL4NXSeries, "t2-remote", "127.0.0.24");
-                    p.RemoteStatusMonitor = true;
+                    Click(Menu(p, LanguageStrings.DZEnableRemoteStatusMonitor)).Wait();
                     App.Invoke(app.Main, "_timer_Elapsed", null, null);   // the timer's tick, on its own thread
                     string call = service.All.Single();
                     Assert.StartsWith("POST /AIOTWebService.asmx ", call);
                     Assert.Contains("<MacAddress>00:19:98:00:00:18", call);
                     Assert.Contains("</PrinterModel><printerFirmware>" + standIn.Firmware + "</printerFirmware>", call);
                     Assert.Contains("<HeadCount>1250</HeadCount><LifeCount>1250</LifeCount><AIOTIP>127.0.0.24</AIOTIP>", call);
+
+                    Click(Menu(p, LanguageStrings.DZDisableRemoteStatusMonitor)).Wait();
+                    App.Invoke(app.Main, "_timer_Elapsed", null, null);
+                    Assert.Single(service.All);
                 }
-                finally { prefs.WebServiceIP = oldUrl; }
+                finally
+                {
+                    prefs.WebServiceIP = oldUrl;
+                    timer.SetValue(app.Main, null);
+                }
             }
         }
 

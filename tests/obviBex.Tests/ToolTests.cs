@@ -9,6 +9,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using obviBex.Resources.MultiLanguage;
+using ServerStandIn;
 using Xunit;
 
 namespace obviBex.Tests
