@@ -471,6 +471,8 @@ namespace obviBex.Tests
             Assert.Contains(ttf.Key, written);
             Assert.Contains("T4BITMAP", written);
             Assert.Contains(Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(ttf.Value)), written);
+            // the dialog keeps itself open while its worker still runs
+            app.WaitFor(() => !F<Thread>(f, "myThread").IsAlive);
             Press(f, "btnClose");
             Assert.True(run.Wait(10000));
         }
