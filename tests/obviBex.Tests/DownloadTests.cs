@@ -370,6 +370,8 @@ namespace obviBex.Tests
 
             Until(() => Firmware(sp).Length == 1, 10000);
             Assert.Equal(new[] { fw }, Firmware(sp));
+            // Continue closes the dialog once the worker has reported the send (the Finish tag)
+            app.WaitFor(() => "Finish".Equals(F<Button>(f, "btnContinue").Tag));
             Press(f, "btnContinue");
             Assert.True(run.Wait(10000));
         }
