@@ -102,6 +102,13 @@ namespace obviBex.Tests
             throw new TimeoutException("condition not met");
         }
 
+        /// <summary>Waits until no message box is open and the code after the last one has run on.</summary>
+        public void MessageBoxesClosed()
+        {
+            Thread.Sleep(300);
+            WaitFor(() => !Application.OpenForms.Cast<Form>().Any(x => x.GetType().Name == "MessageBoxForm"));
+        }
+
         /// <summary>Waits for the open, save or folder dialog now showing and returns it.</summary>
         public Form FileDialog()
         {

@@ -98,8 +98,7 @@ namespace obviBex.Tests
         /// <summary>Closes the dialog once no message box is open over it, and waits for its handler.</summary>
         void Close(Form f, Task handler)
         {
-            Thread.Sleep(300);
-            app.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(x => x.GetType().Name == "MessageBoxForm"));
+            app.MessageBoxesClosed();
             app.Do(() => f.Close());
             Assert.True(handler.Wait(20000), "the handler did not return");
         }

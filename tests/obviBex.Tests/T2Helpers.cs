@@ -147,6 +147,7 @@ namespace obviBex.Tests
                 if (found == null) Thread.Sleep(100);
             }
             Assert.True(found != null, "no message \"" + text + "\" among: " + string.Join(" | ", Messages()));
+            app.MessageBoxesClosed();
             return found;
         }
 
