@@ -11,15 +11,14 @@ cd "$(dirname "$0")"
 exe=002_obviBex/bin/Debug/net48/obviBex.exe
 stand=stubs/PrinterStandIn/bin/Debug/net48/PrinterStandIn.exe
 th2=stubs/RalnevanDevice/bin/Debug/net48/RalnevanDevice.exe
+servers=stubs/ServerStandIn/bin/Debug/net48/ServerStandIn.exe
 if [ ! -f stubs/jccapi32/libjccapi32.so ]; then
   gcc -shared -fPIC -O2 -o stubs/jccapi32/libjccapi32.so stubs/jccapi32/jccapi32.c
 fi
-for p in 002_obviBex stubs/PrinterStandIn stubs/RalnevanDevice; do
-  case $p in 002_obviBex) out=$exe;; stubs/PrinterStandIn) out=$stand;; *) out=$th2;; esac
+for p in 002_obviBex stubs/PrinterStandIn stubs/RalnevanDevice stubs/ServerStandIn; do
+  case $p in 002_obviBex) out=$exe;; stubs/PrinterStandIn) out=$stand;; stubs/RalnevanDevice) out=$th2;; *) out=$servers;; esac
   [ -f "$out" ] || dotnet build "$p" -nologo -v q
 done
-servers=stubs/ServerStandIn/bin/Debug/net48/ServerStandIn.exe
-[ -f "$servers" ] || dotnet build stubs/ServerStandIn -nologo -v q
 [ "$(id -u)" = 0 ] && ns="unshare -n" || ns="unshare -rn"
 state=${STATE:-/tmp/obviBex-printers}
 export MONO_IOMAP=all

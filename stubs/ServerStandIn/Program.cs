@@ -18,7 +18,7 @@ using System.Xml.Linq;
 
 namespace ServerStandIn
 {
-    static class Program
+    public static class Program
     {
         static int Main(string[] args)
         {
@@ -53,7 +53,7 @@ namespace ServerStandIn
 
         /// <summary>Records the values of one InsertPrinterValues call and gives the SOAP answer;
         /// null (404) for another call.</summary>
-        static Tuple<string, string> InsertPrinterValues(string body, string folder)
+        public static Tuple<string, string> InsertPrinterValues(string body, string folder)
         {
             XNamespace ns = "http://codeproject.com/webservices/";
             XElement call = XDocument.Parse(body).Descendants(ns + "InsertPrinterValues").FirstOrDefault();

@@ -219,10 +219,7 @@ namespace obviBex.Tests
             PrinterStandIn.Printer standIn = StandIn("CL4NX Series", "127.0.0.24");
             Preferences prefs = Main.preferences;
             string oldUrl = prefs.WebServiceIP;
-            using (Listener service = Listener.Http("127.0.0.20", 8080, (request, body) => Tuple.Create("text/xml; charset=utf-8",
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" +
-                "<InsertPrinterValuesResponse xmlns=\"http://codeproject.com/webservices/\"><InsertPrinterValuesResult>" +
-                body.Contains("<MacAddress>").ToString().ToLower() + "</InsertPrinterValuesResult></InsertPrinterValuesResponse></soap:Body></soap:Envelope>")))
+            using (Listener service = Listener.Http("127.0.0.20", 8080, (request, body) => ServerStandIn.Program.InsertPrinterValues(body, Dir)))
             {
                 System.Reflection.FieldInfo timer = typeof(Main).GetField("_timer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                 try
