@@ -44,33 +44,33 @@ namespace obviBex.APICommand.PGCommands
             // double.Parse uses the current culture. It throws on null, empty or non-numeric
             // settings, so one bad size value stops the whole command from being built.
             double LabelHeight = double.Parse(configDict.LabelHeight)* configDict.DensityFactor;
-            // The constructor stores the scaled value as a decimal string. The setters below store
-            // it as hex text from Conversion.IntToHex instead.
-            this.labelHeight = "" + LabelHeight;
+            // The constructor stores the scaled value as hex text from Conversion.IntToHex, the
+            // same way the setters below do.
+            this.labelHeight = Conversion.IntToHex((int)LabelHeight, 2);
 
             double LabelWidth = double.Parse(configDict.LabelWidth) * configDict.DensityFactor;
-            this.labelWidth = "" + LabelWidth;
+            this.labelWidth = Conversion.IntToHex((int)LabelWidth, 2);
 
             double VerticalStart = double.Parse(configDict.VerticalStart) * configDict.DensityFactor;
-            this.verticalStart = "" + VerticalStart;
+            this.verticalStart = Conversion.IntToHex((int)VerticalStart, 2);
 
             double HorizontalStart = double.Parse(configDict.HorizontalStart) * configDict.DensityFactor;
-            this.horizontalStart = "" + HorizontalStart;
+            this.horizontalStart = Conversion.IntToHex((int)HorizontalStart, 2);
 
             double LabelPitchOffset = double.Parse(configDict.LabelPitchOffset) * configDict.DensityFactor;
-            this.pitchOffset = "" + LabelPitchOffset;
+            this.pitchOffset = Conversion.IntToHex((int)LabelPitchOffset, 1);
 
             double TearOffset = double.Parse(configDict.TearOffset) * configDict.DensityFactor;
-            this.tearOffset = "" + TearOffset;
+            this.tearOffset = Conversion.IntToHex((int)TearOffset, 1);
 
             double CutterOffset = double.Parse(configDict.CutterOffset) * configDict.DensityFactor;
-            this.cutterOffset = "" + CutterOffset;
+            this.cutterOffset = Conversion.IntToHex((int)CutterOffset, 1);
 
             double DispenserOffset = double.Parse(configDict.DispenserOffset) * configDict.DensityFactor;
-            this.dispenserOffset = "" + DispenserOffset;
+            this.dispenserOffset = Conversion.IntToHex((int)DispenserOffset, 1);
 
             double LabelGap = double.Parse(configDict.LabelGap) * configDict.DensityFactor;
-            this.labelGap = "" + LabelGap;
+            this.labelGap = Conversion.IntToHex((int)LabelGap, 1);
             this.buzzer = setKey(configDict.BuzzerSoundDict, configDict.BuzzerSound);           
             // Standby and power saving are only parsed here, not multiplied by DensityFactor. The
             // matching setters do scale them.
