@@ -32,13 +32,12 @@ namespace obviBex.APICommand.PGCommands
             initialFeed=setKey(configDict.InitialFeedDict,configDict.InitialFeed);
             characterPitch=setKey(configDict.ProportionPitchDict,configDict.ProportionPitch);
 
-            // Sizes are turned into dots by multiplying with DensityFactor. Here the result stays
-            // a decimal string, while the setters below store hex, so both formats reach
-            // getByteValue.
-            labelHeight = "" + (double.Parse(configDict.LabelHeight) * configDict.DensityFactor);
-            labelWidth = "" + (double.Parse(configDict.LabelWidth) * configDict.DensityFactor);
-            verticalStart = "" + (double.Parse(configDict.VerticalStart) * configDict.DensityFactor); ;
-            horizontalStart = "" + (double.Parse(configDict.HorizontalStart) * configDict.DensityFactor); ;
+            // Sizes are turned into dots by multiplying with DensityFactor. The label sizes go
+            // through the setters below, so they are stored as hex for getByteValue.
+            setLabelHeight(configDict.LabelHeight);
+            setLabelWidth(configDict.LabelWidth);
+            setVerticalStart(configDict.VerticalStart);
+            setHorizontalStart(configDict.HorizontalStart);
             // Pitch and tear offsets start from HorizontalStart, not from their own values, until
             // their setters are called.
             pitchOffset = "" + (double.Parse(configDict.HorizontalStart) * configDict.DensityFactor); ;
