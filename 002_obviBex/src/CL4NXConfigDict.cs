@@ -673,7 +673,7 @@ namespace obviBex
             string printResolution = "";
             try
             {
-                data = Regex.Replace(data, @"[^A-Z]+", String.Empty);
+                data = Regex.Replace(data, @"[^A-Z0-9]+", String.Empty);
                 if (data.Contains("408"))
                 {
                     data = "203dpi 8 dots/mm";
@@ -703,7 +703,7 @@ namespace obviBex
             string printResolution = "";
             try
             {
-                data = Regex.Replace(data, @"[^A-Z]+", String.Empty);
+                data = Regex.Replace(data, @"[^A-Z0-9]+", String.Empty);
                 if (data.Contains("408"))
                 {
                     data = "0";
