@@ -53,8 +53,9 @@ namespace obviBex
 
             PrinterFirmwareVersion = getPrinterFirmwareVersion(data);
 
-            // data is not cleared, so the font version is decoded from the firmware elements plus
-            // the 8 that follow them.
+            // data is cleared, so the font version is decoded from the 8 elements that follow the
+            // firmware elements.
+            data = "";
             if ((currentPosition + 16 + 8) < input.Length)
             {
                 for (int ctr = 0; ctr < 8; ctr++)
