@@ -412,7 +412,13 @@ namespace obviBex
                     // The current profile is closed first so a local profile is saved while it is
                     // still flagged local.
                     CloseProfile();
-                    OpenProfile(openFileDialog.FileName);
+                    FlagLocalCurrentProfile = false;
+                    if (!OpenProfile(openFileDialog.FileName))
+                    {
+                        CloseProfile();
+                        FlagLocalCurrentProfile = true;
+                        OpenProfile(LocalProfileName);
+                    }
                 }
             }
             catch (Exception execpt)
@@ -443,7 +449,13 @@ namespace obviBex
                 if (preferences.ValidExternalProfile)
                 {
                     CloseProfile();
-                    OpenProfile(preferences.ExternalProfileName);
+                    FlagLocalCurrentProfile = false;
+                    if (!OpenProfile(preferences.ExternalProfileName))
+                    {
+                        CloseProfile();
+                        FlagLocalCurrentProfile = true;
+                        OpenProfile(LocalProfileName);
+                    }
                 }
             }
             else

@@ -255,7 +255,15 @@ namespace obviBex {
 			// An external profile is opened only when the preferences mark it valid; otherwise the
 			// profile.xml under the executable's data folder is used.
 			if (preferences.ValidExternalProfile)
-				OpenProfile(preferences.ExternalProfileName);
+			{
+				FlagLocalCurrentProfile = false;
+				if (!OpenProfile(preferences.ExternalProfileName))
+				{
+					CloseProfile();
+					FlagLocalCurrentProfile = true;
+					OpenProfile(LocalProfileName);
+				}
+			}
 			else
 				OpenProfile(LocalProfileName);
 
