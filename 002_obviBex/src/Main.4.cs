@@ -611,8 +611,8 @@ namespace	obviBex
 					}
 				}
 				// Any failure is swallowed: a printer that does not answer, a missing field that
-				// Convert.ToDecimal rejects, a short reply, or a web service error. Because one
-				// try wraps the whole loop, a failure on one printer also stops reporting for the
+				// Convert.ToDecimal rejects, a short reply, or a web service error. Each printer
+				// has its own try, so a failure on one printer does not stop reporting for the
 				// printers after it on this tick.
 				try
 				{
@@ -621,6 +621,8 @@ namespace	obviBex
 					objClient.Url = preferences.WebServiceIP;
 					for (int i = 0; i < prinersToSendList.Count; i++)
 					{
+						try
+						{
 						string mac = "";
 						string model = "";
 						string ver = "";
@@ -684,6 +686,8 @@ namespace	obviBex
 						// Waits 500 ms before each upload.
 						System.Threading.Thread.Sleep(500);
 						objClient.InsertPrinterValues(mac, model, ver, Convert.ToDecimal(count), Convert.ToDecimal(lifecount), prinersToSendList[i].IpAddr, answerArray2[8].ToString()).ToString();
+						}
+						catch (Exception) {}
 					}
 				}
 				catch (Exception) {}
