@@ -423,21 +423,27 @@ namespace obviBex
 				{
 					return;
 				}
-				// This text is captured before nodeAt moves up to the parent. So TreeFolder gets
-				// the text of the node under the cursor, not always the folder's name.
-				text = nodeAt.Text;
+				// This text is captured after nodeAt moves up to the parent. So TreeFolder gets
+				// the name of the folder the node is filed into.
 				TreeNode treeNode = (TreeNode)e.Data.GetData("System.Windows.Forms.TreeNode");
 				if (nodeAt.ImageIndex != TREENODE_FOLDER_ICON && nodeAt.ImageIndex != TREENODE_GLOBE_ICON)
 				{
 					nodeAt = nodeAt.Parent;
 				}
+				text = nodeAt.Text;
 				// Dropping into the same parent does nothing.
 				if (treeNode.Parent == nodeAt)
 				{
 					return;
 				}
-				((ObviBexer)treeNode.Tag).TreeFolder = text;
-				((ObviBexer)treeNode.Tag).FolderLevel = "" + nodeAt.Level;
+				// Only printer nodes move; a folder or the root node is left where it is.
+				ObviBexer obviBexer = treeNode.Tag as ObviBexer;
+				if (obviBexer == null)
+				{
+					return;
+				}
+				obviBexer.TreeFolder = text;
+				obviBexer.FolderLevel = "" + nodeAt.Level;
 				// A clone is added and then the original is removed. The clone keeps the same Tag
 				// object, so the printer data moves with it.
 				nodeAt.Nodes.Add((TreeNode)treeNode.Clone());
