@@ -42,7 +42,7 @@ namespace obviBex
 				// These defaults are set before the model branches, which only switch off or on
 				// what differs, so every model starts from the same enabled state and nothing
 				// carries over from the previously selected printer.
-				btnMBInterfaceConf.Visible = true;
+				btnMBInterfaceConf.Visible = false;
                 butPrinterHeadInfo.Visible = true;
                 printerConfButton.Visible = true;
                 labelConfButton.Visible = true;
@@ -100,8 +100,9 @@ namespace obviBex
                 {
                     printerImg.Image = Image.FromStream(myAssembly.GetManifestResourceStream("obviBex.Resources.images.printer.CL4NX.gif"));
                     printerLogo.Image = new Bitmap(myAssembly.GetManifestResourceStream("obviBex.Resources.images.CL4NX_big.gif"));
-                    // Only Enabled is set here; Visible already comes from the defaults above.
+                    // Enabled is set here; the other buttons keep the defaults above.
                     printerConfButton.Enabled = true; 
+                    btnMBInterfaceConf.Visible = true;
                 }
                 else if(p.Model.Equals(ObviBexer.M59Series))
 				{
@@ -354,6 +355,7 @@ namespace obviBex
 					// left showing.
 					printerImg.Image = null;
 					printerLogo.Image = null;
+					btnMBInterfaceConf.Visible = true;
 				}
 
 				txtInfoName.Text = LanguageStrings.Main_PrinterName +  " : " + p.PsName+Environment.NewLine;
