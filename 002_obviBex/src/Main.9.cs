@@ -617,12 +617,12 @@ namespace obviBex
         /// </summary>
         private void doFirmwareDownload()
         {
-            ObviBexer printer = (ObviBexer)this.treeView.SelectedNode.Tag;
+            ObviBexer printer = (this.treeView.SelectedNode != null) ? this.treeView.SelectedNode.Tag as ObviBexer : null;
             preferences.addQueue("FirmwareDownload");
             loadRecentlyUsedTools(preferences.QueueList);
 
             if (((this.treeView.SelectedNode != null) && (this.treeView.SelectedNode.ImageIndex != TREENODE_FOLDER_ICON) &&
-                     this.treeView.SelectedNode.ImageIndex != TREENODE_GLOBE_ICON && !printer.Model.Equals(ObviBexer.TH2Series)) || !printer.Model.Equals(ObviBexer.GY412))
+                     this.treeView.SelectedNode.ImageIndex != TREENODE_GLOBE_ICON && !printer.Model.Equals(ObviBexer.TH2Series)))
             {
                 ObviBexer printerInfo = (ObviBexer)this.treeView.SelectedNode.Tag;
                 currentSelectedPrinter = printerInfo;
