@@ -81,13 +81,13 @@ namespace obviBex
                 printSpeedDict.Add("10", "10(inch/sec) 250(mm/sec)");
                 printSpeedDict.Add("12", "11(inch/sec) 275(mm/sec)");
                 printSpeedDict.Add("14", "12(inch/sec) 300(mm/sec)");
-                printSpeedDict.Add("16", "13(inch/sec) 350(mm/sec)");
-                printSpeedDict.Add("18", "14(inch/sec) 375(mm/sec)");
+                printSpeedDict.Add("16", "13(inch/sec) 325(mm/sec)");
+                printSpeedDict.Add("18", "14(inch/sec) 350(mm/sec)");
 
                 if (printer.Model.Equals(ObviBexer.S84EXSeries))
                 {
-                    printSpeedDict.Add("1A", "15(inch/sec) 400(mm/sec)");
-                    printSpeedDict.Add("1C", "16(inch/sec) 425(mm/sec)");
+                    printSpeedDict.Add("1A", "15(inch/sec) 375(mm/sec)");
+                    printSpeedDict.Add("1C", "16(inch/sec) 400(mm/sec)");
                 }
             }
 
@@ -105,8 +105,8 @@ namespace obviBex
 
                 if (printer.Model.Equals(ObviBexer.S84EXSeries))
                 {
-                    printSpeedDict.Add("16", "13(inch/sec) 350(mm/sec)");
-                    printSpeedDict.Add("18", "14(inch/sec) 375(mm/sec)");
+                    printSpeedDict.Add("16", "13(inch/sec) 325(mm/sec)");
+                    printSpeedDict.Add("18", "14(inch/sec) 350(mm/sec)");
                 }
             }
 
