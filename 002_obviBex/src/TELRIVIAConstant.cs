@@ -46,7 +46,7 @@ namespace obviBex
         //     ASCII
         internal const char CR = '\r';
         internal const char LF = '\n';
-        internal const char CAN = '\x30';
+        internal const char CAN = (char)0x18;
 
         //
         // Summary:
