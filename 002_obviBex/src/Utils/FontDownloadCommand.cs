@@ -64,8 +64,7 @@ namespace obviBex.Utils
 
         /// <summary>
         /// Constructor for a caller that has only a printer name. It does not set the printer
-        /// field, yet Init reads printer.StandardProtocol, so this constructor only completes if
-        /// printer is already set.
+        /// field, so Init skips the protocol conversion for this instance.
         /// </summary>
         public FontDownloadCommand(string filename, string printerName, string cardType, FontDownloadInfo fdInfo, FontDownload parent)
         {
@@ -119,14 +118,14 @@ namespace obviBex.Utils
         }
 
         /// <summary>
-        /// Init runs in every constructor and dereferences printer, so every constructor needs a
-        /// non-null printer. It converts the shared static download-mode strings for printers that
+        /// Init runs in every constructor and does nothing when printer is null. It converts the
+        /// shared static download-mode strings for printers that
         /// do not use the standard protocol. Because the result is stored back into the static, the
         /// next instance converts the already converted text again.
         /// </summary>
         private void Init()
         {
-            if (!printer.StandardProtocol)
+            if (printer != null && !printer.StandardProtocol)
             {
                 downloadModeCmd = CommonUtilities.SBPLNonStandConf(downloadModeCmd, printer);
                 cgDownloadMode = CommonUtilities.SBPLNonStandConf(cgDownloadMode, printer);
@@ -581,8 +580,8 @@ namespace obviBex.Utils
                         StreamReader reader = new StreamReader(curDir + "\\" + fdInfos[i].fontFile);
                         byte[] bFontData = ReadFully(reader.BaseStream, 0);
 
-                        // CL4NX sends the file with one DE command and returns after the first
-                        // TrueType entry, so any later entries in fdInfos are not sent.
+                        // CL4NX sends each file with one DE command and stops at the first
+                        // TrueType entry that does not succeed.
                         if (printer.Model.Equals(ObviBexer.CL4NXSeries))
                         {
                             try
@@ -594,7 +593,9 @@ namespace obviBex.Utils
                                 result = LanguageStrings.FontDownloadCommand_ErrorOcurred;
                             }
 
-                            return result;
+                            if (!result.Equals(LanguageStrings.FontDownloadCommand_FontDownloadSuccessful))
+                                return result;
+                            continue;
                         }
 
                         // The header goes first. A null or empty result means the printer accepted
