@@ -234,8 +234,8 @@ namespace obviBex.Utils.MyClassExtensions
             List<byte> byteList = new List<byte>();
             for (int i = 0; i < list.Count; i++)
             {
-                // Adds each segment's whole backing array and ignores its Offset and Count.
-                byteList.AddRange(list[i].Array);
+                // Adds only the bytes each segment covers, from its Offset for its Count.
+                byteList.AddRange(EXbyte.SubArray(list[i].Array, list[i].Offset, list[i].Count));
             }
             return byteList;
         }
