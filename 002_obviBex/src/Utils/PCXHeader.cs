@@ -78,7 +78,7 @@ namespace obviBex.Utils
 			byte b = 0;
 			for (int y = 0; y < PicSize.Height; y++)
 			{
-				for (int x = 0; x < BPL; x++)
+				for (int x = 0; x < NumPlanes * BPL; x++)
 				{
 					// Truncated input returns the buffer filled so far, with the rest left zero.
 					if (j >= data.Length) return imgdata;
@@ -100,8 +100,11 @@ namespace obviBex.Utils
 							}
 						}
 						else x += count;
+						x--;
 
 					}
+					else if (i < imgdata.Length)
+						imgdata[i++] = b;
 				}
 			}
 			return imgdata;
