@@ -455,7 +455,7 @@ namespace obviBex.dialog.AssignIP
             //this bug happens when we move the speed line, so we must check DoubleClick event happens or not,
             //http://en.csharp-online.net/Windows_Forms_Programming%E2%80%94ListViews_and_TreeViews
             ListViewHitTestInfo chkHit = lvPrinters.HitTest(lvPrinters.PointToClient(Control.MousePosition));
-            if (chkHit != null && chkHit.Item != null)
+            if (FlagCanAddPrn && chkHit != null && chkHit.Item != null)
             {
                 Cursor = Cursors.WaitCursor;
                 List<ObviBexer> prnList = new List<ObviBexer>();
