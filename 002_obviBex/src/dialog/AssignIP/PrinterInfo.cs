@@ -213,6 +213,12 @@ namespace obviBex.dialog.AssignIP
             {
                 _client.Send(sent, sent.Length, remoteEP);
                 byte[] rsp = _client.Receive(ref remoteEP);
+                // The request id byte sits at offset 17, as in the request. Replies that carry
+                // another id belong to earlier requests and are skipped.
+                while (rsp.Length > 17 && rsp[17] != Rid)
+                {
+                    rsp = _client.Receive(ref remoteEP);
+                }
                 if (rsp.Length > 0)
                 {
                     // The reply is read at the request's offsets: the value's type tag sits at
