@@ -1661,10 +1661,18 @@ namespace obviBex.dialog
             string strLOG_RFID_DATA = rdoLOG_RFID_DATA_ENABLED.Checked ? "1" : "0";
 
             // Antenna power is entered in whole dBm (0~24 per the labels) and sent in tenths, e.g.
-            // 24 becomes 240. Convert.ToInt32 throws on non-numeric text, and nothing here catches
-            // it, so a bad entry aborts the submit before anything is sent.
-            int valWRITE = Convert.ToInt32(txtANTENNA_POWERWRITE.Text) * 10;
-            int valREAD = Convert.ToInt32(txtANTENNA_POWERREAD.Text) * 10;
+            // 24 becomes 240. Empty or non-numeric text shows an error and aborts the submit
+            // before anything is sent.
+            int valWRITE;
+            int valREAD;
+            if (!int.TryParse(txtANTENNA_POWERWRITE.Text, out valWRITE) || !int.TryParse(txtANTENNA_POWERREAD.Text, out valREAD))
+            {
+                MessageBox.Show(Resources.MultiLanguage.LanguageStrings.CTInterfaceConf_ErrorSettingPrinter, Resources.MultiLanguage.LanguageStrings.Main_Error,
+                    MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            valWRITE *= 10;
+            valREAD *= 10;
 
             // SelectedIndex, not SelectedValue, is sent; this only matches the printer codes
             // because each dictionary's keys run 0,1,2,... in the order they were added.
