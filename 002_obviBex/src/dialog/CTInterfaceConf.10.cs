@@ -370,14 +370,15 @@ namespace obviBex.dialog {
 		#endregion
 		#region ObviBexer Network WPA/WPA2 Config
 		/// <summary>
-		/// The PSK length rule, 8 to 63 characters after trimming, applies whatever WPA
-		/// authentication is selected, so it is enforced even while the field is disabled.
+		/// The PSK length rule, 8 to 63 characters after trimming, applies only when WPA
+		/// authentication index 0 is selected, the index that enables the field.
 		/// </summary>
 		private String ValidateNStypeWPAWPA2Config() {
 			String message = "";
 
-			if (txtStypeWZ_AdvanceSha.Text.Trim().Length > 63
-				|| txtStypeWZ_AdvanceSha.Text.Trim().Length < 8) {
+			if (cboStypeWZ_WPAAuth.SelectedIndex == 0
+				&& (txtStypeWZ_AdvanceSha.Text.Trim().Length > 63
+				|| txtStypeWZ_AdvanceSha.Text.Trim().Length < 8)) {
 				return "Invalid PSK Key";
 			}
 			return message;
