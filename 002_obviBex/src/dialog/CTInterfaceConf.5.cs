@@ -255,7 +255,14 @@ namespace obviBex.dialog
         {
             string command = "";
             command = command + ((char) 27) + "A" + ((char) 27) + "W1";
-            byte[] adrBytes = System.Net.IPAddress.Parse(txtIPAddress.Text.Trim()).GetAddressBytes();
+            System.Net.IPAddress adr;
+            if (!System.Net.IPAddress.TryParse(txtIPAddress.Text.Trim(), out adr))
+            {
+                MessageBox.Show(LanguageStrings.CTInterfaceConf_ErrorSettingPrinter, LanguageStrings.Main_Error,
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            byte[] adrBytes = adr.GetAddressBytes();
             command = command + adrBytes[0].ToString("D3") + adrBytes[1].ToString("D3") +
                       adrBytes[2].ToString("D3") + adrBytes[3].ToString("D3");
             command = command + ((char) 27) + "Z";
@@ -267,7 +274,14 @@ namespace obviBex.dialog
         {
             string command = "";
             command = command + ((char) 27) + "A" + ((char) 27) + "W2";
-            byte[] adrBytes = System.Net.IPAddress.Parse(txtSubnetMask.Text.Trim()).GetAddressBytes();
+            System.Net.IPAddress adr;
+            if (!System.Net.IPAddress.TryParse(txtSubnetMask.Text.Trim(), out adr))
+            {
+                MessageBox.Show(LanguageStrings.CTInterfaceConf_ErrorSettingPrinter, LanguageStrings.Main_Error,
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            byte[] adrBytes = adr.GetAddressBytes();
             command = command + adrBytes[0].ToString("D3") + adrBytes[1].ToString("D3") +
                       adrBytes[2].ToString("D3") + adrBytes[3].ToString("D3");
             command = command + ((char) 27) + "Z";
@@ -279,7 +293,14 @@ namespace obviBex.dialog
         {
             string command = "";
             command = command + ((char) 27) + "A" + ((char) 27) + "W3";
-            byte[] adrBytes = System.Net.IPAddress.Parse(txtGateway.Text.Trim()).GetAddressBytes();
+            System.Net.IPAddress adr;
+            if (!System.Net.IPAddress.TryParse(txtGateway.Text.Trim(), out adr))
+            {
+                MessageBox.Show(LanguageStrings.CTInterfaceConf_ErrorSettingPrinter, LanguageStrings.Main_Error,
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            byte[] adrBytes = adr.GetAddressBytes();
             command = command + adrBytes[0].ToString("D3") + adrBytes[1].ToString("D3") +
                       adrBytes[2].ToString("D3") + adrBytes[3].ToString("D3");
             command = command + ((char) 27) + "Z";
