@@ -309,7 +309,7 @@ namespace obviBex.dialog
 			label68.Text = Resources.MultiLanguage.LanguageStrings.CTCIUSBIntfcSettingsDZ;
 			label29.Text = Resources.MultiLanguage.LanguageStrings.WLSWLSDZ;
 			label44.Text = Resources.MultiLanguage.LanguageStrings.ADIPaddressDZ;
-			label44.Text = Resources.MultiLanguage.LanguageStrings.CTInterfaceConf_SubnetMask;
+			label45.Text = Resources.MultiLanguage.LanguageStrings.CTInterfaceConf_SubnetMask;
 			label46.Text = Resources.MultiLanguage.LanguageStrings.CTInterfaceConf_DefaultGW;
 			// The SSID range of 1 to 32 characters appears again in label217 for the other
 			// wireless tab. The two captions are separate strings and must be kept in step by
