@@ -468,7 +468,16 @@ namespace obviBex.dialog
                 // value as-is.
                 if (!IPAddress.Equals(""))
                 {
-                    byte[] ip = System.Net.IPAddress.Parse(IPAddress).GetAddressBytes();
+                    byte[] ip;
+                    try
+                    {
+                        ip = System.Net.IPAddress.Parse(IPAddress).GetAddressBytes();
+                    }
+                    catch (FormatException ex)
+                    {
+                        MessageBox.Show(LanguageStrings.CTInterfaceConf_ErrorSettingPrinter + " : " + ex.Message);
+                        return;
+                    }
                     data = data + ip[0].ToString("D3") + ip[1].ToString("D3") + ip[2].ToString("D3") + ip[3].ToString("D3");
                     wlan.Ip_address = data;
                     SendCommand(wlan.getSingleCommand(3));
@@ -495,7 +504,16 @@ namespace obviBex.dialog
                 string IPAddress = txtWLAN_subnet.Text.Trim();
                 if (!IPAddress.Equals(""))
                 {
-                    byte[] ip = System.Net.IPAddress.Parse(IPAddress).GetAddressBytes();
+                    byte[] ip;
+                    try
+                    {
+                        ip = System.Net.IPAddress.Parse(IPAddress).GetAddressBytes();
+                    }
+                    catch (FormatException ex)
+                    {
+                        MessageBox.Show(LanguageStrings.CTInterfaceConf_ErrorSettingPrinter + " : " + ex.Message);
+                        return;
+                    }
                     data = data + ip[0].ToString("D3") + ip[1].ToString("D3") + ip[2].ToString("D3") + ip[3].ToString("D3");
                     wlan.Subnet_mask = data;
                     SendCommand(wlan.getSingleCommand(4));
@@ -521,7 +539,16 @@ namespace obviBex.dialog
                 string IPAddress = txtWLAN_gateway.Text.Trim();
                 if (!IPAddress.Equals(""))
                 {
-                    byte[] ip = System.Net.IPAddress.Parse(IPAddress).GetAddressBytes();
+                    byte[] ip;
+                    try
+                    {
+                        ip = System.Net.IPAddress.Parse(IPAddress).GetAddressBytes();
+                    }
+                    catch (FormatException ex)
+                    {
+                        MessageBox.Show(LanguageStrings.CTInterfaceConf_ErrorSettingPrinter + " : " + ex.Message);
+                        return;
+                    }
                     data = data + ip[0].ToString("D3") + ip[1].ToString("D3") + ip[2].ToString("D3") + ip[3].ToString("D3");
                     wlan.Default_gateway = data;
                     SendCommand(wlan.getSingleCommand(5));
@@ -671,10 +698,10 @@ namespace obviBex.dialog
             string data = "";
             if (printer.Model.Equals(ObviBexer.CL4NXSeries))
             {
-                // int.Parse throws on empty or non-numeric text. The CL4NX range accepted here is
+                // Empty or non-numeric text is rejected. The CL4NX range accepted here is
                 // 0 to 600.
-                int intValue = int.Parse(txtFtpTimeout.Text.Trim());
-                if ((intValue > 600) || (intValue < 0))
+                int intValue;
+                if (!int.TryParse(txtFtpTimeout.Text.Trim(), out intValue) || (intValue > 600) || (intValue < 0))
                 {
                     MessageBox.Show(LanguageStrings.CTICIncTimValueDZ, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -720,10 +747,10 @@ namespace obviBex.dialog
             string data = "";
             if (printer.Model.Equals(ObviBexer.CL4NXSeries))
             {
-                int nIntRange = int.Parse(txtLPDTimeout.Text.Trim());
+                int nIntRange;
                 // The CL4NX LPD timeout must be between 10 and 900, although the older models only
                 // enforce a floor of 30.
-                if ((nIntRange > 900) || (nIntRange < 10))
+                if (!int.TryParse(txtLPDTimeout.Text.Trim(), out nIntRange) || (nIntRange > 900) || (nIntRange < 10))
                 {
                     MessageBox.Show(LanguageStrings.CTICIncTimValueDZ, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
