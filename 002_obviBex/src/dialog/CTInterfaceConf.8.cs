@@ -336,7 +336,7 @@ namespace obviBex.dialog
 
                 if (security > 1)
                 {
-                    if (this.radioWPA.Checked)
+                    if (security < 4 && this.radioWPA.Checked)
                     {
                         value = this.txtAdvancedKey.Text;
                         if (value.Length == 0) throw new Exception("PSK Key cannot be empty!");
@@ -521,7 +521,7 @@ namespace obviBex.dialog
                     break;
                 case "3":
                     detail = detail + "EAP_VERIFY:" + verify + Environment.NewLine;
-                    detail = detail + "EAP_PRIVATEKEY:" + this.txtEAPPrivateKey.Text + Environment.NewLine;
+                    detail = detail + "EAP_PRIVATEKEY:" + CommonUtilities.CL4NXEncode(this.txtEAPPrivateKey.Text) + Environment.NewLine;
                     break;
                 case "4":
                     detail = detail + "INNER_TTLS:" + this.cbEAPInner.SelectedValue + Environment.NewLine;
