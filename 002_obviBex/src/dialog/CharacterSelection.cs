@@ -340,11 +340,10 @@ namespace obviBex.dialog
                 {
                     uniChar[i] = 32;
                 }
-                else
+                else if (unicharStr[i].Length > 0)
                 {
                     // A one-character ASCII string gives one byte equal to its code, e.g. "A" ->
-                    // 65. An empty cell would give an empty array here, which is why
-                    // dgvCharacters_MouseUp deselects the two empty last-row cells.
+                    // 65. Empty cells are skipped here and in the min/max scan below.
                     byte[] unicharIntStr = Encoding.ASCII.GetBytes(unicharStr[i]);
                     uniChar[i] = Int32.Parse(unicharIntStr[0].ToString());
                 }
@@ -352,6 +351,10 @@ namespace obviBex.dialog
 
             for (int i = 0; i < uniChar.Length; i++)
             {
+                if (unicharStr[i].Length == 0)
+                {
+                    continue;
+                }
                 if (uniChar[i] < first)
                 {
                     first = uniChar[i];
