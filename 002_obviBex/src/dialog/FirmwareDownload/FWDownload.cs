@@ -577,12 +577,12 @@ namespace obviBex.dialog.FirmwareDownload
             
             DialogResult dialogResult = MessageBox.Show(LanguageStrings.FWDownload_LM_ConfirmDwn, LanguageStrings.Main_Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-            // Running threads are stopped whether or not the user confirms. A previous run is
-            // always ended once this dialog has been answered.
-            ThreadPoolList.KillAllThreads();
-
+            // Running threads are stopped only when the user confirms. A previous run is
+            // ended once this dialog has been answered with Yes.
             if (dialogResult == System.Windows.Forms.DialogResult.Yes)
             {
+                ThreadPoolList.KillAllThreads();
+
                 // GZ and GY412 skip the FirmwareCheck dialog, as do HR2, CL4NX, S84EX and S86EX.
                 // For these models downFirmware is set to "OK" directly.
                 if (selectedPrinter.Model != ObviBexer.GZSeries && selectedPrinter.Model != ObviBexer.GY412)
@@ -666,12 +666,11 @@ namespace obviBex.dialog.FirmwareDownload
                             SendFirmwareFile SFFile = null;
 
                             // With several files, each file's own folder is passed. With a single
-                            // file, directoryInfo is passed, which is the parent folder of the
-                            // last file picked in the browse dialog.
+                            // file, the folder of that file is passed.
                             if (updateFiles.Count > 1)
                                 SFFile = new SendFirmwareFile(printers[i], localFilepath, i, updateFiles, this, parent, Istiff);
                             else
-                                SFFile = new SendFirmwareFile(printers[i], directoryInfo, i, updateFiles, this, parent, Istiff);
+                                SFFile = new SendFirmwareFile(printers[i], new DirectoryInfo(localFilepath[0]), i, updateFiles, this, parent, Istiff);
                             ThreadPoolList.AddPoolThread(SFFile);
                         }
                         else
@@ -929,18 +928,17 @@ namespace obviBex.dialog.FirmwareDownload
 
         /// <summary>
         /// Only asks the user when threads are running. OK stops them and lets the form close.
-        /// Cancel on the prompt skips this block, so the close is not cancelled here.
+        /// Cancel on the prompt cancels the close.
         /// </summary>
         protected override void onExit(FormClosingEventArgs e)
         {
             // Ask for user input, whether he wants to abort firmware download  
-            if (this.ThreadPoolList != null && this.ThreadPoolList.RunningThreadCnt > 0 &&
-                DialogResult.OK == MessageBox.Show(LanguageStrings.FWDownload_LM_StillDownloading + LanguageStrings.FWDownload_LM_ConfirmAbort,
+            if (this.ThreadPoolList != null && this.ThreadPoolList.RunningThreadCnt > 0)
+            {
+                if (DialogResult.OK == MessageBox.Show(LanguageStrings.FWDownload_LM_StillDownloading + LanguageStrings.FWDownload_LM_ConfirmAbort,
                                                     LanguageStrings.FWDownload_LM_AbortFWDwn,
                                                     MessageBoxButtons.OKCancel,
                                                     MessageBoxIcon.Warning))
-            {
-                if (this.ThreadPoolList != null && this.ThreadPoolList.RunningThreadCnt > 0)
                     this.ThreadPoolList.KillAllThreads();
                 else
                     e.Cancel = true;
