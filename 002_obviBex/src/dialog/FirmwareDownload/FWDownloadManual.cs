@@ -66,6 +66,7 @@ namespace obviBex.dialog.FirmwareDownload {
 		public FWDownloadManual(ObviBexer printer, int mode) {
 			this.printer = printer;
 			this.mode = mode;
+			closeForm_flag = false;
 			InitializeComponent();
 			// The worker thread invokes this delegate so that updateDownloadStatus runs on the UI
 			// thread.
@@ -878,7 +879,11 @@ namespace obviBex.dialog.FirmwareDownload {
 				}
 				// Invoke blocks the worker until the dialog has handled the status update on the
 				// UI thread.
-				parent.Invoke(parent.m_DelegateFWDownloadStatus, new Object[] { true });
+				try {
+					parent.Invoke(parent.m_DelegateFWDownloadStatus, new Object[] { true });
+				} catch (ObjectDisposedException) {
+				} catch (InvalidOperationException) {
+				}
 			}
 
 			/// <summary>
