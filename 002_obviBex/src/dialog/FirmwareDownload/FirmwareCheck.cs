@@ -250,8 +250,10 @@ namespace obviBex.dialog.FirmwareDownload
                 if (datax.Length > 0)
                 {
                     string lastword = datax[datax.Length - 1];
-                    // Both prefixes are cut before either is tested, so every file name needs at
-                    // least 11 characters or Substring throws ArgumentOutOfRangeException.
+                    // Both prefixes are cut before either is tested, so file names shorter than
+                    // 11 characters are skipped.
+                    if (lastword.Length < 11)
+                        continue;
                     string firstEightWords = lastword.Substring(0, 8);
                     string firstElevenWords = lastword.Substring(0, 11);
 
@@ -301,9 +303,9 @@ namespace obviBex.dialog.FirmwareDownload
                             else
                                 break;
 
-                            // A match at position 0 is not taken here, and the name must leave 11
-                            // characters from the match or Substring throws.
-                            if (indexx > 0)
+                            // A match at position 0 is not taken here, nor a match that leaves
+                            // fewer than 11 characters in the name.
+                            if (indexx > 0 && lastword.Length - indexx >= 11)
                             {
                                 string firstEightWordsx = lastword.Substring(indexx, 8);
                                 string firstElevenWordsx = lastword.Substring(indexx, 11);
