@@ -97,6 +97,8 @@ namespace obviBex.dialog.FirmwareDownload
 
             SerialComm comm = null;
 
+            FileStream fs = null;
+
             try
             {
                 //first command to the printer through Serial Port
@@ -133,7 +135,7 @@ namespace obviBex.dialog.FirmwareDownload
                     comm = new SerialComm();
                     comm.init(this.printer.SerialCommSetting);
 
-                    FileStream fs = File.OpenRead(fwFileName);
+                    fs = File.OpenRead(fwFileName);
                     BinaryReader br = new BinaryReader(fs);
 
                     int blocksize = 256;
@@ -279,6 +281,10 @@ namespace obviBex.dialog.FirmwareDownload
                 {
                     comm.close();
                 }
+                if (fs != null)
+                {
+                    fs.Close();
+                }
             }
 
             // The last thread to finish re-enables the start button and hides the overall progress
@@ -398,6 +404,8 @@ namespace obviBex.dialog.FirmwareDownload
 
             TcpClient nwsocket = null;
 
+            FileStream fs = null;
+
             try
             {
                 System.Net.NetworkInformation.Ping myPing = new System.Net.NetworkInformation.Ping();
@@ -478,7 +486,7 @@ namespace obviBex.dialog.FirmwareDownload
                     {
                         Thread.Sleep(CTDownloadDelays[1]);
 
-                        FileStream fs = new FileStream(this.fwFileName,
+                        fs = new FileStream(this.fwFileName,
                                                        FileMode.Open,
                                                        FileAccess.Read,
                                                        FileShare.Read);
@@ -608,6 +616,10 @@ namespace obviBex.dialog.FirmwareDownload
                 if (nwsocket != null)
                 {
                     nwsocket.Close();
+                }
+                if (fs != null)
+                {
+                    fs.Close();
                 }
             }
 
