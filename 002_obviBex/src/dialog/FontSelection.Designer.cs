@@ -471,6 +471,8 @@ namespace obviBex.dialog
 			// https://stackoverflow.com/questions/142524/open-folderbrowserdialog-on-top-of-all-windows
 			var form = new Form { TopMost = true };
 		
+			try
+			{
 			if (dlg.ShowDialog(form)==DialogResult.OK)
 			{
 				dlg.RootFolder = Environment.SpecialFolder.MyComputer;
@@ -501,6 +503,16 @@ namespace obviBex.dialog
 				{
 					TopMost = true;
 				});
+			}
+			}
+			catch (ObjectDisposedException)
+			{
+				// dialog was closed while the folder browser was open
+			}
+			catch (InvalidOperationException)
+			{
+				if (IsHandleCreated && !IsDisposed)
+					throw;
 			}
 		}
 
