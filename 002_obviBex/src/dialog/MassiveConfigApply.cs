@@ -220,9 +220,16 @@ namespace obviBex.dialog
                     this.ConfigLoadedModel = "";
                     if (File.Exists(openFileDialog.FileName))
                     {
-                        this.ConfigLoadedModel = MassiveConfigApply.GetModelFromConfigFile(openFileDialog.FileName);
-                        GroupBox configGroup = this.groupBoxConfigfile;
-                        configGroup.Text = configGroup.Text + " [" + this.ConfigLoadedModel + "]";
+                        try
+                        {
+                            this.ConfigLoadedModel = MassiveConfigApply.GetModelFromConfigFile(openFileDialog.FileName);
+                            GroupBox configGroup = this.groupBoxConfigfile;
+                            configGroup.Text = configGroup.Text + " [" + this.ConfigLoadedModel + "]";
+                        }
+                        catch (XmlException ex)
+                        {
+                            MessageBox.Show(ex.Message, LanguageStrings.Main_Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        }
                     }
                 }
             }
@@ -241,16 +248,22 @@ namespace obviBex.dialog
             // With no resolver, external DTDs and entities referenced by the file are not fetched.
             xmlTextReader.XmlResolver = null;
             string result = "";
-            while (xmlTextReader.Read())
+            try
             {
-                if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name.ToLower() == "model")
+                while (xmlTextReader.Read())
                 {
-                    while (xmlTextReader.MoveToNextAttribute()) { }
-                    result = xmlTextReader.Value;
-                    break;
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name.ToLower() == "model")
+                    {
+                        while (xmlTextReader.MoveToNextAttribute()) { }
+                        result = xmlTextReader.Value;
+                        break;
+                    }
                 }
             }
-            xmlTextReader.Close();
+            finally
+            {
+                xmlTextReader.Close();
+            }
             return result;
         }
 
