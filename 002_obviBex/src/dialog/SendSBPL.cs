@@ -69,6 +69,7 @@ namespace obviBex.dialog
         private string sbpl = "";
         private string message = "";
         private List<ObviBexer> printers;
+        private readonly object updateLock = new object();
 
         public SendSBPL(List<ObviBexer> printers, string sbpl, MBInterfaceConfig parent)
         {
@@ -91,9 +92,14 @@ namespace obviBex.dialog
         /// </summary>
         public void updateMessage(string temp)
         {
-            this.message += temp;
-            count++;
-            if (count == printers.Count)
+            bool done;
+            lock (updateLock)
+            {
+                this.message += temp;
+                count++;
+                done = count == printers.Count;
+            }
+            if (done)
             {
                 parent.Invoke(parent.m_DelegateChangeCursor, Cursors.Default);
                 parent.Invoke(parent.m_DelegateShowMessage, message);
