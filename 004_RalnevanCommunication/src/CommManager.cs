@@ -613,7 +613,7 @@ namespace Ralnevan.Communication
 		{
 			try
 			{
-				string io= string.Format( "a,b=fs.format('/card') print(errno[b])", path );
+				string io= string.Format( "a,b=fs.format('{0}') print(errno[b])", EscapeLuaString(path) );
 
 				Transaction t = new Transaction( Message.CommandLuaExecute( io ) );
 				t.Execute( _port );
