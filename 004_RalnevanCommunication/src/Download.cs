@@ -111,9 +111,13 @@ namespace Ralnevan.Communication
                         {
                             throw new CommunicationException("Missing remote file length.");
                         }
-                        // A failed info transaction leaves totalLen at 0, so only open and close
-                        // are sent and an empty local file is written.
+                        // A failed info transaction is reported as an error and no local file
+                        // is written.
                         totalLen = int.Parse(mParse.Groups[3].Value);
+                    }
+                    else
+                    {
+                        throw new CommunicationException("Failed to get remote file info.");
                     }
                     swGetFileLen.Stop();
 
