@@ -361,9 +361,9 @@ namespace Ralnevan.Communication.Ports
 
 		public void Send(string data) 
 		{
-			// Waits until the pending output plus this string fits in the write buffer; the loop
-			// does not sleep.
-			while ((_port.BytesToWrite + data.Length) >= _port.WriteBufferSize)
+			// Waits until the pending output plus this string fits in the write buffer, or until
+			// the buffer is empty for a longer string; the loop does not sleep.
+			while (_port.BytesToWrite > 0 && (_port.BytesToWrite + data.Length) >= _port.WriteBufferSize)
 			{
                 base.LogMessage(string.Format("#{0} {1} Send string waitloop.",_portName, DateTime.Now));	
 			}
