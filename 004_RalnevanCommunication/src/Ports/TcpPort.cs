@@ -119,7 +119,7 @@ namespace Ralnevan.Communication.Ports
                 // With the default timeout the connect blocks until the operating system gives up.
                 if (_connectTimeout == -1)
                 {
-                    _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                    _socket = new Socket(_hostIp.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
                     _socket.Connect(_hostIp, _hostPort);
                 }
                 else
@@ -155,7 +155,7 @@ namespace Ralnevan.Communication.Ports
         public static Socket ConnectToserver(IPEndPoint endPoint, int timeoutMs)
         {
             // Create a TCP/IP socket.
-            Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            Socket s = new Socket(endPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
             // Try to connect.
             try
             {
@@ -260,7 +260,7 @@ namespace Ralnevan.Communication.Ports
 
                 // Re-arming only while connected ends the chain after a disconnect or a remote
                 // close.
-                if (_socket.Connected)
+                if (bytesRead > 0 && _socket.Connected)
                     _receiveAsyncResult = _socket.BeginReceive(state.Buffer, 0, state.Buffer.Length, 0, new AsyncCallback(ReceiveCallback), state);
             }
             catch (Exception)
@@ -454,10 +454,10 @@ namespace Ralnevan.Communication.Ports
             port = -1;
             System.Text.RegularExpressions.Match ipMatch;
             // Matches the first dotted quad with up to 3 digits per part, so values over 255 are
-            // accepted; the port is limited to 4 digits.
+            // accepted; the port is limited to 5 digits.
             ipMatch = System.Text.RegularExpressions.Regex.Match(
                 tcpConnStr,
-                @"\b(\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3})\:*(\d{1,4})*\b",
+                @"\b(\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3})\:*(\d{1,5})?\b",
                 System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
             if (ipMatch.Success)
