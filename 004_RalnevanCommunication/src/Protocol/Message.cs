@@ -155,8 +155,8 @@ namespace Ralnevan.Communication.Protocol
             }
             // Convert fileHandle to string.
             List<byte> packet = new List<byte>();
-            // The handle is not zero padded here, so 5 is sent as "5" and -1 as "-1".
-            packet.AddRange(Encoding.UTF8.GetBytes(String.Format("{0}", fileHandle.ToString())));
+            // The handle is zero padded to two characters, so 5 is sent as "05" and -1 as "-1".
+            packet.AddRange(Encoding.UTF8.GetBytes(fileHandle < 0 ? fileHandle.ToString() : fileHandle.ToString("D2")));
 
             // Convert data to string.
             packet.AddRange(data);
@@ -192,8 +192,8 @@ namespace Ralnevan.Communication.Protocol
             }
             // Convert fileHandle to string.
             List<byte> packet = new List<byte>();
-            // Example: handle -1, count 996 gives "-1996"; count 8 gives "-1008".
-            packet.AddRange(Encoding.UTF8.GetBytes(String.Format("{0}{1:D3}", fileHandle.ToString(), readNum)));
+            // Example: handle -1, count 996 gives "-1996"; handle 5, count 8 gives "05008".
+            packet.AddRange(Encoding.UTF8.GetBytes(String.Format("{0}{1:D3}", fileHandle < 0 ? fileHandle.ToString() : fileHandle.ToString("D2"), readNum)));
 
             // Return File Read message.
             return new Message(enumCommand.cmdFileRead, packet.ToArray());
@@ -220,8 +220,8 @@ namespace Ralnevan.Communication.Protocol
             }
             // Convert fileHandle to string.
             List<byte> packet = new List<byte>();
-            // Example: handle -1 gives payload "-1".
-            packet.AddRange(Encoding.UTF8.GetBytes(String.Format("{0}", fileHandle.ToString())));
+            // Example: handle -1 gives payload "-1", handle 5 gives "05".
+            packet.AddRange(Encoding.UTF8.GetBytes(fileHandle < 0 ? fileHandle.ToString() : fileHandle.ToString("D2")));
 
             // Return File Close message.
             return new Message(enumCommand.cmdFileClose, packet.ToArray());
@@ -627,6 +627,10 @@ namespace Ralnevan.Communication.Protocol
             if (data != null)
             {
                 len = data.Length;
+            }
+            if (len > 999)
+            {
+                throw new ApplicationException("Protocol error: data length must fit in three digits.");
             }
 
             // Header is "#!", the command and the payload length as three digits; e.g. 5 data
