@@ -97,7 +97,8 @@ namespace Ralnevan.Communication.Protocol
 			finally
 			{
 				port.UnLock( portKey );
-                _replyNotification.Close();
+                if (_replyNotification != null)
+                    _replyNotification.Close();
 			}
 		}
 
