@@ -117,7 +117,7 @@ namespace Ralnevan.Communication.Network
         {
             ScanInfo info = new ScanInfo() { IP = localhost, Timeout = timeout, Callback = callback };
 
-            ParameterizedThreadStart ts = new ParameterizedThreadStart(DoScan);
+            ParameterizedThreadStart ts = new ParameterizedThreadStart(DoScanInBackground);
             Thread t = new Thread(ts);
             // 设置为后台线程
             t.IsBackground = true;
@@ -125,6 +125,18 @@ namespace Ralnevan.Communication.Network
             // language.
             t.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             t.Start(info);
+        }
+
+        private static void DoScanInBackground(object scaninfo)
+        {
+            try
+            {
+                DoScan(scaninfo);
+            }
+            catch (ApplicationException)
+            {
+                // No caller waits on this thread, so a failed background scan simply ends here.
+            }
         }
 
         private static void ReceiveCallback(IAsyncResult ar)
