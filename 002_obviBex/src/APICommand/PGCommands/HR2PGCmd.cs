@@ -25,13 +25,13 @@ namespace obviBex.APICommand.PGCommands
             kanjiCode = setKey(configDict.KanjiCodeDict, configDict.KanjiCode);
             initialFeed = setKey(configDict.InitialFeedDict, configDict.InitialFeed);
             characterPitch = setKey(configDict.ProportionPitchDict, configDict.ProportionPitch);
-            // The size and offset values are parsed as doubles and scaled by DensityFactor.
-            // double.Parse throws on text that is not numeric and follows the current culture's
-            // decimal separator.
-            labelHeight = "" + double.Parse(configDict.LabelHeight) * configDict.DensityFactor;
-            labelWidth = "" + double.Parse(configDict.LabelWidth) * configDict.DensityFactor;
-            verticalStart = "" + double.Parse(configDict.VerticalStart) * configDict.DensityFactor;
-            horizontalStart = "" + double.Parse(configDict.HorizontalStart) * configDict.DensityFactor;
+            // The size and offset values go through the setters below, which scale them by
+            // DensityFactor and store them as hex. double.Parse throws on text that is not
+            // numeric and follows the current culture's decimal separator.
+            setLabelHeight(configDict.LabelHeight);
+            setLabelWidth(configDict.LabelWidth);
+            setVerticalStart(configDict.VerticalStart);
+            setHorizontalStart(configDict.HorizontalStart);
             buzzer = setKey(configDict.BuzzerSoundDict, configDict.BuzzerSound);
         }
 

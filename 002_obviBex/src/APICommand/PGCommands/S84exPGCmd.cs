@@ -33,12 +33,12 @@ namespace obviBex.APICommand.PGCommands
             this.initialFeed = setKey(configDict.InitialFeedDict, configDict.InitialFeed);
             this.characterPitch = setKey(configDict.ProportionPitchDict, configDict.ProportionPitch);
 
-            // The constructor keeps the scaled size as plain decimal text, so 50 at a
-            // DensityFactor of 8 gives "400". The setters below store hex text instead.
-            this.labelHeight = "" + (double.Parse(configDict.LabelHeight) * configDict.DensityFactor); 
-            this.labelWidth = "" + (double.Parse(configDict.LabelWidth) * configDict.DensityFactor);
-            this.verticalStart = "" + (double.Parse(configDict.VerticalStart) * configDict.DensityFactor);
-            this.horizontalStart = "" + (double.Parse(configDict.HorizontalStart) * configDict.DensityFactor);
+            // The sizes go through the setters below, so 50 at a DensityFactor of 8 is stored
+            // as the hex text "0190".
+            setLabelHeight(configDict.LabelHeight);
+            setLabelWidth(configDict.LabelWidth);
+            setVerticalStart(configDict.VerticalStart);
+            setHorizontalStart(configDict.HorizontalStart);
 
             this.buzzer = setKey(configDict.BuzzerSoundDict, configDict.BuzzerSound);
             // Power saving is copied as given, without a dictionary lookup.
