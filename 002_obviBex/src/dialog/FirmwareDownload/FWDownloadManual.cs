@@ -499,6 +499,7 @@ namespace obviBex.dialog.FirmwareDownload {
 			StreamReader reader = new StreamReader(filename);
 
 			byte[] buffer = CommonUtilities.ReadFully(reader.BaseStream, 0);
+			reader.Close();
 			Thread thread = null;
 			SendFile sf = new SendFile(this, printer, buffer);
 			thread = new Thread(sf.sendCmdFile);

@@ -153,6 +153,7 @@ namespace obviBex.dialog.FirmwareDownload
                 }
 
                  } while (data.Length != 0 && data.Length >= DataLen);
+                reader.Close();
 
                 statusStr = LanguageStrings.FWDownload_LM_FWDone + " " + printer.PsName;
                 if (parent.Created)

@@ -232,6 +232,7 @@ namespace obviBex.dialog.FirmwareDownload
                         if (bytes.Length == 0 || bytes.Length < bytesToRead)
                             break;
                     }
+                    fs.Close();
 
                     message = LanguageStrings.FWDownload_LM_Writing + " " + f.Substring(f.LastIndexOf('\\') + 1) + " " + LanguageStrings.FWDownload_LM_IntoFlash;//"Writing " + " into Printer Flash memory";
                     parent.BeginInvoke(parent.fSetProgressRemark, new object[] { index, message });
