@@ -1,3 +1,4 @@
+using System;
 using System.Text;
 using Ralnevan.Communication.Ports;
 using Ralnevan.Communication.Protocol;
@@ -18,6 +19,14 @@ namespace Libraries.Tests
             Assert.Equal("#!LE030" + "69E3" + "print(fs.devInfo('/ffs').free)", Frame(Message.CommandLuaExecute("print(fs.devInfo('/ffs').free)")));
             // An empty payload is the header alone, with no checksum field.
             Assert.Equal("#!LE000", Frame(Message.CommandLuaExecute(null)));
+            // The length field has three digits: a longer payload is refused, not framed with four.
+            Assert.Throws<ApplicationException>(() => Frame(Message.CommandLuaExecute(new string('x', 1000))));
+        }
+
+        [Fact]
+        public void FileWriteSendsTheHandleAsTwoDigits()
+        {
+            Assert.Equal("#!FW004764305ab", Frame(Message.CommandFileWrite(5, Encoding.UTF8.GetBytes("ab"))));
         }
 
         [Fact]
@@ -44,6 +53,8 @@ namespace Libraries.Tests
             Assert.Equal(-1, port);
             Assert.True(TcpPort.TryParseConnectionString("127.0.0.2:9100", out ip, out port));
             Assert.Equal(9100, port);
+            Assert.True(TcpPort.TryParseConnectionString("tcp://127.0.0.1:19100", out ip, out port));
+            Assert.Equal(19100, port);
             Assert.False(TcpPort.TryParseConnectionString("COM3", out ip, out port));
         }
 
