@@ -301,17 +301,19 @@ namespace obviBex.Tests
 
             app.Do(() => tree.SelectedNode = tree.Nodes[0]);
             ObviBexer p = AddLan("t1-moved", "127.0.0.18");
-            TreeNode pn = Node("t1-moved");
-            app.Do(() =>
-            {
-                Rectangle b = folder.Bounds;
-                Point at = tree.PointToScreen(new Point(b.X + 4, b.Y + b.Height / 2));
-                App.Invoke(app.Main, "treeView_DragDrop", tree,
-                    new DragEventArgs(new DataObject(pn), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
-            });
+            Drop(Node("t1-moved"), folder);
             Assert.Same(folder, app.Do(() => Node("t1-moved").Parent));
             Assert.Equal("t1-line", p.TreeFolder);
             Assert.Equal("1", p.FolderLevel);
+
+            // dropped onto a printer in the folder, a printer is filed into that folder; a folder dropped onto itself stays
+            app.Do(() => tree.SelectedNode = tree.Nodes[0]);
+            ObviBexer q = AddLan("t1-moved-too", "127.0.0.17");
+            Drop(Node("t1-moved-too"), Node("t1-moved"));
+            Assert.Same(folder, app.Do(() => Node("t1-moved-too").Parent));
+            Assert.Equal("t1-line", q.TreeFolder);
+            Drop(folder, folder);
+            Assert.Same(tree.Nodes[0], app.Do(() => folder.Parent));
 
             app.Do(() => tree.SelectedNode = folder);
             app.Call(app.Main, "OnDeleteFolderLinkClick");
@@ -457,6 +459,7 @@ namespace obviBex.Tests
             }
             Assert.Equal("", Preferences.loadPreferences().ExternalProfileName);
             Assert.Equal(LanguageStrings.Main_Main, app.Do(() => app.Main.Text));
+
         }
 
         // ---- rules -----------------------------------------------------------------------------
@@ -551,6 +554,18 @@ namespace obviBex.Tests
             ObviBexer p = Printer(name, ip);
             app.Do(() => app.Main.addNewPrinter(p));
             return p;
+        }
+
+        /// <summary>Drops node onto the middle of onto's label, as a drag with the mouse ends.</summary>
+        void Drop(TreeNode node, TreeNode onto)
+        {
+            app.Do(() =>
+            {
+                Rectangle b = onto.Bounds;
+                Point at = tree.PointToScreen(new Point(b.X + 4, b.Y + b.Height / 2));
+                App.Invoke(app.Main, "treeView_DragDrop", tree,
+                    new DragEventArgs(new DataObject(node), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
+            });
         }
 
         static readonly Dictionary<string, PrinterStandIn.Printer> standIns = new Dictionary<string, PrinterStandIn.Printer>();
