@@ -460,6 +460,27 @@ namespace obviBex.Tests
             Assert.Equal("", Preferences.loadPreferences().ExternalProfileName);
             Assert.Equal(LanguageStrings.Main_Main, app.Do(() => app.Main.Text));
 
+            // an external profile that is not XML: the local profile and its printers stay in force and are saved
+            File.WriteAllText(file, "<Profile><Printer PsName=\"x\"");
+            string local = App.Get<string>(app.Main, "LocalProfileName"), saved = File.Exists(local) ? File.ReadAllText(local) : null;
+            AddLan("t1-kept", "127.0.0.15");
+            try
+            {
+                t = Run("useExtraToolStripMenuItem_Click");
+                app.ChooseFile(file);
+                Assert.True(t.Wait(10000));
+                Assert.NotNull(Node("t1-kept"));
+                Assert.True(app.Do(() => add.Enabled));
+                app.Call(app.Main, "CloseProfile");   // saves the profile in force
+                Assert.Contains("PsName=\"t1-kept\"", File.ReadAllText(local));
+            }
+            finally
+            {
+                if (saved != null) File.WriteAllText(local, saved); else File.Delete(local);
+                app.Call(app.Main, "OpenProfile", local);
+                app.Call(app.Main, "closeExternalProfileToolStripMenuItem_Click", null, EventArgs.Empty);
+                before = app.Do(() => tree.Nodes[0].Nodes.Cast<TreeNode>().Where(n => n.Name != "t1-kept").ToArray());
+            }
         }
 
         // ---- rules -----------------------------------------------------------------------------
