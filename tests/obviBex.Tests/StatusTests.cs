@@ -226,6 +226,9 @@ namespace obviBex.Tests
                 {
                     prefs.WebServiceIP = new Preferences().WebServiceIP.Replace("127.0.0.1", "127.0.0.20");   // App.config's address
                     timer.SetValue(app.Main, new System.Timers.Timer());   // as Main makes it when the preferences have the monitor on
+                    // a printer that does not answer, listed first, does not keep the next one from being reported
+                    ObviBexer none = Add(ObviBexer.CL4NXSeries, "t2-remote-none", "127.0.0.29");
+                    Click(Menu(none, LanguageStrings.DZEnableRemoteStatusMonitor)).Wait();
                     ObviBexer p = Add(ObviBexer.CL4NXSeries, "t2-remote", "127.0.0.24");
                     Click(Menu(p, LanguageStrings.DZEnableRemoteStatusMonitor)).Wait();
                     App.Invoke(app.Main, "_timer_Elapsed", null, null);   // the timer's tick, on its own thread
