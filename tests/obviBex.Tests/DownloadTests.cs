@@ -278,6 +278,27 @@ namespace obviBex.Tests
         }
 
         [Fact]
+        public void GY412OpensTheFirmwareFormAndAFolderOrTheRootAsksForAPrinter()
+        {
+            Add(ObviBexer.GY412, "127.0.0.44");
+            Task run = Handler("firmwareDownloadToolStripMenuItem_Click");
+            Mode(false);
+            Press(app.WaitForm<FWDownload>(), "btnExit");
+            Assert.True(run.Wait(10000));
+
+            app.Do(() => tree.SelectedNode = tree.Nodes[0]);
+            Handler("firmwareDownloadToolStripMenuItem_Click").Wait();
+            Message(LanguageStrings.Main_SelPrn4FWDwn);
+            app.Call(app.Main, "OnCreateFolderLinkClick");
+            TreeNode folder = app.Do(() => tree.Nodes[0].Nodes.Cast<TreeNode>().Except(before).Single(n => n.Tag == null));
+            app.Do(() => tree.SelectedNode = folder);
+            Exception thrown = Record.Exception(() => Handler("toolStripButton8_Click").Wait());
+            app.Do(() => folder.Remove());
+            Assert.Null(thrown);
+            Until(() => Messages().Count(m => m == LanguageStrings.Main_SelPrn4FWDwn) == 2, 10000, () => string.Join(" | ", Messages()));
+        }
+
+        [Fact]
         public void BootModeChecksTheVersionThenSendsEachFileAfterStart()
         {
             PrinterStandIn.Printer sp = StandIn("CL Series", "127.0.0.43");
@@ -301,6 +322,18 @@ namespace obviBex.Tests
 
             Assert.Equal(new[] { fw }, Firmware(sp));
             Assert.Contains(LanguageStrings.BFWRecAcknDZ, app.Do(() => F<TextBox>(f, "txtProgress").Text));
+
+            // a file name shorter than 11 characters, listed first, gives no version and is passed over
+            add = Click(f, "btnAdd");
+            app.ChooseFile(Save("boot/fw.bin", Data(100, 11)));
+            add.Wait();
+            app.Do(() => F<ListBox>(f, "lstFiles").SelectedIndex = 1);
+            Press(f, "btnUp");
+            start = Click(f, "btnStartDownload");
+            check = app.WaitForm<FirmwareCheck>();
+            Assert.Equal("05.00.09.00", app.Do(() => F<TextBox>(check, "txtDownloadingFirmware").Text));
+            Press(check, "butCancel");
+            start.Wait();
             Press(f, "btnExit");
             Assert.True(run.Wait(10000));
         }
@@ -475,6 +508,35 @@ namespace obviBex.Tests
             Assert.Contains("T4BITMAP", written);
             Assert.Contains(Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(ttf.Value)), written);
             // the dialog keeps itself open while its worker still runs
+            app.WaitFor(() => !F<Thread>(f, "myThread").IsAlive);
+            Press(f, "btnClose");
+            Assert.True(run.Wait(10000));
+        }
+
+        [Fact]
+        public void CL4NXStoresEachTrueTypeFontOfTheList()
+        {
+            PrinterStandIn.Printer sp = StandIn("CL4NX Series", "127.0.0.46");
+            Add(ObviBexer.CL4NXSeries, "127.0.0.46");
+            string[] fonts = Utils.FontUtil.getFontMap().Where(e => e.Key.StartsWith("DejaVu")).OrderBy(e => new FileInfo(e.Value).Length).Take(2).Select(e => e.Key).ToArray();
+
+            Task run = Handler("fontDownloadToolStripMenuItem_Click");
+            FontDownload f = app.WaitForm<FontDownload>();
+            foreach (string font in fonts)
+            {
+                Task adding = Task.Run(() => app.Do(() => F<ContextMenu>(f, "addMenu").MenuItems[0].PerformClick()));
+                FontSelection ts = app.WaitForm<FontSelection>();
+                app.Do(() =>
+                {
+                    F<ListView>(ts, "listView").Items.Cast<ListViewItem>().First(i => i.Text == font).Selected = true;
+                    F<ComboBox>(ts, "cbValue").Text = font == fonts[0] ? "a" : "b";
+                });
+                Press(ts, "button1");
+                adding.Wait();
+            }
+            Confirm<ConfirmDownload>(f, "btnDownload", "button1", false);
+            Message(LanguageStrings.FontDownloadCommand_FontDownloadSuccessful, 120000);
+            Assert.Equal(fonts.OrderBy(n => n), Directory.GetFiles(Path.Combine(sp.StateDir, "memory", "nx-1")).Select(Path.GetFileName).OrderBy(n => n));
             app.WaitFor(() => !F<Thread>(f, "myThread").IsAlive);
             Press(f, "btnClose");
             Assert.True(run.Wait(10000));
