@@ -76,6 +76,10 @@ namespace obviBex.Tests
                 back = ConfigurationGetter.createPGDict(Reply(PGConfigWriter.Build(p, g, changed)), p);
                 Assert.Equal(new[] { speed, buzzer, "62.5", "2", d.LabelWidth, d.PrintMethod }, Values(back, "PrintSpeed", "BuzzerSound", "LabelHeight", "HorizontalStart", "LabelWidth", "PrintMethod"));
             }
+
+            // an S84EX (8 dots/mm) reporting speed code 16
+            string[] fast = new[] { "02", "00", "00", "16" }.Concat(Enumerable.Repeat("00", 28)).Concat(new[] { "03" }).ToArray();
+            Assert.Equal("13(inch/sec) 325(mm/sec)", ConfigurationGetter.createPGDict(fast, At(ObviBexer.S84EXSeries)).PrintSpeed);
         }
 
         /// <summary>The record positions (1-based, as after STX) where two commands differ.</summary>

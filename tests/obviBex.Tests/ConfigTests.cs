@@ -249,6 +249,8 @@ namespace obviBex.Tests
                 Assert.Equal("127.0.0.32", app.Do(() => App.Get<TextBox>(f, "txtIPAddress").Text));
                 if (round == 0)
                 {
+                    // the IP address caption (on the CG2 wireless tab, captioned for every model)
+                    Assert.Equal(obviBex.Resources.MultiLanguage.LanguageStrings.ADIPaddressDZ, app.Do(() => App.Get<Label>(f, "label44").Text));
                     Assert.Equal("255.0.0.0", mask(f));
                     app.Do(() => App.Get<TextBox>(f, "txtSubnetMask").Text = "255.255.255.0");
                     app.Call(f, "btnSetSubnet_Click", null, EventArgs.Empty);
@@ -268,7 +270,10 @@ namespace obviBex.Tests
         {
             Printer s = StandIn("CL4NX Series", 5);
             s.Set("nx.IL_PORT2", "1025");
+            s.Set("nx.IW_WPAAUTH", "0");   // the dialog opens with WPA-PSK chosen
             Add(s, "t3-nxif");
+            Func<bool> button = () => app.Do(() => App.Get<Button>(app.Main, "btnMBInterfaceConf").Visible);
+            Assert.True(button());
             foreach (string port in new[] { "1025", "2025" })
             {
                 Task h = Handler("btnMBInterfaceConf_Click");
@@ -278,8 +283,27 @@ namespace obviBex.Tests
                 app.Do(() => App.Get<TextBox>(f, "txtILPort2").Text = "2025");
                 app.Call(f, "btnILPortsSet_Click", null, EventArgs.Empty);
                 Until(() => s.Get("nx.IL_PORT2") == "2025");
+                if (port == "1025")
+                {
+                    // Dynamic WEP with EAP-TLS (mode 3): no PSK asked, the private key sent encoded
+                    app.Do(() =>
+                    {
+                        App.Get<ComboBox>(f, "cbSecurityFunction").SelectedValue = "4";
+                        App.Get<ComboBox>(f, "cbEAP").SelectedValue = "3";
+                        App.Get<TextBox>(f, "txtEAPPrivateKey").Text = "t3key";
+                    });
+                    app.Call(f, "btnSecurity_Click", null, EventArgs.Empty);
+                    Until(() => s.Get("nx.IW_WLANNETWORKSECINF") == "4");
+                    Assert.Equal(CommonUtilities.CL4NXEncode("t3key"), s.Get("nx.IW_EAP_PRIVATEKEY"));
+                }
                 Close(f, h);
             }
+
+            // a CL Series on a serial interface has no interface configuration
+            ObviBexer serial = new ObviBexer { PsName = "t3-clserial", Model = ObviBexer.CLSERIES, PsType = ObviBexer.CLSERIES, InterfaceType = "SERIAL INTERFACE", SerialCommSetting = new SerialCommSetting { PortName = "/dev/ttyT3none" } };
+            app.Do(() => app.Main.addNewPrinter(serial));
+            Select(serial);
+            Assert.False(button());
         }
 
         [Fact]
