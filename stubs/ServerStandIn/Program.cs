@@ -3,7 +3,7 @@
 //    App.config's address http://127.0.0.1:8080/AIOTWebService.asmx: answers the SOAP call
 //    InsertPrinterValues, appends each call's values to DIR/webservice/InsertPrinterValues.txt and
 //    answers true when the call named the printer (MAC address and model), false otherwise;
-//  - the update site Help > Check for Update asks (a host name, Main.3.cs), as the HTTP proxy
+//  - the update site Help > Check for Update asks (a host name, Main.UpdateAndToolbar.cs), as the HTTP proxy
 //    127.0.0.1:3128 (http_proxy): serves the file the URL names from DIR/update-site/ (404 when absent),
 //    e.g. DIR/update-site/aiot_ver.txt holding a version;
 //  - the mail server of the status alerts: SMTP on 127.0.0.1:25, each message stored as a file in
