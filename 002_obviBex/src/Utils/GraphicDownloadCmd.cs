@@ -989,14 +989,14 @@ namespace obviBex.Utils
                 list.Add(0x30);
                 list.Add(0);
                 list.Add(0);
-                list.Add((byte) ((((int) 0xff) & (width >> 8)) & 0xff));
-                list.Add((byte) ((((int) 0xff) & width) & 0xff));
-                list.Add((byte) ((((int) 0xff) & (height >> 8)) & 0xff));
-                list.Add((byte) ((((int) 0xff) & height) & 0xff));
-                list.Add((byte) ((((int) 0xff) & (size >> 0x18)) & 0xff));
-                list.Add((byte) ((((int) 0xff) & (size >> 0x10)) & 0xff));
-                list.Add((byte) ((((int) 0xff) & (size >> 8)) & 0xff));
-                list.Add((byte) ((((int) 0xff) & size) & 0xff));
+                list.Add((byte) ((0xff & (width >> 8)) & 0xff));
+                list.Add((byte) ((0xff & width) & 0xff));
+                list.Add((byte) ((0xff & (height >> 8)) & 0xff));
+                list.Add((byte) ((0xff & height) & 0xff));
+                list.Add((byte) ((0xff & (size >> 0x18)) & 0xff));
+                list.Add((byte) ((0xff & (size >> 0x10)) & 0xff));
+                list.Add((byte) ((0xff & (size >> 8)) & 0xff));
+                list.Add((byte) ((0xff & size) & 0xff));
                 list.Add(0);
                 list.Add(0);
                 list.Add(0);
@@ -1005,22 +1005,22 @@ namespace obviBex.Utils
                 list.Add(0);
                 list.Add(0);
                 list.Add(0x4c);
-                list.Add((byte) ((((int) 0xff) & (size >> 0x18)) & 0xff));
-                list.Add((byte) ((((int) 0xff) & (size >> 0x10)) & 0xff));
-                list.Add((byte) ((((int) 0xff) & (size >> 8)) & 0xff));
-                list.Add((byte) ((((int) 0xff) & size) & 0xff));
+                list.Add((byte) ((0xff & (size >> 0x18)) & 0xff));
+                list.Add((byte) ((0xff & (size >> 0x10)) & 0xff));
+                list.Add((byte) ((0xff & (size >> 8)) & 0xff));
+                list.Add((byte) ((0xff & size) & 0xff));
                 list.Add(0);
                 list.Add(0);
                 list.Add(0);
                 list.Add(0);
                 list.Add(0);
                 list.Add(0);
-                list.Add((byte) ((((int) 0xff) & (width >> 8)) & 0xff));
-                list.Add((byte) ((((int) 0xff) & width) & 0xff));
+                list.Add((byte) ((0xff & (width >> 8)) & 0xff));
+                list.Add((byte) ((0xff & width) & 0xff));
                 list.Add(0);
                 list.Add(0);
-                list.Add((byte) ((((int) 0xff) & (height >> 8)) & 0xff));
-                list.Add((byte) ((((int) 0xff) & height) & 0xff));
+                list.Add((byte) ((0xff & (height >> 8)) & 0xff));
+                list.Add((byte) ((0xff & height) & 0xff));
                 string str = "";
                 // The pad is chosen here but only used in the DE command below; it has no effect
                 // on the header bytes.
@@ -1120,14 +1120,14 @@ namespace obviBex.Utils
             builder.Remove(0, builder.Length);
             // Width and height are written big-endian in two bytes each, so values above 65535
             // lose their high bits; width 832 becomes 0x03 0x40.
-            list.Add((byte) ((((int) 0xff) & (width >> 8)) & 0xff));
-            list.Add((byte) ((((int) 0xff) & width) & 0xff));
-            list.Add((byte) ((((int) 0xff) & (height >> 8)) & 0xff));
-            list.Add((byte) ((((int) 0xff) & height) & 0xff));
-            list.Add((byte) ((((int) 0xff) & (size >> 0x18)) & 0xff));
-            list.Add((byte) ((((int) 0xff) & (size >> 0x10)) & 0xff));
-            list.Add((byte) ((((int) 0xff) & (size >> 8)) & 0xff));
-            list.Add((byte) ((((int) 0xff) & size) & 0xff));
+            list.Add((byte) ((0xff & (width >> 8)) & 0xff));
+            list.Add((byte) ((0xff & width) & 0xff));
+            list.Add((byte) ((0xff & (height >> 8)) & 0xff));
+            list.Add((byte) ((0xff & height) & 0xff));
+            list.Add((byte) ((0xff & (size >> 0x18)) & 0xff));
+            list.Add((byte) ((0xff & (size >> 0x10)) & 0xff));
+            list.Add((byte) ((0xff & (size >> 8)) & 0xff));
+            list.Add((byte) ((0xff & size) & 0xff));
             list.Add(0);
             list.Add(0);
             list.Add(0);
@@ -1143,10 +1143,10 @@ namespace obviBex.Utils
                 // first field holds 00 00 0F A0 and the second 00 00 0F AA.
                 size += 10;
             }
-            list.Add((byte) ((((int) 0xff) & (size >> 0x18)) & 0xff));
-            list.Add((byte) ((((int) 0xff) & (size >> 0x10)) & 0xff));
-            list.Add((byte) ((((int) 0xff) & (size >> 8)) & 0xff));
-            list.Add((byte) ((((int) 0xff) & size) & 0xff));
+            list.Add((byte) ((0xff & (size >> 0x18)) & 0xff));
+            list.Add((byte) ((0xff & (size >> 0x10)) & 0xff));
+            list.Add((byte) ((0xff & (size >> 8)) & 0xff));
+            list.Add((byte) ((0xff & size) & 0xff));
             list.Add(0);
             list.Add(0);
             list.Add(0);
@@ -1155,10 +1155,10 @@ namespace obviBex.Utils
             list.Add(0);
             list.Add(1);
             list.Add(0x90);
-            list.Add((byte) ((((int) 0xff) & (width >> 8)) & 0xff));
-            list.Add((byte) ((((int) 0xff) & width) & 0xff));
-            list.Add((byte) ((((int) 0xff) & (height >> 8)) & 0xff));
-            list.Add((byte) ((((int) 0xff) & height) & 0xff));
+            list.Add((byte) ((0xff & (width >> 8)) & 0xff));
+            list.Add((byte) ((0xff & width) & 0xff));
+            list.Add((byte) ((0xff & (height >> 8)) & 0xff));
+            list.Add((byte) ((0xff & height) & 0xff));
             list.Add(0);
             list.Add(0);
             list.Add(0);
@@ -1237,12 +1237,12 @@ namespace obviBex.Utils
                             list3.Add(0);
                             list3.Add(0);
                             list3.Add(0);
-                            list3.Add((byte) ((((int) 0xff) & (width >> 8)) & 0xff));
-                            list3.Add((byte) ((((int) 0xff) & width) & 0xff));
+                            list3.Add((byte) ((0xff & (width >> 8)) & 0xff));
+                            list3.Add((byte) ((0xff & width) & 0xff));
                             list3.Add(0);
                             list3.Add(0);
-                            list3.Add((byte) ((((int) 0xff) & (height >> 8)) & 0xff));
-                            list3.Add((byte) ((((int) 0xff) & height) & 0xff));
+                            list3.Add((byte) ((0xff & (height >> 8)) & 0xff));
+                            list3.Add((byte) ((0xff & height) & 0xff));
                             list3.AddRange(imgBytes);
                             list3.Add(3);
                             if (outputFilename != null)
