@@ -113,24 +113,23 @@ namespace obviBex.Utils
             // with the graphic ID and the print command that reproduces it.
             if (printer.Model.Equals(ObviBexer.CL4NXSeries))
             {
-                string str = "";
-                string str2 = "";
-                int num6 = typeidx;
-                switch (num6)
+                string rfSuffix = "";
+                string shownId = "";
+                switch (typeidx)
                 {
                     case 0:
                         graphicType = "GR";
-                        str2 = regid.ToString("D3");
+                        shownId = regid.ToString("D3");
                         break;
 
                     case 1:
                         graphicType = "GC";
-                        str2 = regid.ToString("D3");
+                        shownId = regid.ToString("D3");
                         break;
 
                     case 2:
                         graphicType = "PY";
-                        str2 = regid.ToString("D3");
+                        shownId = regid.ToString("D3");
                         break;
 
                     case 3:
@@ -138,84 +137,76 @@ namespace obviBex.Utils
                         graphicType = "RF";
                         // The RF type on CL4NX adds a suffix matching the ",0x82k" bytes appended
                         // further down for the same models.
-                        str = "0002," + ((char) 0x82) + "k";
-                        str2 = regid.ToString("D2");
+                        rfSuffix = "0002," + ((char) 0x82) + "k";
+                        shownId = regid.ToString("D2");
                         break;
                     }
                 }
-                string str3 = "Graphic ID" + regid.ToString() + "";
-                string str4 = "Print with <Esc>CC1<Esc> " + graphicType + str2 + str;
+                string idCaption = "Graphic ID" + regid.ToString() + "";
+                string commandCaption = "Print with <Esc>CC1<Esc> " + graphicType + shownId + rfSuffix;
                 arLst.Add((byte) CommonUtilities.ChangeCharSBPLNonStd((char) 0x1b, printer));
                 arLst.Add((byte) 0x48);
-                string str5 = pos.X.ToString();
-                foreach (char ch in str5)
+                foreach (char ch in pos.X.ToString())
                 {
                     arLst.Add((byte) ch);
                 }
                 arLst.Add((byte) CommonUtilities.ChangeCharSBPLNonStd((char) 0x1b, printer));
                 arLst.Add((byte) 0x56);
-                string str6 = (pos.Y - 0x16).ToString();
-                foreach (char ch2 in str6)
+                foreach (char ch in (pos.Y - 0x16).ToString())
                 {
-                    arLst.Add((byte) ch2);
+                    arLst.Add((byte) ch);
                 }
                 arLst.Add((byte) CommonUtilities.ChangeCharSBPLNonStd((char) 0x1b, printer));
                 arLst.Add((byte) 0x48);
-                string str7 = pos.X.ToString();
-                foreach (char ch3 in str7)
+                foreach (char ch in pos.X.ToString())
                 {
-                    arLst.Add((byte) ch3);
+                    arLst.Add((byte) ch);
                 }
                 arLst.Add((byte) CommonUtilities.ChangeCharSBPLNonStd((char) 0x1b, printer));
                 arLst.Add((byte) 0x56);
-                string str8 = (pos.Y - 0x1a).ToString();
-                foreach (char ch4 in str8)
+                foreach (char ch in (pos.Y - 0x1a).ToString())
                 {
-                    arLst.Add((byte) ch4);
+                    arLst.Add((byte) ch);
                 }
                 arLst.Add((byte) CommonUtilities.ChangeCharSBPLNonStd((char) 0x1b, printer));
                 arLst.Add((byte) 0x58);
                 arLst.Add((byte) 0x53);
-                foreach (char ch5 in str3)
+                foreach (char ch in idCaption)
                 {
-                    arLst.Add((byte) ch5);
+                    arLst.Add((byte) ch);
                 }
                 arLst.Add((byte) CommonUtilities.ChangeCharSBPLNonStd((char) 0x1b, printer));
                 arLst.Add((byte) 0x48);
-                string str9 = pos.X.ToString();
-                foreach (char ch6 in str9)
+                foreach (char ch in pos.X.ToString())
                 {
-                    arLst.Add((byte) ch6);
+                    arLst.Add((byte) ch);
                 }
                 arLst.Add((byte) CommonUtilities.ChangeCharSBPLNonStd((char) 0x1b, printer));
                 arLst.Add((byte) 0x56);
-                string str10 = (pos.Y - 11).ToString();
-                foreach (char ch7 in str10)
+                foreach (char ch in (pos.Y - 11).ToString())
                 {
-                    arLst.Add((byte) ch7);
+                    arLst.Add((byte) ch);
                 }
                 arLst.Add((byte) CommonUtilities.ChangeCharSBPLNonStd((char) 0x1b, printer));
                 arLst.Add((byte) 0x58);
                 arLst.Add((byte) 0x53);
-                foreach (char ch8 in str4)
+                foreach (char ch in commandCaption)
                 {
-                    arLst.Add((byte) ch8);
+                    arLst.Add((byte) ch);
                 }
                 arLst.Add((byte) CommonUtilities.ChangeCharSBPLNonStd((char) 0x1b, printer));
             }
             arLst.Add((byte) CommonUtilities.ChangeCharSBPLNonStd((char) 0x1b, printer));
             arLst.Add((byte) 0x48);
-            string str11 = pos.X.ToString();
-            foreach (char ch9 in str11)
+            foreach (char ch in pos.X.ToString())
             {
-                arLst.Add((byte) ch9);
+                arLst.Add((byte) ch);
             }
             arLst.Add((byte) CommonUtilities.ChangeCharSBPLNonStd((char) 0x1b, printer));
             arLst.Add((byte) 0x56);
-            string str12 = pos.Y.ToString();
-            foreach (char ch10 in str12)
+            foreach (char ch in pos.Y.ToString())
             {
-                arLst.Add((byte) ch10);
+                arLst.Add((byte) ch);
             }
             // Type 3 (RF) is printed without the ESC CC slot select.
             if (typeidx != 3)
@@ -252,10 +243,10 @@ namespace obviBex.Utils
             {
                 regid = 0x3e7;
             }
-            string str13 = "";
+            string idDigits = "";
             if ((typeidx == 0) && (printer.Model == ObviBexer.DR308e))
             {
-                str13 = regid.ToString();
+                idDigits = regid.ToString();
             }
             else if (typeidx == 3)
             {
@@ -263,15 +254,15 @@ namespace obviBex.Utils
                 {
                     regid = 0x63;
                 }
-                str13 = regid.ToString("D2");
+                idDigits = regid.ToString("D2");
             }
             else
             {
-                str13 = regid.ToString("D3");
+                idDigits = regid.ToString("D3");
             }
-            foreach (char ch11 in str13)
+            foreach (char ch in idDigits)
             {
-                arLst.Add((byte) ch11);
+                arLst.Add((byte) ch);
             }
             if (typeidx == 3)
             {
