@@ -88,13 +88,13 @@ namespace obviBex.Utils
             return true;
         }
 
-        private static bool ifIDExists(string[] param1, int param2)
+        private static bool ifIDExists(string[] ids, int id)
         {
             bool flag = false;
-            foreach (string str in param1)
+            foreach (string str in ids)
             {
                 // The ID is compared as its plain decimal text, so "007" does not match 7.
-                if (str == param2.ToString())
+                if (str == id.ToString())
                 {
                     flag = true;
                     break;
@@ -1020,7 +1020,7 @@ namespace obviBex.Utils
                     str = "0";
                 }
                 list.AddRange(imgBytes);
-                List<byte> list2 = new List<byte>();
+                List<byte> command = new List<byte>();
                 StringBuilder builder = new StringBuilder();
                 builder.Append((char) 0x12);
                 builder.Append("DE");
@@ -1035,17 +1035,17 @@ namespace obviBex.Utils
                 // included.
                 builder.Append(list.Count.ToString());
                 builder.Append(",");
-                list2.AddRange(Encoding.ASCII.GetBytes(builder.ToString()));
-                list2.AddRange(list.ToArray());
+                command.AddRange(Encoding.ASCII.GetBytes(builder.ToString()));
+                command.AddRange(list.ToArray());
                 if (outputFilename != null)
                 {
-                    stream.Write(list2.ToArray(), 0, list2.ToArray().Length);
+                    stream.Write(command.ToArray(), 0, command.ToArray().Length);
                     return "";
                 }
                 string[] strArray = null;
-                int num = 0x9c4;
+                int timeout = 0x9c4;
                 // Waits 3.5 seconds in all: 2.5 seconds base plus one second.
-                strArray = CommonUtilities.GenericSendSBPL(printer, list2.ToArray(), true, num + 0x3e8);
+                strArray = CommonUtilities.GenericSendSBPL(printer, command.ToArray(), true, timeout + 0x3e8);
                 if (strArray == null)
                 {
                     return "Error: No reply from printer for command";
@@ -1167,26 +1167,26 @@ namespace obviBex.Utils
             }
             builder.Remove(0, builder.Length);
             builder.Append("" + ((char) CommonUtilities.ChangeCharSBPLNonStd((char) 0x1b, printer)) + "A" + ((char) CommonUtilities.ChangeCharSBPLNonStd((char) 0x1b, printer)) + "FD");
-            List<byte> list2 = new List<byte>();
-            list2.AddRange(Encoding.ASCII.GetBytes(builder.ToString()));
-            list2.AddRange(list);
+            List<byte> command = new List<byte>();
+            command.AddRange(Encoding.ASCII.GetBytes(builder.ToString()));
+            command.AddRange(list);
             builder.Remove(0, builder.Length);
             builder.Append("" + ((char) CommonUtilities.ChangeCharSBPLNonStd((char) 0x1b, printer)) + "Z");
-            list2.AddRange(Encoding.ASCII.GetBytes(builder.ToString()));
+            command.AddRange(Encoding.ASCII.GetBytes(builder.ToString()));
             FileStream stream = null;
             try
             {
                 try
                 {
                     string[] strArray = null;
-                    int num2 = 0x9c4;
+                    int timeout = 0x9c4;
                     if (outputFilename != null)
                     {
                         stream = File.Create(outputFilename);
                     }
                     if (printer.Model == ObviBexer.MB200I || printer.Model == ObviBexer.MB400I || printer.Model == ObviBexer.MB410I)
                     {
-                        num2 = 0xfa0;
+                        timeout = 0xfa0;
                     }
                     if (outputFilename != null)
                     {
@@ -1196,11 +1196,11 @@ namespace obviBex.Utils
                         builder.Append('\x0004' + "2");
                         byte[] bytes = Encoding.ASCII.GetBytes(builder.ToString());
                         stream.Write(bytes, 0, bytes.Length);
-                        stream.Write(list2.ToArray(), 0, list2.ToArray().Length);
+                        stream.Write(command.ToArray(), 0, command.ToArray().Length);
                     }
                     else
                     {
-                        strArray = CommonUtilities.GenericSendSBPL(printer, list2.ToArray(), true, num2);
+                        strArray = CommonUtilities.GenericSendSBPL(printer, command.ToArray(), true, timeout);
                     }
                     string byteAfterSTX = GetByteAfterSTX(strArray);
                     // A null reply (always the case when writing to a file) or a byte 0x41 after
@@ -1213,40 +1213,40 @@ namespace obviBex.Utils
                         strArray = null;
                         if (outputFilename == null)
                         {
-                            strArray = CommonUtilities.GenericSendSBPL(printer, builder.ToString(), true, num2);
+                            strArray = CommonUtilities.GenericSendSBPL(printer, builder.ToString(), true, timeout);
                         }
                         byteAfterSTX = GetByteAfterSTX(strArray);
                         // Proceeds when there is no reply, when the byte after STX is 0x4F, or
                         // when it is 0x41 in a six-element reply whose fifth element is 0x4F.
                         if (((strArray == null) || ((strArray != null) && (DataConversion.Conversion.HexToInt(byteAfterSTX) == 0x4f))) || (((strArray != null) && (DataConversion.Conversion.HexToInt(byteAfterSTX) == 0x41)) && ((strArray.Length == 6) && (DataConversion.Conversion.HexToInt(strArray[4]) == 0x4f))))
                         {
-                            List<byte> list3 = new List<byte>();
+                            List<byte> imageBlock = new List<byte>();
                             // The image payload is framed by STX (2) and ETX (3) around a width
                             // and height field, each padded to four bytes.
-                            list3.Add(2);
-                            list3.Add(0);
-                            list3.Add(0);
-                            list3.Add(0);
-                            list3.Add(0);
-                            list3.Add((byte) ((0xff & (width >> 8)) & 0xff));
-                            list3.Add((byte) ((0xff & width) & 0xff));
-                            list3.Add(0);
-                            list3.Add(0);
-                            list3.Add((byte) ((0xff & (height >> 8)) & 0xff));
-                            list3.Add((byte) ((0xff & height) & 0xff));
-                            list3.AddRange(imgBytes);
-                            list3.Add(3);
+                            imageBlock.Add(2);
+                            imageBlock.Add(0);
+                            imageBlock.Add(0);
+                            imageBlock.Add(0);
+                            imageBlock.Add(0);
+                            imageBlock.Add((byte) ((0xff & (width >> 8)) & 0xff));
+                            imageBlock.Add((byte) ((0xff & width) & 0xff));
+                            imageBlock.Add(0);
+                            imageBlock.Add(0);
+                            imageBlock.Add((byte) ((0xff & (height >> 8)) & 0xff));
+                            imageBlock.Add((byte) ((0xff & height) & 0xff));
+                            imageBlock.AddRange(imgBytes);
+                            imageBlock.Add(3);
                             if (outputFilename != null)
                             {
-                                stream.Write(list3.ToArray(), 0, list3.ToArray().Length);
+                                stream.Write(imageBlock.ToArray(), 0, imageBlock.ToArray().Length);
                             }
                             else if (printer.Model.Equals(ObviBexer.CG2Series))
                             {
-                                CommonUtilities.GenericSendSBPL(printer, list3.ToArray(), false);
+                                CommonUtilities.GenericSendSBPL(printer, imageBlock.ToArray(), false);
                             }
                             else
                             {
-                                strArray = CommonUtilities.GenericSendSBPL(printer, list3.ToArray(), true, num2 + 0x3e8);
+                                strArray = CommonUtilities.GenericSendSBPL(printer, imageBlock.ToArray(), true, timeout + 0x3e8);
                             }
                             return true;
                         }
@@ -1598,21 +1598,21 @@ namespace obviBex.Utils
             // "02" found from index 8 on, or at index 8 if there is none.
             if (((printer.Model.Equals(ObviBexer.DR308e) && printer.InterfaceType.Equals("LAN INTERFACE")) && (sendData != null)) && (sendData.Length > 1))
             {
-                int num3 = 8;
+                int start = 8;
                 int length = sendData.Length - 1;
-                for (int j = num3; j < sendData.Length; j++)
+                for (int j = start; j < sendData.Length; j++)
                 {
                     if (sendData[j].Equals("02"))
                     {
-                        num3 = j;
+                        start = j;
                         break;
                     }
                 }
-                string[] destinationArray = new string[(length - num3) + 1];
+                string[] destinationArray = new string[(length - start) + 1];
                 for (int k = 0; k < destinationArray.Length; k++)
                 {
-                    destinationArray[k] = sendData[num3];
-                    num3++;
+                    destinationArray[k] = sendData[start];
+                    start++;
                 }
                 sendData = null;
                 sendData = destinationArray;
@@ -1676,58 +1676,58 @@ namespace obviBex.Utils
 
         private static int GetIndividualTimeout(ObviBexer printer)
         {
-            int num;
+            int timeout;
             if (printer.Model.Equals(ObviBexer.GLSeries))
             {
-                num = 0xbb8;
+                timeout = 0xbb8;
             }
             else if (printer.Model.Equals(ObviBexer.GTSeries))
             {
-                num = 0xbb8;
+                timeout = 0xbb8;
             }
             else if (printer.Model.Equals(ObviBexer.HR2Series))
             {
-                num = 0xbb8;
+                timeout = 0xbb8;
             }
             else if (printer.Model.Equals(ObviBexer.S84Series) || printer.Model.Equals(ObviBexer.S84EXSeries) || printer.Model.Equals(ObviBexer.S86EXSeries))
             {
-                num = 0xbb8;
+                timeout = 0xbb8;
             }
             else if (printer.Model.Equals(ObviBexer.CLSERIES) || printer.Model.Equals(ObviBexer.GZSeries) || printer.Model.Equals(ObviBexer.M59Series))
             {
-                num = 0x2710;
+                timeout = 0x2710;
             }
             else if ((printer.Model.Equals(ObviBexer.MB200I) || printer.Model.Equals(ObviBexer.MB400I)) || printer.Model.Equals(ObviBexer.MB410I))
             {
-                num = 0xbb8;
+                timeout = 0xbb8;
             }
             else if (printer.Model.Equals(ObviBexer.M10ESeries))
             {
-                num = 0xbb8;
+                timeout = 0xbb8;
             }
             else if (printer.Model.Equals(ObviBexer.M84xxSESeries))
             {
-                num = 0x1388;
+                timeout = 0x1388;
             }
             else if (printer.Model.Equals(ObviBexer.CG2Series) || printer.Model.Equals(ObviBexer.CG4Series) || printer.Model.Equals(ObviBexer.CZ4Series))
             {
-                num = 8000;
+                timeout = 8000;
             }
             else if (printer.Model.Equals(ObviBexer.TG3Series))
             {
-                num = 0x1388;
+                timeout = 0x1388;
             }
             else
             {
-                num = 0x1388;
+                timeout = 0x1388;
             }
             // LAN connections add five seconds to every model's timeout; a GL over LAN waits 3000
             // + 5000 = 8000 ms.
             if (printer.InterfaceType.Equals("LAN INTERFACE"))
             {
-                num += 0x1388;
+                timeout += 0x1388;
             }
-            return num;
+            return timeout;
         }
 
         public static string[] sendCmd(ObviBexer printer, byte[] cmd, bool hasReply, int timeout)
@@ -1877,10 +1877,10 @@ namespace obviBex.Utils
             stream.Read(data, 0, 0x80);
             PCXHeader header = new PCXHeader();
             header.LoadFromBytes(data);
-            long num2 = stream.Length - 0x80L;
-            byte[] buffer2 = new byte[num2];
-            stream.Read(buffer2, 0, (int) num2);
-            byte[] pixels = header.LoadData(buffer2);
+            long dataLength = stream.Length - 0x80L;
+            byte[] encodedData = new byte[dataLength];
+            stream.Read(encodedData, 0, (int) dataLength);
+            byte[] pixels = header.LoadData(encodedData);
             Bitmap bmp = new Bitmap(header.PicSize.Width, header.PicSize.Height);
             ConvertPreview(pixels, bmp);
             return bmp;
