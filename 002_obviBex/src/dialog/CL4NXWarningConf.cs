@@ -97,17 +97,17 @@ namespace obviBex.dialog
         /// </summary>
         private string BuildCommands(string settingtmp, string identifier)
         {
-            string str = identifier + ",{b}{/b},";
-            str = str + Environment.NewLine;
+            string block = identifier + ",{b}{/b},";
+            block = block + Environment.NewLine;
             // Encoding.ASCII turns each non-ASCII character into one '?' byte, so the count equals
             // the character count of settingtmp plus the NewLine.
-            str = str.Replace("{b}{/b}", Encoding.ASCII.GetBytes(settingtmp + Environment.NewLine).Length.ToString());
-            str = str + settingtmp;
+            block = block.Replace("{b}{/b}", Encoding.ASCII.GetBytes(settingtmp + Environment.NewLine).Length.ToString());
+            block = block + settingtmp;
             // The outer layer starts with the control character 0x12 and must be measured only
             // after the inner string is complete, because its length covers every inner byte.
-            string str2 = '\x0012' + "PA,{a}{/a},";
-            str2 = str2.Replace("{a}{/a}", Encoding.ASCII.GetBytes(str).Length.ToString());
-            return (str2 + str);
+            string command = '\x0012' + "PA,{a}{/a},";
+            command = command.Replace("{a}{/a}", Encoding.ASCII.GetBytes(block).Length.ToString());
+            return (command + block);
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -115,22 +115,22 @@ namespace obviBex.dialog
             string setting = "";
             StringBuilder sb = new StringBuilder();
             // A group with neither radio checked is sent as "0".
-            string str8 = rdoPRTCLN_ENABLED.Checked ? "1" : "0";
-            string str9 = rdoHDCHG_ENABLED.Checked ? "1" : "0";
-            string str10 = rdoCUTUNT_ENABLED.Checked ? "1" : "0";
-            string str11 = rdoROLLER_ENABLED.Checked ? "1" : "0";
-            setting = setting + "PRTCLN:" + str8 + Environment.NewLine;
+            string prtcln = rdoPRTCLN_ENABLED.Checked ? "1" : "0";
+            string hdchg = rdoHDCHG_ENABLED.Checked ? "1" : "0";
+            string cutunt = rdoCUTUNT_ENABLED.Checked ? "1" : "0";
+            string roller = rdoROLLER_ENABLED.Checked ? "1" : "0";
+            setting = setting + "PRTCLN:" + prtcln + Environment.NewLine;
              
             // Interval text goes out exactly as typed, with no range or digit check. The only
             // limit is the MaxLength of each box.
             setting = setting + "PRTCLN_ITV_COUNT:" + txtPRTCLN_ITV_COUNT.Text.ToString() + Environment.NewLine;
-            setting = setting + "HDCHG:" + str9 + Environment.NewLine;
+            setting = setting + "HDCHG:" + hdchg + Environment.NewLine;
             setting = setting + "HDCHG_ITV_COUNT:" + txtHDCHG_ITV_COUNT.Text.ToString() + Environment.NewLine;
-            setting = setting + "CUTUNT:" + str10 + Environment.NewLine;
+            setting = setting + "CUTUNT:" + cutunt + Environment.NewLine;
             setting = setting + "CUTUNT_ITV_COUNT:" + txtCUTUNT_ITV_COUNT.Text.ToString() + Environment.NewLine;
             // The last entry has no trailing NewLine. BuildCommands appends settingtmp as is, so
             // the key order here is exactly what the printer receives.
-            setting = (setting + "ROLLER:" + str11 + Environment.NewLine) + "ROLLER_ITV_COUNT:" + txtROLLER_ITV_COUNT.Text.ToString();
+            setting = (setting + "ROLLER:" + roller + Environment.NewLine) + "ROLLER_ITV_COUNT:" + txtROLLER_ITV_COUNT.Text.ToString();
             sb.Append(this.BuildCommands(setting, "CB"));
             if (!sb.Equals(""))
             {
