@@ -49,10 +49,10 @@ namespace obviBex.dialog.FirmwareDownload
 				// bytes uses the 128-byte floor.
 				chunkSize = (int)(file_size/100);	// Chunk = 1% of total file size
 				chunkSize = Math.Max(chunkSize, 128);	// at least 128 Bytes per chunk.
-			}catch(Exception ex2){
+			}catch(Exception ex){
 				this.ReadFileStream = null;
 				// Only the message survives; callers receive a plain Exception.
-				throw new System.Exception(ex2.Message);
+				throw new System.Exception(ex.Message);
 			}
 			
 		}
@@ -270,7 +270,7 @@ namespace obviBex.dialog.FirmwareDownload
 				networkstream = this.tcpclient.GetStream();
 
 				// A zero or negative timeout means wait up to 30 minutes.
-				if(timeout_ms <=0 ) timeout_ms = (int)1000*60*30; // 30min
+				if(timeout_ms <=0 ) timeout_ms = 1000*60*30; // 30min
 
 				// It always waits at least 100 ms, then polls every 50 ms until data arrives or
 				// the timeout passes.
