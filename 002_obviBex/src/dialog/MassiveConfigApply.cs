@@ -370,8 +370,7 @@ namespace obviBex.dialog
                     }
                 }
             }
-            string text2 = LanguageStrings.MassiveConfigApply_OperationCompleted;
-            MessageBox.Show(text2, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(LanguageStrings.MassiveConfigApply_OperationCompleted, LanguageStrings.Main_Information, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // Deselecting fires SelectedIndexChanged, which disables Apply until printers are
             // picked again.
             this.btnSelectNone_Click(null, null);
