@@ -17,7 +17,7 @@ namespace obviBex.dialog
 
 		private Font font;
 		private FontDownload parent;
-		private ObviBexer printer1;
+		private ObviBexer printer;
 		private string fileSize = "";
 		private string fileName = "";
 		private string fontName = "";
@@ -28,7 +28,7 @@ namespace obviBex.dialog
 			InitializeComponent();
 
 			this.parent = parent;
-			this.printer1 = printer;
+			this.printer = printer;
 
 			setImageList();
 
@@ -209,7 +209,7 @@ namespace obviBex.dialog
 		private bool validateNStype(string paramRD)
 		{
 			bool result = true;
-			if (printer1.Model.Equals(ObviBexer.S84EXSeries) || printer1.Model.Equals(ObviBexer.S86EXSeries))
+			if (printer.Model.Equals(ObviBexer.S84EXSeries) || printer.Model.Equals(ObviBexer.S86EXSeries))
 			{
 				for (char c = 'A'; c <= 'D'; c++)
 				{
@@ -261,7 +261,7 @@ namespace obviBex.dialog
 
 				setInfo(styleCode, cbValueText);
 			}
-			else if (printer1.Model.Equals(ObviBexer.CL4NXSeries))
+			else if (printer.Model.Equals(ObviBexer.CL4NXSeries))
 			{
 				styleCode = FontDownloadCommand.STYLE_CODE_DEFAULT;
 				setInfo(styleCode, fileName, true);
@@ -383,7 +383,7 @@ namespace obviBex.dialog
 
 		private void lblReserved_Click(object sender, EventArgs e)
 		{
-			ReservedValue reservedValue = new ReservedValue(printer1)
+			ReservedValue reservedValue = new ReservedValue(printer)
 			{
 				StartPosition = FormStartPosition.CenterScreen
 			};
@@ -436,7 +436,7 @@ namespace obviBex.dialog
 			columnHeader2.Text = LanguageStrings.UCSFileNameDZ;
 
 			// Start NS84
-			if (printer1.Model.Equals(ObviBexer.S84EXSeries) || printer1.Model.Equals(ObviBexer.S86EXSeries))
+			if (printer.Model.Equals(ObviBexer.S84EXSeries) || printer.Model.Equals(ObviBexer.S86EXSeries))
 			{
 				lblReserved.Text = LanguageStrings.MReserveValueTitle;
 			}
