@@ -1955,7 +1955,7 @@ namespace obviBex
                 string[] datastr = null;
                 int len = 0;
 
-                bool tmp = true;
+                bool keepReading = true;
                 string d = "";
                 client = new TcpClient();
                 client.Connect(printer.IpAddr, port);
@@ -1967,14 +1967,14 @@ namespace obviBex
                 stream.Write(bytes, 0, bytes.Length);
                 stream.Flush();
 
-                while (tmp)
+                while (keepReading)
                 {
                     len = stream.Read(responseBytes, 0, responseBytes.Length);
                     // Accepts a reply of exactly 1 byte (a lone STX) or 33 to 63 bytes. Other
                     // lengths are read again.
                     if (len == 1 || ((len > 32) && (len < 64)))
                     {
-                        tmp = false;
+                        keepReading = false;
                         datastr = new string[len];
                         d = "";
                         for (int i = 0; i < len; i++)
@@ -1993,7 +1993,7 @@ namespace obviBex
                                 int etx = getETX(datastr);
                                 if (etx - stx < 50)
                                 {
-                                    tmp = true;
+                                    keepReading = true;
                                 }
                             }
                         }
@@ -2011,12 +2011,12 @@ namespace obviBex
                     try
                     {
                         log.Debug("reading 2nd packet now...");
-                        bool tmp2 = false;
+                        bool gotSecondPacket = false;
 
                         int len2 = 0;
                         string[] stringdata2 = null;
 
-                        while (!tmp2)
+                        while (!gotSecondPacket)
                         {
                             len2 = stream.Read(responseBytes, 0, 100);
 
@@ -2032,7 +2032,7 @@ namespace obviBex
 
                             if (len2 > 24)
                             {
-                                tmp2 = true;
+                                gotSecondPacket = true;
                             }
                         }
                         string[] datastr1and2 = new string[len + len2];
