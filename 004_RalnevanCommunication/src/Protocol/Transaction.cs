@@ -227,11 +227,11 @@ namespace Ralnevan.Communication.Protocol
                                                 _reply = matchexp.Groups[2].Value.Substring(0, (len - missingbytes));
 
                                                 int btsz = ((byte[])data).Length - instringi;
-                                                byte[] b1 = new byte[btsz];
+                                                byte[] replyBytes = new byte[btsz];
                                                 lock (_receivedBytes)
-                                                    Buffer.BlockCopy((byte[])data, instringi, b1, 0, btsz);
+                                                    Buffer.BlockCopy((byte[])data, instringi, replyBytes, 0, btsz);
 
-                                                _replyBytes = b1;
+                                                _replyBytes = replyBytes;
 
                                                 _replyCmd = Message.TranslateCmd(strCmd);
                                                 _replyCrc = crc;
@@ -249,11 +249,11 @@ namespace Ralnevan.Communication.Protocol
                                                 _reply = matchexp.Groups[2].Value.Substring(0, (len - missingbytes));
 
                                                 int btsz = ((byte[])data).Length - instringi;
-                                                byte[] b1 = new byte[btsz];
+                                                byte[] replyBytes = new byte[btsz];
                                                 lock (_receivedBytes)
-                                                    Buffer.BlockCopy((byte[])data, instringi, b1, 0, btsz);
+                                                    Buffer.BlockCopy((byte[])data, instringi, replyBytes, 0, btsz);
 
-                                                _replyBytes = b1;
+                                                _replyBytes = replyBytes;
 
                                                 _replyCmd = Message.TranslateCmd(strCmd);
                                                 _replyCrc = crc;
