@@ -1275,12 +1275,12 @@ namespace obviBex.Utils
             byte[] cmd = PopulateFontData(fdinfo.fontName, fdinfo.fontFile, fdinfo.styleCode, fdinfo.recallPara);
             result.AddRange(cmd);
             string cmdAppns = "0D,0A";
-            string[] temp = cmdAppns.Split(new Char[] { ',' });
-            byte[] strBytes = new byte[temp.Length];
+            string[] hexPairs = cmdAppns.Split(new Char[] { ',' });
+            byte[] strBytes = new byte[hexPairs.Length];
             for (int j = 0; j < strBytes.Length; ++j)
             {
                 strBytes[j] = 0x00;
-                int intValue = int.Parse(temp[j], System.Globalization.NumberStyles.HexNumber);
+                int intValue = int.Parse(hexPairs[j], System.Globalization.NumberStyles.HexNumber);
                 strBytes[j] = System.Convert.ToByte(intValue);
             }
             result.AddRange(strBytes);
@@ -1380,10 +1380,10 @@ namespace obviBex.Utils
 
                 int currPos = 0;
                 byte[] cmdAll = new byte[size + 2 + 2 + 3];
-                byte[] temp = cmd[0];
-                for (int o = 0; o < temp.Length; o++)
+                byte[] header = cmd[0];
+                for (int o = 0; o < header.Length; o++)
                 {
-                    cmdAll[currPos] = temp[o];
+                    cmdAll[currPos] = header[o];
                     currPos++;
                 }
                 cmdAll[currPos] = System.Convert.ToByte((char)0x02);
@@ -1396,10 +1396,10 @@ namespace obviBex.Utils
                 currPos++;
                 for (int j = 1; j < cmd.Length; j++)
                 {
-                    byte[] temp2 = cmd[j];
-                    for (int k = 1; k < temp2.Length - 1; k++)
+                    byte[] block = cmd[j];
+                    for (int k = 1; k < block.Length - 1; k++)
                     {
-                        cmdAll[currPos] = temp2[k];
+                        cmdAll[currPos] = block[k];
                         currPos++;
                     }
                 }
@@ -1407,12 +1407,12 @@ namespace obviBex.Utils
 
                 result.AddRange(cmdAll);
                 string cmdAppns = "0D,0A";
-                string[] temp3 = cmdAppns.Split(new Char[] { ',' });
-                byte[] strBytes = new byte[temp3.Length];
+                string[] hexPairs = cmdAppns.Split(new Char[] { ',' });
+                byte[] strBytes = new byte[hexPairs.Length];
                 for (int l = 0; l < strBytes.Length; ++l)
                 {
                     strBytes[l] = 0x00;
-                    int intValue = int.Parse(temp3[l], System.Globalization.NumberStyles.HexNumber);
+                    int intValue = int.Parse(hexPairs[l], System.Globalization.NumberStyles.HexNumber);
 
                     strBytes[l] = System.Convert.ToByte(intValue);
                 }
