@@ -2997,10 +2997,10 @@ namespace obviBex
                     sockobj.Close();
                     sockobj = null;
                     // setting status type according received data
-                    int length38 = 26;
+                    int status5MaxLength = 26;
                     // A reply longer than 26 bytes means the printer uses Status4. Shorter
                     // replies, ping failures and socket errors all leave Status5.
-                    if (w > length38)
+                    if (w > status5MaxLength)
                     {
                         MyStatusType = "Status4";
                     }
