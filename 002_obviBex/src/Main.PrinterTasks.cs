@@ -739,14 +739,14 @@ namespace obviBex
             {
                 confForm = new ConfigurationInfo();
 
-                //IssueID:2017224 Stop thread if printer status got disabled before reading configuration
+                // Stop thread if printer status got disabled before reading configuration
                 if (checkPrinterToStartThread(printerInfo))
                 {
                     printerInfo.stopThread();
                 }
                 bool stsInit = confForm.init(printerInfo, this);
 
-                //IssueID:2017224 Start thread if printer status got disabled before reading configuration
+                // Start thread if printer status got disabled before reading configuration
                 if (checkPrinterToStartThread(printerInfo))
                 {
                     printerInfo.startThread(this);
@@ -793,14 +793,14 @@ namespace obviBex
 
             labelForm = new LabelInfo();
 
-            //IssueID:2017224 Stop thread if printer status got disabled before reading configuration
+            // Stop thread if printer status got disabled before reading configuration
             if (checkPrinterToStartThread(printerInfo))
             {
                 printerInfo.stopThread();
             }
             bool stsLabelInit = labelForm.init(printerInfo, this);
 
-            //IssueID:2017224 Start thread if printer status got disabled before reading configuration
+            // Start thread if printer status got disabled before reading configuration
             if (checkPrinterToStartThread(printerInfo))
             {
                 printerInfo.startThread(this);
@@ -817,7 +817,7 @@ namespace obviBex
             }
         }
         /// <summary>
-        /// IssueID:2017224 Get printer head info
+        /// Get printer head info
         /// </summary>
         private void getPrinterHeadInfo()
         {
