@@ -193,32 +193,27 @@ namespace obviBex
         {
             // Each quick link's Tag holds a tool key, the same string passed to
             // preferences.addQueue.
-            String fstr = function1.Tag.ToString();
-            showToolDialog(fstr);
+            showToolDialog(function1.Tag.ToString());
         }
 
         private void function2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            String fstr = function2.Tag.ToString();
-            showToolDialog(fstr);
+            showToolDialog(function2.Tag.ToString());
         }
 
         private void function3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            String fstr = function3.Tag.ToString();
-            showToolDialog(fstr);
+            showToolDialog(function3.Tag.ToString());
         }
 
         private void function4_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            String fstr = function4.Tag.ToString();
-            showToolDialog(fstr);
+            showToolDialog(function4.Tag.ToString());
         }
 
         private void function5_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            String fstr = function5.Tag.ToString();
-            showToolDialog(fstr);
+            showToolDialog(function5.Tag.ToString());
         }
 
 
