@@ -111,12 +111,12 @@ namespace Ralnevan.Communication
                         {
                             throw new CommunicationException("Missing remote file length.");
                         }
-                        // A failed info transaction is reported as an error and no local file
-                        // is written.
                         totalLen = int.Parse(mParse.Groups[3].Value);
                     }
                     else
                     {
+                        // A failed info transaction is reported as an error and no local file
+                        // is written.
                         throw new CommunicationException("Failed to get remote file info.");
                     }
                     swGetFileLen.Stop();
