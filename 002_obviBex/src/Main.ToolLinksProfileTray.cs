@@ -407,13 +407,7 @@ namespace obviBex
                     // The current profile is closed first so a local profile is saved while it is
                     // still flagged local.
                     CloseProfile();
-                    FlagLocalCurrentProfile = false;
-                    if (!OpenProfile(openFileDialog.FileName))
-                    {
-                        CloseProfile();
-                        FlagLocalCurrentProfile = true;
-                        OpenProfile(LocalProfileName);
-                    }
+                    OpenExternalProfile(openFileDialog.FileName);
                 }
             }
             catch (Exception execpt)
@@ -444,13 +438,7 @@ namespace obviBex
                 if (preferences.ValidExternalProfile)
                 {
                     CloseProfile();
-                    FlagLocalCurrentProfile = false;
-                    if (!OpenProfile(preferences.ExternalProfileName))
-                    {
-                        CloseProfile();
-                        FlagLocalCurrentProfile = true;
-                        OpenProfile(LocalProfileName);
-                    }
+                    OpenExternalProfile(preferences.ExternalProfileName);
                 }
             }
             else
@@ -488,6 +476,21 @@ namespace obviBex
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Opens an external profile. When it cannot be read, the local profile is opened again,
+        /// so an empty tree is never left flagged local and saved over it.
+        /// </summary>
+        private void OpenExternalProfile(string FileName)
+        {
+            FlagLocalCurrentProfile = false;
+            if (!OpenProfile(FileName))
+            {
+                CloseProfile();
+                FlagLocalCurrentProfile = true;
+                OpenProfile(LocalProfileName);
+            }
         }
 
         private void CloseProfile()

@@ -255,15 +255,7 @@ namespace obviBex {
 			// An external profile is opened only when the preferences mark it valid; otherwise the
 			// profile.xml under the executable's data folder is used.
 			if (preferences.ValidExternalProfile)
-			{
-				FlagLocalCurrentProfile = false;
-				if (!OpenProfile(preferences.ExternalProfileName))
-				{
-					CloseProfile();
-					FlagLocalCurrentProfile = true;
-					OpenProfile(LocalProfileName);
-				}
-			}
+				OpenExternalProfile(preferences.ExternalProfileName);
 			else
 				OpenProfile(LocalProfileName);
 
