@@ -160,122 +160,133 @@ namespace obviBex
             AutoResetEvent _syncEvent = (AutoResetEvent)dataArr[2];
             List<int> nullResult = (List<int>)dataArr[3];
 
-            bool AddUnknownPrinters = Preferences.loadPreferences().AddUnknownPrinters;
-
-            // CL4NX names are accepted on the name alone. No firmware query is sent.
-            if (sp.PsName.StartsWith("CL4NX"))
+            try
             {
-                sp.Model = ObviBexer.CL4NXSeries;
-                lock (valueSet)
-                {
-                    valueSet.Add(sp);
-                }
-            }
-            else if (sp.PsName.EndsWith("Series"))
-            {
+                bool AddUnknownPrinters = Preferences.loadPreferences().AddUnknownPrinters;
 
-                if (sp.PsName.StartsWith("CT"))
+                // CL4NX names are accepted on the name alone. No firmware query is sent.
+                if (sp.PsName.StartsWith("CL4NX"))
                 {
-                    sp.Model = ObviBexer.CTSeries;
-                }
-                else if (sp.PsName.StartsWith("CG4"))
-                {
-                    sp.Model = ObviBexer.CG4Series;
-
-                }
-                else if (sp.PsName.StartsWith("CG2"))
-                {
-                    sp.Model = ObviBexer.CG2Series;
-                }
-                else if(sp.PsName.StartsWith("TH2"))
-                {
-                    sp.Model = ObviBexer.TH2Series;
-                }
-                else if (sp.PsName.StartsWith("CZ4"))
-                {
-                    sp.Model = ObviBexer.CZ4Series;
-                }
-                else if (sp.PsName.StartsWith("CW"))
-                {
-                    sp.Model = ObviBexer.CW4Series;
-                }
-                else if (sp.PsName.StartsWith("S84") && sp.PsName.Contains("ex"))
-                {
-                    sp.Model = ObviBexer.S84EXSeries;
-                }
-                else if (sp.PsName.StartsWith("S86") && sp.PsName.Contains("ex"))
-                {
-                    sp.Model = ObviBexer.S86EXSeries;
-                }
-                else
-                {
-                    sp.Model = ObviBexer.UNKNOWN;
-                }
-
-                lock (valueSet)
-                {
-                    valueSet.Add(sp);
-                }
-
-            }
-            else
-            {
-                // Any other name is probed with the ENQ SB query on the printer's current port, so
-                // Port must parse as an integer here.
-                ObviBexer spt = getFirmwareVersion(sp.IpAddr, int.Parse(sp.Port));
-                sp.FirmwareVersion = spt.FirmwareVersion;
-                sp.Model = spt.Model;
-
-                if (sp.FirmwareVersion != null && !sp.FirmwareVersion.Equals(""))
-                {
+                    sp.Model = ObviBexer.CL4NXSeries;
                     lock (valueSet)
                     {
                         valueSet.Add(sp);
                     }
                 }
+                else if (sp.PsName.EndsWith("Series"))
+                {
+
+                    if (sp.PsName.StartsWith("CT"))
+                    {
+                        sp.Model = ObviBexer.CTSeries;
+                    }
+                    else if (sp.PsName.StartsWith("CG4"))
+                    {
+                        sp.Model = ObviBexer.CG4Series;
+
+                    }
+                    else if (sp.PsName.StartsWith("CG2"))
+                    {
+                        sp.Model = ObviBexer.CG2Series;
+                    }
+                    else if(sp.PsName.StartsWith("TH2"))
+                    {
+                        sp.Model = ObviBexer.TH2Series;
+                    }
+                    else if (sp.PsName.StartsWith("CZ4"))
+                    {
+                        sp.Model = ObviBexer.CZ4Series;
+                    }
+                    else if (sp.PsName.StartsWith("CW"))
+                    {
+                        sp.Model = ObviBexer.CW4Series;
+                    }
+                    else if (sp.PsName.StartsWith("S84") && sp.PsName.Contains("ex"))
+                    {
+                        sp.Model = ObviBexer.S84EXSeries;
+                    }
+                    else if (sp.PsName.StartsWith("S86") && sp.PsName.Contains("ex"))
+                    {
+                        sp.Model = ObviBexer.S86EXSeries;
+                    }
+                    else
+                    {
+                        sp.Model = ObviBexer.UNKNOWN;
+                    }
+
+                    lock (valueSet)
+                    {
+                        valueSet.Add(sp);
+                    }
+
+                }
                 else
                 {
-                    // For MACs starting 00-80-92, a second probe is made on port 1024 after a 150
-                    // ms pause. If that also yields no firmware and unknown printers are allowed,
-                    // the port is put back to 9100 before the printer is added.
-                    if (sp.MacAddr.StartsWith("00-80-92"))
-                    {
-                        sp.Port = "1024";
-                        Thread.Sleep(150);
-                        ObviBexer sptt = getFirmwareVersion(sp.IpAddr, int.Parse(sp.Port));
-                        sp.FirmwareVersion = sptt.FirmwareVersion;
-                        sp.Model = sptt.Model;
-                        if (!string.IsNullOrEmpty(sp.FirmwareVersion))
-                        {
-                            lock (valueSet)
-                            {
-                                valueSet.Add(sp);
-                            }
-                        }
-                        else if (AddUnknownPrinters)
-                        {
-                            sp.Port = "9100";
-                            lock (valueSet)
-                            {
-                                valueSet.Add(sp);
-                            }
-                        }
-                    }
-                    else if (AddUnknownPrinters)
+                    // Any other name is probed with the ENQ SB query on the printer's current port, so
+                    // Port must parse as an integer here.
+                    ObviBexer spt = getFirmwareVersion(sp.IpAddr, int.Parse(sp.Port));
+                    sp.FirmwareVersion = spt.FirmwareVersion;
+                    sp.Model = spt.Model;
+
+                    if (sp.FirmwareVersion != null && !sp.FirmwareVersion.Equals(""))
                     {
                         lock (valueSet)
                         {
                             valueSet.Add(sp);
                         }
                     }
+                    else
+                    {
+                        // For MACs starting 00-80-92, a second probe is made on port 1024 after a 150
+                        // ms pause. If that also yields no firmware and unknown printers are allowed,
+                        // the port is put back to 9100 before the printer is added.
+                        if (sp.MacAddr.StartsWith("00-80-92"))
+                        {
+                            sp.Port = "1024";
+                            Thread.Sleep(150);
+                            ObviBexer sptt = getFirmwareVersion(sp.IpAddr, int.Parse(sp.Port));
+                            sp.FirmwareVersion = sptt.FirmwareVersion;
+                            sp.Model = sptt.Model;
+                            if (!string.IsNullOrEmpty(sp.FirmwareVersion))
+                            {
+                                lock (valueSet)
+                                {
+                                    valueSet.Add(sp);
+                                }
+                            }
+                            else if (AddUnknownPrinters)
+                            {
+                                sp.Port = "9100";
+                                lock (valueSet)
+                                {
+                                    valueSet.Add(sp);
+                                }
+                            }
+                        }
+                        else if (AddUnknownPrinters)
+                        {
+                            lock (valueSet)
+                            {
+                                valueSet.Add(sp);
+                            }
+                        }
+                    }
                 }
             }
-            // Must run once per queued item on every path through this method. The discovering
-            // thread waits until the count reaches zero.
-            lock (_syncEvent)
+            catch (Exception ex)
             {
-                if (--nullResult[0] == 0)
-                    _syncEvent.Set();
+                // A reply the parsers cannot read (a short SB text, say) leaves this printer out.
+                log.Debug("[" + sp.IpAddr + "] Failed to get the firmware version: " + ex);
+            }
+            finally
+            {
+                // Must run once per queued item on every path through this method. The
+                // discovering thread waits until the count reaches zero.
+                lock (_syncEvent)
+                {
+                    if (--nullResult[0] == 0)
+                        _syncEvent.Set();
+                }
             }
         }
 
@@ -1187,8 +1198,7 @@ namespace obviBex
                     sbpl += CommandClass.ESC + "DI0";
                     sbpl += CommandClass.ESC + "Z";
 
-                    // For non-standard protocol printers the whole command is re-mapped, including
-                    // the digit in "DI0", because SBPLNonStandConf also maps the character '0'.
+                    // For non-standard protocol printers the whole command is re-mapped.
                     if (!printer.StandardProtocol)
                         sbpl = SBPLNonStandConf(sbpl, printer);
                     if (printer.InterfaceType.Equals("LAN INTERFACE"))
@@ -1638,12 +1648,13 @@ namespace obviBex
         {
             Socket sockobj = null;
             string[] result = null;
+            bool locked = false;
 
             try
             {
                 // INFLock serialises LAN traffic to one printer. If it is not free within 2 s,
                 // null is returned without sending.
-                if (!printer.INFLock.WaitOne(2000, false))
+                if (!(locked = printer.INFLock.WaitOne(2000, false)))
                 {
                     return result;
                 }
@@ -1747,8 +1758,9 @@ namespace obviBex
                     }
                     catch { }
                 }
-                // Released on every exit path once the try has been entered.
-                printer.INFLock.Set();
+                // Released on every exit path once the lock has been taken.
+                if (locked)
+                    printer.INFLock.Set();
             }
             return result;
         }
@@ -1970,6 +1982,9 @@ namespace obviBex
                 while (keepReading)
                 {
                     len = stream.Read(responseBytes, 0, responseBytes.Length);
+                    // The printer closed the connection: no more reply can come.
+                    if (len == 0)
+                        throw new IOException("The printer closed the connection.");
                     // Accepts a reply of exactly 1 byte (a lone STX) or 33 to 63 bytes. Other
                     // lengths are read again.
                     if (len == 1 || ((len > 32) && (len < 64)))
@@ -2019,6 +2034,8 @@ namespace obviBex
                         while (!gotSecondPacket)
                         {
                             len2 = stream.Read(responseBytes, 0, 100);
+                            if (len2 == 0)
+                                throw new IOException("The printer closed the connection.");
 
                             stringdata2 = new string[len2];
                             string dd = "";
@@ -2595,7 +2612,7 @@ namespace obviBex
                     {
                         modelType = ObviBexer.S84Series;
                     }
-                    else if (dataStr.StartsWith("61"))
+                    else if (dataStr.StartsWith("61") && !dataStr.StartsWith("61.0"))
                     {
                         modelType = ObviBexer.S84EXSeries;
                     }
@@ -2886,7 +2903,7 @@ namespace obviBex
                         printer.Model = ObviBexer.M84xxSESeries;
                         printer.FirmwareVersion = ver.Substring(0, 12).Trim();
                     }
-                    else if (ver.StartsWith("61"))
+                    else if (ver.StartsWith("61") && !ver.StartsWith("61.0"))
                     {
                         printer.Model = ObviBexer.S84EXSeries;
                         printer.FirmwareVersion = ver.Substring(0, 12).Trim();
@@ -3040,14 +3057,14 @@ namespace obviBex
         {
             StatusRequestDict status = null;
             Socket sockobj = null;
+            // The model's own query; the shared ENQ05Cmd stays as it is for other printers.
+            string enqCmd = ENQ05Cmd;
             try
             {
                 if (printer.Model.Equals(ObviBexer.CW4Series) ||
                         printer.Model.Equals(ObviBexer.CL4NXSeries) )
                 {
-                    // Overwrites the shared static command. The new value stays in place for every
-                    // later status request, whatever its model.
-                    ENQ05Cmd = CommandClass.ENQ + ((char)0x05);
+                    enqCmd = CommandClass.ENQ + ((char)0x05);
                 }
 
                 if (printer.Model.Equals(ObviBexer.S84EXSeries) ||
@@ -3058,16 +3075,16 @@ namespace obviBex
                         // For S84/S86 ex models the framing characters go through the printer's
                         // non-standard substitutes. Status5 uses the long framed form and other
                         // status types use ENQ plus the substituted 0x05.
-                        ENQ05Cmd = CommandClass.ENQ + ChangeCharSBPLNonStd((char)0x02, printer) + (char)0x01 +
+                        enqCmd = CommandClass.ENQ + ChangeCharSBPLNonStd((char)0x02, printer) + (char)0x01 +
                             ChangeCharSBPLNonStd((char)0x05, printer) + "00000" + ChangeCharSBPLNonStd((char)0x03, printer);
                     }
                     else
                     {
-                        ENQ05Cmd = CommandClass.ENQ + ChangeCharSBPLNonStd((char)0x05, printer);
+                        enqCmd = CommandClass.ENQ + ChangeCharSBPLNonStd((char)0x05, printer);
                     }
                 }
 
-                byte[] Status05 = System.Text.Encoding.ASCII.GetBytes(ENQ05Cmd);
+                byte[] Status05 = System.Text.Encoding.ASCII.GetBytes(enqCmd);
                 string[] result = null;
                 // The USB path returns from inside this branch. The ping and socket code below is
                 // for LAN only.
@@ -3149,7 +3166,7 @@ namespace obviBex
                 {
                     throw new Exception("IP address unreachable.");
                 }
-                Status05 = System.Text.Encoding.ASCII.GetBytes(ENQ05Cmd);
+                Status05 = System.Text.Encoding.ASCII.GetBytes(enqCmd);
                 byte[] Robytes = new byte[128];
                 result = null;
 
@@ -3333,7 +3350,7 @@ namespace obviBex
                     printer.Model = ObviBexer.S84Series;
                     printer.FirmwareVersion = s84ExPrinter.PrinterFirmwareVersion.Trim(' ', '\0');
                 }
-                else if (firmware.StartsWith("61"))
+                else if (firmware.StartsWith("61") && !firmware.StartsWith("61.0"))
                 {
                     GTVersionDict s84Printer = new GTVersionDict(data);
                     printer.Model = ObviBexer.S84EXSeries;
@@ -3584,7 +3601,7 @@ namespace obviBex
                     {
                         printer.Model = ObviBexer.S84Series;
                     }
-                    else if (printer.FirmwareVersion.StartsWith("61"))
+                    else if (printer.FirmwareVersion.StartsWith("61") && !printer.FirmwareVersion.StartsWith("61.0"))
                     {
                         printer.Model = ObviBexer.S84EXSeries;
                     }
@@ -4240,7 +4257,7 @@ namespace obviBex
             {
                 char x = command[i];
                 string xs = x.ToString();
-                // ESC, STX, ETX, NUL, ENQ and the digit '0' (0x30) are each replaced by the
+                // ESC, STX, ETX, NUL, ENQ and CAN (0x18) are each replaced by the
                 // printer's substitute string. Every other character is copied unchanged.
                 if (xs.Equals(((char)0x1B).ToString()))
                 {
@@ -4262,7 +4279,7 @@ namespace obviBex
                 {
                     newCommand += printer.PCENQ;
                 }
-                else if (xs.Equals(((char)0x30).ToString()))
+                else if (xs.Equals(((char)0x18).ToString()))
                 {
                     newCommand += printer.PCCAN;
                 }
@@ -4298,7 +4315,7 @@ namespace obviBex
                 case ((char)0x05):
                     changedCommand = printer.PCENQ;
                 break;
-                case ((char)0x30):
+                case ((char)0x18):
                     changedCommand = printer.PCCAN;
                 break;
                 default:
@@ -4664,6 +4681,9 @@ namespace obviBex
         /*  Returns the firmware version from the input data */
         public static string getFWFromData(string[] data)
         {
+            // No reply at all (null) reads as no version.
+            if (data == null)
+                return "";
             string reply = StringArray2String(data);
 
             // The reply is returned only when it contains an STX and a dot. Parentheses are

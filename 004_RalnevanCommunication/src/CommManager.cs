@@ -620,9 +620,11 @@ namespace Ralnevan.Communication
 
 				// Success is a reply starting with ESUCCESS, ignoring case. Any other reply throws
 				// LuaCommunicationException with the method name and path in Data. A failed
-				// transaction throws nothing, and other exceptions, timeouts included, are
-				// swallowed.
-				if (t.Success && !t.Reply.StartsWith("ESUCCESS", StringComparison.CurrentCultureIgnoreCase))
+				// transaction throws its own exception, and other exceptions, timeouts included,
+				// reach the caller too.
+				if (!t.Success)
+					throw t.Exception;
+				if (!t.Reply.StartsWith("ESUCCESS", StringComparison.CurrentCultureIgnoreCase))
 				{
 					LuaCommunicationException lce = new LuaCommunicationException(t.Reply.Trim());
 					string currentMethod = new StackTrace().GetFrame(0).GetMethod().Name;
@@ -636,7 +638,7 @@ namespace Ralnevan.Communication
 				throw lce;
 			}
 
-			catch( Exception )			{			}		
+			catch( Exception )			{	throw;		}		
 		}
 
 		public int Free( string path )

@@ -205,7 +205,8 @@ namespace RalnevanDevice
                 return DynValue.Nil;
             });
             Table errno = new Table(lua);
-            errno[0] = "ESUCCESS"; errno[1] = "EIO"; errno[2] = "ENOENT";
+            // Key 0 goes in as a Lua number: the indexer leaves it out of reach of errno[0].
+            errno.Set(DynValue.NewNumber(0), DynValue.NewString("ESUCCESS")); errno[1] = "EIO"; errno[2] = "ENOENT";
             lua.Globals["errno"] = errno;
 
             Table fs = new Table(lua);

@@ -231,6 +231,20 @@ namespace obviBex.Tests
             Assert.Equal("\x1b" + "A\x1b" + "WZ10,lab\x1b" + "Z", w.getSingleCommand(10));
             Assert.Equal("\x1b" + "A\x1b" + "WZ1,1\x1b" + "Z", w.getSingleCommand(1));
             Assert.Equal("\x1b" + "A\x1b" + "WZ99,\x1b" + "Z", w.getSingleCommand(99));
+
+            // the full S-type block carries every key, the EAP password and fast roaming included
+            APICommand.STWANInfo st = new APICommand.STWANInfo { Eap_username = "me", Eap_password = "pw", Eap_password_secret_key = "k", Ttls_internal_authentication = "a",
+                Ttls_server_authentication = "b", Pear_server_authentication = "c", Pac_file_auto = "d", Fast_roaming = "1" };
+            Assert.EndsWith(",me,pw,k,a,b,c,d,1\x1b" + "Z", st.getAllCommands());
+        }
+
+        [Fact]
+        public void AnSBReplyOfFirmware61Point0IsAnS86exAndOther61RepliesAreS84ex()
+        {
+            Func<string, string> model = fw => CommonUtilities.getObviBexer(
+                Hex("\x02" + fw.PadRight(16) + "01.00.00" + "rule".PadRight(20) + "LAN".PadRight(15) + "\x03"), new ObviBexer { PsName = "", Model = "" }).Model;
+            Assert.Equal(ObviBexer.S86EXSeries, model("61.05.00.00"));
+            Assert.Equal(ObviBexer.S84EXSeries, model("61.15.00.00"));
         }
     }
 }

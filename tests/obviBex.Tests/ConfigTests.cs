@@ -426,10 +426,13 @@ namespace obviBex.Tests
         {
             Printer s = StandIn("CL4NX Series", 5);
             s.Set("nx.SB_ZEROSLASH", "0");
+            s.Set("nx.SI_ZEROSLASH", "1");
             Add(s, "t3-nxapp");
             Task h = Handler("ApplicationConf");
             CL4NXApplicationsConf f = app.WaitForm<CL4NXApplicationsConf>();
             Assert.Equal(0, app.Do(() => App.Get<ComboBox>(f, "cboSB_ZEROSLASH").SelectedIndex));
+            // the SIPL zero slash shows the SIPL setting, not the SBPL command-error one
+            Assert.True(app.Do(() => App.Get<RadioButton>(f, "rdoSI_ZEROSLASH_ENABLED").Checked));
             app.Do(() => App.Get<ComboBox>(f, "cboSB_ZEROSLASH").SelectedIndex = 1);
             app.Call(f, "btnSBPLSet_Click", null, EventArgs.Empty);
             Until(() => s.Get("nx.SB_ZEROSLASH") == "1");

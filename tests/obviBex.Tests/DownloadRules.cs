@@ -132,6 +132,9 @@ namespace obviBex.Tests
             nonStd.PCESC = "{";
             FormatDownloadCmd.SendFormat(1, 7, "/N,1", nonStd, f);
             Assert.Equal("{A{CC1{YS,007/N,1{Z", Encoding.ASCII.GetString(File.ReadAllBytes(f)));
+            // a whole command is re-mapped character by character: CAN has a substitute, the digit 0 none
+            nonStd.PCCAN = "!";
+            Assert.Equal("{A{DI0!{Z", CommonUtilities.SBPLNonStandConf("\x1b" + "A\x1b" + "DI0\x18\x1b" + "Z", nonStd));
         }
 
         [Fact]

@@ -298,6 +298,11 @@ namespace obviBex.Tests
                 standIn.Set("status.error", "none");
             }
 
+            // a CW4 is asked its own way; the query of the next printer stays as it was
+            string enq = CommonUtilities.ENQ05Cmd;
+            Assert.ThrowsAny<Exception>(() => CommonUtilities.getENQStatus(new ObviBexer { Model = ObviBexer.CW4Series, InterfaceType = "LAN INTERFACE", IpAddr = "127.0.0.98", Port = "9100" }));
+            Assert.Equal(enq, CommonUtilities.ENQ05Cmd);
+
             // a print server of the GL family (MAC 00-08-96) is asked by SNMP
             PrinterStandIn.Printer gl = StandIn("GL Series", "127.0.0.26");
             gl.Set("status.error", "headopen");

@@ -45,6 +45,18 @@ namespace obviBex.Tests
             Press(dlg, "btnSendText");
             Assert.Equal(new[] { job }, WaitJobs(standIn, 1));
             Assert.Equal("Command sent to printer successfully.", app.Do(() => App.Get<ToolStripStatusLabel>(dlg, "lbStatus1").Text));
+
+            // a command file that is gone when Send File is pressed is reported
+            app.Do(() => App.Get<TextBox>(dlg, "txtCommandFile").Text = Path.Combine(Dir, "gone.prn"));
+            Press(dlg, "btnSendFile");
+            Message("gone.prn");
+            Assert.Equal(Cursors.Default, app.Do(() => dlg.Cursor));
+
+            // a sender that waited in vain for the printer's lock leaves the holder's lock alone
+            Assert.True(p.INFLock.WaitOne(0));
+            Assert.Null(CommonUtilities.sendSBPL(p, "x", false, 0));
+            Assert.False(p.INFLock.WaitOne(0));
+            p.INFLock.Set();
             app.Do(() => dlg.Close());
             Assert.True(t.Wait(10000));
         }

@@ -94,6 +94,18 @@ namespace obviBex.Tests
             app.Do(() => tree.SelectedNode = n);
             app.Call(app.Main, "enableStatusMonitoringToolStripMenuItem_Click", null, EventArgs.Empty);
             app.WaitFor(() => n.Text.EndsWith(" t1-lan (" + LanguageStrings.STATUS_ONLINE + ")"));
+
+            // a printer that hangs up after a reply of a length the probe does not take fails the probe
+            TcpListener mute = new TcpListener(IPAddress.Parse("127.0.0.52"), 9100);
+            mute.Start();
+            try
+            {
+                Task.Run(() => { using (TcpClient c = mute.AcceptTcpClient()) { c.GetStream().Read(new byte[16], 0, 16); c.GetStream().Write(new byte[10], 0, 10); } });
+                Task<ObviBexer> probe = Task.Run(() => CommonUtilities.getObviBexerByLAN_MARK(Printer("t1-mute", "127.0.0.52")));
+                Assert.True(((IAsyncResult)probe).AsyncWaitHandle.WaitOne(10000));
+                Assert.True(probe.IsFaulted);
+            }
+            finally { mute.Stop(); }
         }
 
         [Theory]
@@ -268,12 +280,27 @@ namespace obviBex.Tests
             PrinterStandIn.Printer gl = StandIn("GL Series", "127.0.0.12", "t1-gl");
             PrinterStandIn.Printer lm = StandIn("LM Series", "127.0.0.11", "t1-lm");
             gl.Set("gl.ssid", "t1-gl-net");
+            foreach (string kv in new[] { "antenna=primary", "auth=open", "pmm=off", "eap=none", "encryption=tkip" })
+                gl.Set("gl." + kv.Split('=')[0], kv.Split('=')[1]);
             lm.Set("sx.ssid", "t1-lm-net");
             AssignIP(gl.Mac, (tool, cfg) =>
             {
                 Task w = Task.Run(() => Click(cfg, LanguageStrings.UDPAssignIPCfg_WirelessSetting));
                 dialog.AssignIP.GLWirelessSetting set = app.WaitForm<dialog.AssignIP.GLWirelessSetting>();
                 Until(() => App.Get<TextBox>(set, "txtEssid").Text == "t1-gl-net");
+                // the card holds what the dialog writes, so a country edit alone is the change saved
+                app.Do(() => App.Get<ComboBox>(set, "cbCountry").SelectedIndex = 2);
+                app.Do(() => App.Get<Button>(set, "btnApply").PerformClick());
+                Said(LanguageStrings.GLWirelessSetting_WirelessSettingComplete);
+                Assert.Equal("GB", gl.Get("gl.country"));
+                Assert.True(w.Wait(10000));
+
+                // a card that reports no SSID leaves the dialog empty and Apply off
+                gl.Set("gl.ssid", "");
+                w = Task.Run(() => Click(cfg, LanguageStrings.UDPAssignIPCfg_WirelessSetting));
+                set = app.WaitForm<dialog.AssignIP.GLWirelessSetting>();
+                Until(() => set.Visible);
+                Assert.False(app.Do(() => App.Get<Button>(set, "btnApply").Enabled));
                 app.Do(() => set.Close());
                 Assert.True(w.Wait(10000));
                 app.Do(() => cfg.Close());

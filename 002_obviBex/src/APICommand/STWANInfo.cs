@@ -190,11 +190,8 @@ namespace obviBex.APICommand
             command+=(char)27+"WZ";
             command+="F";
 
-            // The loop bound is EAP_PASSWORD, so only keys 1 through 25 are sent (DHCP_BOOTP
-            // through EAP_USERNAME). The EAP password, its secret key, the TTLS, PEAP and PAC
-            // settings and key 32 never appear in this command; they go out only through
-            // getSingleCommand.
-            for (int i = 1; i < EAP_PASSWORD; i++)
+            // Every key from 1 (DHCP_BOOTP) through 32 (FAST_ROAMING) is sent.
+            for (int i = 1; i <= FAST_ROAMING; i++)
             {
                 // The comma comes before each value, so the output starts "F,0,,192168001001,..."
                 // with the empty reserved field between two commas. An empty or null value still

@@ -53,9 +53,9 @@ namespace obviBex.Utils
             lock(workQue)
             {
                 workQue.Enqueue(new object[] { doEmail, doLogfile ,alertlog});
+                RunThreadFlag = true;
+                Dojob.Set();
             }
-            RunThreadFlag = true;
-            Dojob.Set();
         }
 
         private void DisPathcerThread()
@@ -75,11 +75,12 @@ namespace obviBex.Utils
                 {
                     job = workQue.Dequeue();
                     queCount = workQue.Count;
+                    // The event is reset only when this dequeue emptied the queue, so alerts queued
+                    // together keep the loop running one per pass. Reset and AddAlert's Set both
+                    // run under the queue's lock, so a new alert's signal is never cleared.
+                    if ( queCount == 0)
+                        Dojob.Reset();
                 }
-                // The event is reset only when this dequeue emptied the queue, so alerts queued
-                // together keep the loop running one per pass.
-                if ( queCount == 0)
-                    Dojob.Reset();
                 if (job == null)
                     return;
 

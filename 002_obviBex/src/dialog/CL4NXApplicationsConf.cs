@@ -444,8 +444,8 @@ namespace obviBex.dialog
                 #endregion               
 
                 #region SIPL Application
-                rdoSI_ZEROSLASH_ENABLED.Checked = confDict.SB_CMDERR == "1";
-                rdoSI_ZEROSLASH_DISABLED.Checked = confDict.SB_CMDERR == "0";
+                rdoSI_ZEROSLASH_ENABLED.Checked = confDict.SI_ZEROSLASH == "1";
+                rdoSI_ZEROSLASH_DISABLED.Checked = confDict.SI_ZEROSLASH == "0";
                 txtSI_EURO.Text = Conversion.IntToHex(Convert.ToInt32(confDict.SI_EUROCODE), 1);
                 #endregion
 

@@ -1142,9 +1142,7 @@ namespace obviBex.dialog
             {
                 string cmd = "";
                 string value = "";
-                // For CL4NX this sends the key under the EAP_USERNAME field, the same field that
-                // btnUserName_Click sets.
-                cmd += "EAP_USERNAME:" + data;
+                cmd += "EAP_PRIVATEKEY:" + CommonUtilities.CL4NXEncode(data);
                 value += BuildCommands(cmd, "IW");
                 SendCommand(value);
             }

@@ -681,14 +681,14 @@ namespace obviBex.dialog
 		private void btnSendFile_Click(object sender, EventArgs e)
 		{
 			this.Cursor = Cursors.WaitCursor;
-			byte[] buf = ReadAllInFile(this.txtCommandFile.Text);
-			if (buf == null) 
-			{
-				this.Cursor = Cursors.Default;
-				return;
-			}
 			try
 			{
+				byte[] buf = ReadAllInFile(this.txtCommandFile.Text);
+				if (buf == null) 
+				{
+					this.Cursor = Cursors.Default;
+					return;
+				}
 				// InterfaceType must match one of these strings exactly. Any other value matches
 				// no branch, so nothing is sent, yet the status lines below still run.
 				if (printer.InterfaceType.Equals("LAN INTERFACE")) {
@@ -721,14 +721,14 @@ namespace obviBex.dialog
 			// reply on screen.
 			this.btnClearReceived_Click(null, null);
 
-			byte[] buf = ReadAllInFile(this.txtCommandFile.Text);
-			if (buf == null) 
-			{
-				this.Cursor = Cursors.Default;
-				return;
-			}
 			try
 			{
+				byte[] buf = ReadAllInFile(this.txtCommandFile.Text);
+				if (buf == null) 
+				{
+					this.Cursor = Cursors.Default;
+					return;
+				}
 				String[] reply = null;
 
 				if (printer.InterfaceType.Equals("LAN INTERFACE"))

@@ -659,15 +659,14 @@ namespace obviBex.dialog
 		{
 			this.Cursor = Cursors.WaitCursor;
 
-			byte[] pandoData = ReadAllInFile(txtCommandFile.Text);
-			if (pandoData == null)
-			{
-                this.Cursor = Cursors.Default;
-				return ;
-			}
-			
 			try
 			{
+				byte[] pandoData = ReadAllInFile(txtCommandFile.Text);
+				if (pandoData == null)
+				{
+					this.Cursor = Cursors.Default;
+					return ;
+				}
 				if (printer.InterfaceType.Equals("LAN INTERFACE"))  //LAN
 					CommonUtilities.sendSBPL(printer, pandoData,false);
 				else if (printer.InterfaceType.Equals("SERIAL INTERFACE"))  //Serial
@@ -697,15 +696,14 @@ namespace obviBex.dialog
 			// screen.
 			btnClearReceived_Click(null, null);
 
-			byte[] sbplData = ReadAllInFile(txtCommandFile.Text);
-			if (sbplData == null)
-			{
-                this.Cursor = Cursors.Default;
-				return ;
-			}
-
 			try
 			{
+				byte[] sbplData = ReadAllInFile(txtCommandFile.Text);
+				if (sbplData == null)
+				{
+					this.Cursor = Cursors.Default;
+					return ;
+				}
                 string[] reply = null;
 				if (printer.InterfaceType.Equals("LAN INTERFACE"))  //LAN
 					reply = CommonUtilities.sendSBPL(printer, sbplData, true);

@@ -263,11 +263,14 @@ namespace Ralnevan.Communication.Ports
                 // Closing a port that is not open does nothing and raises no event.
                 if (_port.IsOpen)
                 {
-                    // Waits for the output buffer to drain, so no bytes are lost; this never
-                    // returns if the device does not accept data.
-                    while (_port.BytesToWrite > 0)
+                    // Waits for the output buffer to drain, so no bytes are lost, for at most the
+                    // write timeout when one is set; a device that accepts nothing more is then
+                    // closed with the rest unsent.
+                    int waited = 0;
+                    while (_port.BytesToWrite > 0 && (_port.WriteTimeout < 0 || waited < _port.WriteTimeout))
                     {
                         System.Threading.Thread.Sleep(50);
+                        waited += 50;
                         base.LogMessage(string.Format("#{0} {1} Close waitloop.",_portName, DateTime.Now));
                     }
                     _port.Close();

@@ -825,10 +825,14 @@ namespace obviBex.dialog.AssignIP
                 WaitDialog(ProcessLoadCfg);
             }
             // Controls are only filled when a configuration with an SSID was read. Otherwise the
-            // combo boxes stay unselected.
+            // combo boxes stay unselected and Apply, which needs them, is disabled.
             if (currentcfg!=null && !String.IsNullOrEmpty(currentcfg.SSID))
             {
                 LoadCfg2Gui(currentcfg);
+            }
+            else
+            {
+                btnApply.Enabled = false;
             }
             UIChange();
         }
@@ -1046,9 +1050,9 @@ namespace obviBex.dialog.AssignIP
 
         private bool HasChanges()
         {
-            // Only the fields listed here count as changes; Country, Eap, EapUser and Encryption
-            // do not by themselves. Pmm counts as unchanged when the new value is contained in the
-            // current one, matching the "off" substring test used when loading.
+            // Every field that SetWirelessSetting can send counts. Pmm counts as unchanged when the
+            // new value is contained in the current one, matching the "off" substring test used
+            // when loading.
             return (
                 newcfg.SSID != currentcfg.SSID ||
                 newcfg.Antenna != currentcfg.Antenna ||
@@ -1062,7 +1066,12 @@ namespace obviBex.dialog.AssignIP
                 newcfg.Key3 != null ||
                 newcfg.Key4 != null ||
                 newcfg.Wpa != currentcfg.Wpa ||
-                !String.IsNullOrEmpty(newcfg.Passphrase)
+                !String.IsNullOrEmpty(newcfg.Passphrase) ||
+                newcfg.Encryption != currentcfg.Encryption ||
+                newcfg.Eap != currentcfg.Eap ||
+                newcfg.EapUser != currentcfg.EapUser ||
+                !String.IsNullOrEmpty(newcfg.EapPassword) ||
+                newcfg.Country != currentcfg.Country
                 );
         }
 

@@ -91,10 +91,10 @@ namespace obviBex.dialog.FirmwareDownload
             DialogResult result = MessageBox.Show(LanguageStrings.FWDownload_LM_ConfirmDwn, LanguageStrings.Main_Question,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-            KillAll();
-
             if (DialogResult.Yes != result)
                 return;
+
+            KillAll();
 
             ClearListView();
             foreach (ObviBexer p in printerList)

@@ -149,12 +149,13 @@ namespace obviBex.dialog.FirmwareDownload
                             MessageBoxButtons.YesNo,
                             MessageBoxIcon.Question);
 
-            // kill remaining thread
-            ThreadPoolList.KillAllThreads();
-
-            // The list is cleared only on Yes. On No the rows from the previous run stay visible.
+            // The list is cleared only on Yes. On No the rows from the previous run stay visible
+            // and its downloads go on.
             if (DialogResult.Yes == result)
             {
+                // kill remaining thread
+                ThreadPoolList.KillAllThreads();
+
                 // Clear list
                 ClearListView();
 

@@ -128,10 +128,10 @@ namespace obviBex.dialog.FirmwareDownload
             DialogResult result = MessageBox.Show(LanguageStrings.FWDownload_LM_ConfirmDwn, LanguageStrings.Main_Question,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-            ThreadPoolList.KillAllThreads();
-
             if (DialogResult.Yes != result)
                 return;
+
+            ThreadPoolList.KillAllThreads();
 
             ClearListView();
             bool serial = selectedPrinter.InterfaceType.Equals("SERIAL INTERFACE");
