@@ -1654,7 +1654,8 @@ namespace obviBex
             {
                 // INFLock serialises LAN traffic to one printer. If it is not free within 2 s,
                 // null is returned without sending.
-                if (!(locked = printer.INFLock.WaitOne(2000, false)))
+                locked = printer.INFLock.WaitOne(2000, false);
+                if (!locked)
                 {
                     return result;
                 }
