@@ -299,8 +299,8 @@ namespace obviBex.Tests
                 gl.Set("gl.ssid", "");
                 w = Task.Run(() => Click(cfg, LanguageStrings.UDPAssignIPCfg_WirelessSetting));
                 set = app.WaitForm<dialog.AssignIP.GLWirelessSetting>();
-                Until(() => set.Visible);
-                Assert.False(app.Do(() => App.Get<Button>(set, "btnApply").Enabled));
+                // (the title is set as the load ends; while it reads, the wait dialog disables the form)
+                Until(() => set.Text == LanguageStrings.UDPAssignIPCfg_WirelessSetting && !App.Get<Button>(set, "btnApply").Enabled);
                 app.Do(() => set.Close());
                 Assert.True(w.Wait(10000));
                 app.Do(() => cfg.Close());
